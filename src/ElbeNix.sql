@@ -96,11 +96,11 @@ INSERT INTO sVersion (xVer, xEnabled) VALUES ('2009', 0);
 
 INSERT INTO sVersion (xVer, xEnabled) VALUES ('7373', 0);
 
-INSERT INTO sVersion (xVer, xEnabled) VALUES ('7878', 0);
+INSERT INTO sVersion (xVer, xEnabled) VALUES ('7878', 1);
 
 INSERT INTO sVersion (xVer, xEnabled) VALUES ('78784', 0);
 
-INSERT INTO sVersion (xVer, xEnabled) VALUES ('78785-2', 1);
+INSERT INTO sVersion (xVer, xEnabled) VALUES ('78785-2', 0);
 
 INSERT INTO sVersion (xVer, xEnabled) VALUES ('78786', 0);
 
