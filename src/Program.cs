@@ -13,6 +13,14 @@ namespace IxroTia
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            using (frmLogin login = new frmLogin())
+            {
+                if (login.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+            }
+            // 登录成功后在这里运行主窗体
         }
     }
 }
