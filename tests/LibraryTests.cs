@@ -29,5 +29,15 @@ namespace IxroTia.Tests
             Assert.False(Match.IsValidIP("3"));
             Assert.False(Match.IsValidIP("300.1.1.1"));
         }
+    
+        [Fact]
+        public void PasswordsComeBackFromEncrypt()
+        {
+            string stored = EncryptDecrypt.Encrypt("123456");
+            Assert.NotEqual("123456", stored);
+            Assert.DoesNotContain("'", stored);
+            Assert.Equal("123456", EncryptDecrypt.Decrypt(stored));
+            Assert.Equal("FFFFFF", EncryptDecrypt.Decrypt(EncryptDecrypt.Encrypt("FFFFFF")));
+        }
     }
 }

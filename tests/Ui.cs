@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace IxroTia.Tests
+{
+    /// <summary>
+    /// Answers the modal windows (message boxes, dialogs) that a handler opens, so that a test can
+    /// run a form's own handlers, and keeps what each one said.
+    /// </summary>
+    static class Ui
+    {
+        public static List<string> Answer(Action action, params DialogResult[] answers)
+        {
+            List<string> seen = new List<string>();
+            HashSet<Form> before = new HashSet<Form>();
+            foreach (Form f in Application.OpenForms) before.Add(f);
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form f in new List<Form>(EnumerateForms()))
+                {
+                    if (before.Contains(f) || !f.Modal || !f.Visible) continue;
+                    seen.Add(TextOf(f));
+                    f.DialogResult = answers.Length >= seen.Count ? answers[seen.Count - 1] : (answers.Length > 0 ? answers[answers.Length - 1] : DialogResult.OK);
+                    f.Close();
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return seen;
+        }
+
+        static IEnumerable<Form> EnumerateForms()
+        {
+            foreach (Form f in Application.OpenForms) yield return f;
+        }
+
+        static string TextOf(Form f)
+        {
+            FieldInfo msg = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return msg != null ? f.Text + ": " + msg.GetValue(f) : f.Text;
+        }
+
+        /// <summary>
+        /// Starts the program's data on a new database: the file beside the program is made anew
+        /// from ElbeNix.sql on the next connection.
+        /// </summary>
+        public static void NewDatabase()
+        {
+            File.Delete(Path.Combine(Application.StartupPath, "ElbeNix.mdb"));
+        }
+    }
+}
