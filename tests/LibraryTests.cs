@@ -29,7 +29,7 @@ namespace IxroTia.Tests
             Assert.False(Match.IsValidIP("3"));
             Assert.False(Match.IsValidIP("300.1.1.1"));
         }
-    
+
         [Fact]
         public void PasswordsComeBackFromEncrypt()
         {
