@@ -658,7 +658,7 @@ namespace IxroTia
 			string strMode = nf.GetVersion();
 			if ( strMode.StartsWith("7878")) 
 			{
-				IxroTia.Terminal.frmNetDeviceList7878 f = new  IxroTia.Terminal.frmNetDeviceList7878();
+				IxroTia.Terminal.frmNetDeviceList f = new  IxroTia.Terminal.frmNetDeviceList();
 				f.ShowDialog();
 			}
 			else 

@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+namespace IxroTia.Tools
+{
+    public partial class frmHistory : Form
+    {
+        public frmHistory()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+namespace IxroTia.Tools
+{
+    public partial class frmMemoryTxcode : Form
+    {
+        public frmMemoryTxcode()
+        {
+            InitializeComponent();
+        }
+    }
+}

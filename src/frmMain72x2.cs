@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+namespace IxroTia
+{
+    public partial class frmMain72x2 : Form
+    {
+        public frmMain72x2()
+        {
+            InitializeComponent();
+        }
+    }
+}
