@@ -7,7 +7,9 @@ namespace System.Data.OleDb
 {
     public enum OleDbType
     {
-        Binary = 128
+        Integer = 3,
+        Binary = 128,
+        VarChar = 200
     }
 
     public sealed class OleDbParameter : DbParameter
