@@ -47,6 +47,22 @@ namespace IxroTia.Tests
         }
 
         /// <summary>
+        /// A control or field of a form, by its name in the form's code.
+        /// </summary>
+        public static T Get<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Runs one of the form's own event handlers, as its control would.
+        /// </summary>
+        public static void Run(object owner, string handler)
+        {
+            owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
         /// Starts the program's data on a new database: the file beside the program is made anew
         /// from ElbeNix.sql on the next connection.
         /// </summary>
