@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.IO;
 using System.Diagnostics;
-using IPAddressControlLib;
 using IxroTia.Tools;
 namespace IxroTia
 {

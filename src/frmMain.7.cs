@@ -7,14 +7,9 @@ using System.Net.Sockets;
 using System.Text;
 
 using gFunction;
-using gReport;
 using MyTrans2013;
-using MyTrans732x;
 using ADODAL;
-using gCommon;
-using SCA_6730;
 using System.IO.Ports;
-using ManageAll;
 
 namespace IxroTia
 {

@@ -7,7 +7,6 @@ using gFunction;
 using System.Data;
 using System.Data.Common;
 
-using AxSB100PCLib;
 #endregion
 
 namespace IxroTia
