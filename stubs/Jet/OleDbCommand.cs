@@ -115,6 +115,10 @@ namespace System.Data.OleDb
 
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
+            if (this.Connection != null && this.Connection.Workbook != null)
+            {
+                return new OleDbDataReader(JetExcel.Select(this.Connection.Workbook, this.CommandText), (behavior & CommandBehavior.CloseConnection) != 0 ? this.Connection : null);
+            }
             try
             {
                 using (SqliteCommand cmd = this.Build())

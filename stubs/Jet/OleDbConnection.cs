@@ -16,6 +16,7 @@ namespace System.Data.OleDb
         private string connectionString = "";
         private string dataSource = "";
         private SqliteConnection inner;
+        private string workbook;
 
         public OleDbConnection()
         {
@@ -49,12 +50,18 @@ namespace System.Data.OleDb
 
         public override ConnectionState State
         {
-            get { return this.inner == null ? ConnectionState.Closed : ConnectionState.Open; }
+            get { return this.inner == null && this.workbook == null ? ConnectionState.Closed : ConnectionState.Open; }
         }
 
         internal SqliteConnection Inner
         {
             get { return this.inner; }
+        }
+
+        /// <summary>The workbook path while a connection with Extended Properties=Excel is open.</summary>
+        internal string Workbook
+        {
+            get { return this.workbook; }
         }
 
         public override void ChangeDatabase(string databaseName)
@@ -67,12 +74,15 @@ namespace System.Data.OleDb
             DbConnectionStringBuilder builder = new DbConnectionStringBuilder();
             builder.ConnectionString = this.connectionString;
             object value;
-            if (builder.TryGetValue("Extended Properties", out value) && Convert.ToString(value).IndexOf("Excel", StringComparison.OrdinalIgnoreCase) >= 0)
-            {
-                throw new NotSupportedException("This Jet stand-in does not read Excel workbooks yet.");
-            }
+            bool excel = builder.TryGetValue("Extended Properties", out value) && Convert.ToString(value).IndexOf("Excel", StringComparison.OrdinalIgnoreCase) >= 0;
             builder.TryGetValue("Data Source", out value);
             this.dataSource = Convert.ToString(value).Replace('\\', '/');
+            if (excel)
+            {
+                if (!File.Exists(this.dataSource)) throw new OleDbException("Could not find file '" + this.dataSource + "'.", null);
+                this.workbook = this.dataSource;
+                return;
+            }
             string script = null;
             if (!File.Exists(this.dataSource))
             {
@@ -140,6 +150,7 @@ namespace System.Data.OleDb
 
         public override void Close()
         {
+            this.workbook = null;
             if (this.inner != null)
             {
                 this.inner.Dispose();

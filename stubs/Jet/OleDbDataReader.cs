@@ -31,6 +31,13 @@ namespace System.Data.OleDb
             this.connection = closeConnection;
         }
 
+        internal OleDbDataReader(DataTable table, OleDbConnection closeConnection)
+        {
+            this.recordsAffected = -1;
+            this.reader = new DataTableReader(table);
+            this.connection = closeConnection;
+        }
+
         /// <summary>
         /// Jet has no 64-bit integers, so Int64 columns (counters, Count(*)) come back as Int32.
         /// A name that two columns share is given as table.column, as Jet does.
