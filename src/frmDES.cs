@@ -157,14 +157,14 @@ namespace IxroTia
                     meroS.ReSet_RD800M();
                     return;
                 }
-                //选HZXC.SYS.0000001应用
+                //选BELTETEC.SYS.0000001应用
                 byte[] DF_Names = Encoding.Default.GetBytes("BELTETEC.SYS.0000001");
                 sBuff = new byte[DF_Names.Length + 5];
                 sBuff[0] = 0x00;
                 sBuff[1] = 0xA4;
                 sBuff[2] = 0x04;
                 sBuff[3] = 0x00;
-                sBuff[4] = 0x10;
+                sBuff[4] = (byte)DF_Names.Length;
                 for (int iLoop = 0; iLoop < DF_Names.Length; iLoop++)
                 {
                     sBuff[5 + iLoop] = DF_Names[iLoop];
@@ -298,14 +298,14 @@ namespace IxroTia
                     meroS.ReSet_RD800M();
                     return;
                 }
-                //选HZXC.SYS.0000001应用
+                //选BELTETEC.SYS.0000001应用
                 byte[] DF_Names = Encoding.Default.GetBytes("BELTETEC.SYS.0000001");
                 sBuff = new byte[DF_Names.Length + 5];
                 sBuff[0] = 0x00;
                 sBuff[1] = 0xA4;
                 sBuff[2] = 0x04;
                 sBuff[3] = 0x00;
-                sBuff[4] = 0x10;
+                sBuff[4] = (byte)DF_Names.Length;
                 for (int iLoop = 0; iLoop < DF_Names.Length; iLoop++)
                 {
                     sBuff[5 + iLoop] = DF_Names[iLoop];
@@ -409,9 +409,9 @@ namespace IxroTia
                     }
                     this.Refresh();
 
-                    for (int j = 38; j < OriBuff.Length; j++)
+                    for (int j = 33; j < OriBuff.Length - 2; j++)
                     {
-                        sBuff[j] = OriBuff[j];
+                        sBuff[5 + j] = OriBuff[j];
                     }
 
                     if (!SendAPDU(meroS, sBuff, ref rLen, ref rBuff))

@@ -61,9 +61,7 @@ namespace csBELTETEC
                 SendBuff[1] = 0xA4;
                 SendBuff[2] = 0x04;
                 SendBuff[3] = 0x00;
-                // Lc is fixed at 0x10, so the application name is expected to encode to exactly 16
-                // bytes.
-                SendBuff[4] = 0x10;
+                SendBuff[4] = (byte)AppName.Length;
                 for (int i = 0; i < AppName.Length; i++)
                 {
                     SendBuff[5 + i] = AppName[i];
@@ -181,7 +179,7 @@ namespace csBELTETEC
                 SendBuff[1] = 0xA4;
                 SendBuff[2] = 0x04;
                 SendBuff[3] = 0x00;
-                SendBuff[4] = 0x10;
+                SendBuff[4] = (byte)AppName.Length;
                 for (int i = 0; i < AppName.Length; i++)
                 {
                     SendBuff[5 + i] = AppName[i];
@@ -278,9 +276,9 @@ namespace csBELTETEC
                 {
                     SendBuff[28 + i] = b1[i];
                 }
-                for (int i = 38; i < bData.Length; i++)
+                for (int i = 33; i < bData.Length - 2; i++)
                 {
-                    SendBuff[i] = bData[i];
+                    SendBuff[5 + i] = bData[i];
                 }
                 if (!SendAPDU(CpuObj, SendBuff, ref Len, ref Buff))
                 {
