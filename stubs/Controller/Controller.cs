@@ -10,8 +10,9 @@ using System.Threading;
 namespace Controller
 {
     /// <summary>
-    /// Usage: Controller.exe port [terminal]. Listens on 127.0.0.1:port (TCP and UDP) and keeps in memory what
-    /// the PC writes. Console commands: "swipe cardhex door" adds a record, "state" prints the state, "quit".
+    /// Usage: Controller.exe port [terminal] [monitor port]. Listens on 127.0.0.1:port (TCP and UDP) and keeps in
+    /// memory what the PC writes. While active upload (0x93) is on, each new record is also sent as a 0x32 frame
+    /// over UDP to 127.0.0.1:monitor port (default 20001, the program's sSystemPara.PortNum). Console commands: "swipe cardhex door" adds a record, "state" prints the state, "quit".
     /// Frame: 7E, address(4), frame id(2), code, data word(4), length n(2), n bytes, sum of bytes 1..13+n, B7.
     /// </summary>
     class Program
@@ -45,6 +46,8 @@ namespace Controller
         static byte[] ModuleIP = { 127, 0, 0, 1 };
         static byte[] NewIP;
         static bool LoggedIn;
+        static int MonitorPort = 20001;
+        const string Versions = "V3.2,H2.0";
 
         static void Main(string[] args)
         {
@@ -54,6 +57,7 @@ namespace Controller
                 Address = int.Parse(args[1]);
                 FixedAddress = true;
             }
+            if (args.Length > 2) MonitorPort = int.Parse(args[2]);
             TcpListener listener = new TcpListener(IPAddress.Loopback, Port);
             listener.Start();
             UdpClient udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, Port));
@@ -257,6 +261,14 @@ namespace Controller
                 case 0x75:
                 case 0x96:
                     return new byte[0];
+                case 0x3D:
+                    return Encoding.ASCII.GetBytes(Versions);
+                case 0xC2:
+                    {
+                        List<byte> o = new List<byte>();
+                        foreach (Warrant w in Warrants) o.AddRange(new ArraySegment<byte>(w.Record, w.Record.Length >= 32 ? 4 : 0, 3));
+                        return o.ToArray();
+                    }
             }
             int setter;
             if (Queries.TryGetValue(code, out setter))
@@ -321,6 +333,20 @@ namespace Controller
                 byte[] r = { 0, 0, c[0], c[1], c[2], (byte)(time >> 24), (byte)(time >> 16), (byte)(time >> 8), (byte)time, (byte)((reader << 6) | opera) };
                 Records.Add(r);
                 Console.WriteLine("{0} record {1}: {2}", Now(), Records.Count, Hex(r, r.Length));
+                int upload;
+                if (Words.TryGetValue(0x93 << 8, out upload) && (upload & 1) == 1)
+                {
+                    byte[] f = new byte[16 + r.Length];
+                    f[0] = 0x7E;
+                    f[1] = (byte)(Address >> 24); f[2] = (byte)(Address >> 16); f[3] = (byte)(Address >> 8); f[4] = (byte)Address;
+                    f[7] = 0x32;
+                    f[11] = (byte)Records.Count;
+                    f[13] = (byte)r.Length;
+                    Array.Copy(r, 0, f, 14, r.Length);
+                    f[14 + r.Length] = Sum(f, 1, 14 + r.Length);
+                    f[15 + r.Length] = 0xB7;
+                    using (UdpClient u = new UdpClient()) u.Send(f, f.Length, new IPEndPoint(IPAddress.Loopback, MonitorPort));
+                }
             }
         }
 
