@@ -663,18 +663,18 @@ namespace IxroTia
                 // Every edition except 78784 needs bLogo.gif. Image.FromFile throws if it is
                 // missing, and the outer catch then ends the program.
                 if (!g.GetVersion().StartsWith("78784"))
-                    picMark.Image = Image.FromFile(Application.StartupPath + @"\bLogo.gif");
+                    picMark.Image = Image.FromFile(Path.Combine(Application.StartupPath, "bLogo.gif"));
 
                 // Split('-')[0] keeps the text before the first hyphen, or the whole string if
                 // there is none. For example, "78785-2" gives ver "78785" and logo file
                 // "b78785.gif", which replaces the default logo when present.
                 string ver = g.GetVersion().Split('-')[0];
-                string logoFile = Application.StartupPath + @"\b" + ver + ".gif";
+                string logoFile = Path.Combine(Application.StartupPath, "b" + ver + ".gif");
                 if (File.Exists(logoFile))
                     picMark.Image = Image.FromFile(logoFile);
 
                 if (File.Exists(Application.StartupPath + @"\ReStart.jpg"))
-                    picInfo.Image = Image.FromFile(Application.StartupPath + @"\ReStart.jpg");
+                    picInfo.Image = Image.FromFile(Path.Combine(Application.StartupPath, "ReStart.jpg"));
 
                 // This records gbWatch's position and size as they are when the form loads, before
                 // any later layout change.
@@ -737,17 +737,17 @@ namespace IxroTia
                 // a picture file is missing, which ends the program.
                 if (g.GetVersion().StartsWith("78784"))
                 {
-                    this.pic1.Image = new Bitmap(Application.StartupPath + @"\images4\pic1.png");
-                    this.pic2.Image = new Bitmap(Application.StartupPath + @"\images4\pic2.png");
-                    this.pic3.Image = new Bitmap(Application.StartupPath + @"\images4\pic3.png");
+                    this.pic1.Image = new Bitmap(Path.Combine(Path.Combine(Application.StartupPath, "images4"), "pic1.png"));
+                    this.pic2.Image = new Bitmap(Path.Combine(Path.Combine(Application.StartupPath, "images4"), "pic2.png"));
+                    this.pic3.Image = new Bitmap(Path.Combine(Path.Combine(Application.StartupPath, "images4"), "pic3.png"));
                     mnuFirstCard.Visible = false;
                     mnuMemoryManager.Visible = false;
                 }
                 else
                 {
-                    this.pic1.Image = new Bitmap(Application.StartupPath + @"\images\pic1.png");
-                    this.pic2.Image = new Bitmap(Application.StartupPath + @"\images\pic2.png");
-                    this.pic3.Image = new Bitmap(Application.StartupPath + @"\images\pic3.png");
+                    this.pic1.Image = new Bitmap(Path.Combine(Path.Combine(Application.StartupPath, "images"), "pic1.png"));
+                    this.pic2.Image = new Bitmap(Path.Combine(Path.Combine(Application.StartupPath, "images"), "pic2.png"));
+                    this.pic3.Image = new Bitmap(Path.Combine(Path.Combine(Application.StartupPath, "images"), "pic3.png"));
                 }
                 this.Refresh();
                 GetTerminal(0);
