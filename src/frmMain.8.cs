@@ -229,6 +229,12 @@ namespace IxroTia
             new Tools.frmDataBaseManager().ShowDialog();
         }
 
+        private void mnuOptions_Click(object sender, EventArgs e)
+        {
+            if (new frmOptions().ShowDialog() == DialogResult.OK)
+                GetSystemPara();
+        }
+
         private void mnuSetDevice_Click(object sender, EventArgs e)
         {
             new frmSetDevice().ShowDialog();

@@ -44,6 +44,14 @@ namespace IxroTia
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.mnuCardType = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSetDevice = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuEmployee = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuEmployeeList = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuDepartment = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuGetCardID = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuReadCPUCard = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuWarrantSet = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuTerminalExpand = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuTerminalBatch = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuBatchEmployee = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
             this.mnuLocateEmployee = new System.Windows.Forms.ToolStripMenuItem();
@@ -291,16 +299,19 @@ namespace IxroTia
             // 
             this.mnuDataBaseManager.Name = "mnuDataBaseManager";
             this.mnuDataBaseManager.Text = "数据库管理";
+            this.mnuDataBaseManager.Click += new System.EventHandler(this.mnuDataBaseManager_Click);
             // 
             // mnuUser
             // 
             this.mnuUser.Name = "mnuUser";
             this.mnuUser.Text = "操作员管理";
+            this.mnuUser.Click += new System.EventHandler(this.mnuUser_Click);
             // 
             // mnuOptions
             // 
             this.mnuOptions.Name = "mnuOptions";
             this.mnuOptions.Text = "系统参数设置";
+            this.mnuOptions.Click += new System.EventHandler(this.mnuOptions_Click);
             // 
             // toolStripSeparator1
             // 
@@ -331,7 +342,12 @@ namespace IxroTia
             // tmAccountManager
             // 
             this.tmAccountManager.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                        this.mnuImportAccount,
+            this.mnuEmployee,
+            this.mnuEmployeeList,
+            this.mnuDepartment,
+            this.mnuGetCardID,
+            this.mnuReadCPUCard,
+            this.mnuImportAccount,
             this.mnuImportAccount2013,
             this.mnuConvertDepartment,
             this.toolStripSeparator3,
@@ -373,10 +389,59 @@ namespace IxroTia
             this.mnuCardType.Text = "卡类设置";
             this.mnuCardType.Click += new System.EventHandler(this.mnuCardType_Click);
             // 
+            // mnuEmployee
+            // 
+            this.mnuEmployee.Name = "mnuEmployee";
+            this.mnuEmployee.Text = "人员登记";
+            this.mnuEmployee.Click += new System.EventHandler(this.mnuEmployee_Click);
+            // 
+            // mnuEmployeeList
+            // 
+            this.mnuEmployeeList.Name = "mnuEmployeeList";
+            this.mnuEmployeeList.Text = "人员列表";
+            this.mnuEmployeeList.Click += new System.EventHandler(this.mnuEmployeeList_Click);
+            // 
+            // mnuDepartment
+            // 
+            this.mnuDepartment.Name = "mnuDepartment";
+            this.mnuDepartment.Text = "部门管理";
+            this.mnuDepartment.Click += new System.EventHandler(this.mnuDepartment_Click);
+            // 
+            // mnuGetCardID
+            // 
+            this.mnuGetCardID.Name = "mnuGetCardID";
+            this.mnuGetCardID.Text = "批量发卡";
+            this.mnuGetCardID.Click += new System.EventHandler(this.mnuGetCardID_Click);
+            // 
+            // mnuReadCPUCard
+            // 
+            this.mnuReadCPUCard.Name = "mnuReadCPUCard";
+            this.mnuReadCPUCard.Text = "读CPU卡";
+            this.mnuReadCPUCard.Click += new System.EventHandler(this.mnuReadCPUCard_Click);
+            // 
+            // mnuWarrantSet
+            // 
+            this.mnuWarrantSet.Name = "mnuWarrantSet";
+            this.mnuWarrantSet.Text = "权限设置";
+            this.mnuWarrantSet.Click += new System.EventHandler(this.mnuWarrantSet_Click);
+            // 
+            // mnuTerminalExpand
+            // 
+            this.mnuTerminalExpand.Name = "mnuTerminalExpand";
+            this.mnuTerminalExpand.Text = "控制器扩展功能";
+            this.mnuTerminalExpand.Click += new System.EventHandler(this.mnuTerminalExpand_Click);
+            // 
+            // mnuTerminalBatch
+            // 
+            this.mnuTerminalBatch.Name = "mnuTerminalBatch";
+            this.mnuTerminalBatch.Text = "批量设置门信息";
+            this.mnuTerminalBatch.Click += new System.EventHandler(this.mnuTerminalBatch_Click);
+            // 
             // mnuSetDevice
             // 
             this.mnuSetDevice.Name = "mnuSetDevice";
             this.mnuSetDevice.Text = "发卡设备设置";
+            this.mnuSetDevice.Click += new System.EventHandler(this.mnuSetDevice_Click);
             // 
             // mnuBatchEmployee
             // 
@@ -409,7 +474,10 @@ namespace IxroTia
             // tmController
             // 
             this.tmController.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                        this.mnuQueryTerminal,
+            this.mnuQueryTerminal,
+            this.mnuWarrantSet,
+            this.mnuTerminalExpand,
+            this.mnuTerminalBatch,
             this.toolStripSeparator5,
             this.mnuTimeSetting,
             this.mnuExpandTimeSetting,
@@ -502,6 +570,7 @@ namespace IxroTia
             // 
             this.mnuWarnSetting.Name = "mnuWarnSetting";
             this.mnuWarnSetting.Text = "报警设置";
+            this.mnuWarnSetting.Click += new System.EventHandler(this.mnuWarnSetting2_Click);
             // 
             // mnuWarnSetting2
             // 
@@ -1116,21 +1185,25 @@ namespace IxroTia
             // 
             this.mnuReNameTerminal.Name = "mnuReNameTerminal";
             this.mnuReNameTerminal.Text = "重命名控制器";
+            this.mnuReNameTerminal.Click += new System.EventHandler(this.mnuReNameTerminal_Click);
             // 
             // mnuReNameDoor
             // 
             this.mnuReNameDoor.Name = "mnuReNameDoor";
             this.mnuReNameDoor.Text = "重命名门";
+            this.mnuReNameDoor.Click += new System.EventHandler(this.mnuReNameDoor_Click);
             // 
             // mnuReNameReader
             // 
             this.mnuReNameReader.Name = "mnuReNameReader";
             this.mnuReNameReader.Text = "重命名读头";
+            this.mnuReNameReader.Click += new System.EventHandler(this.mnuReNameReader_Click);
             // 
             // mnuDeleteSelectNodeDepartment
             // 
             this.mnuDeleteSelectNodeDepartment.Name = "mnuDeleteSelectNodeDepartment";
             this.mnuDeleteSelectNodeDepartment.Text = "删除选定节点";
+            this.mnuDeleteSelectNodeDepartment.Click += new System.EventHandler(this.mnuDeleteSelectNodeDepartment_Click);
             // 
             // toolStripSeparator22
             // 
@@ -1194,6 +1267,7 @@ namespace IxroTia
             this.tvData.Size = new System.Drawing.Size(240, 621);
             this.tvData.TabIndex = 1;
             this.tvData.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.tvData_AfterCheck);
+            this.tvData.AfterLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.tvData_AfterLabelEdit);
             this.tvData.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.tvData_AfterSelect);
             // 
             // imageList1
@@ -1655,6 +1729,14 @@ namespace IxroTia
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
         private System.Windows.Forms.ToolStripMenuItem mnuCardType;
         private System.Windows.Forms.ToolStripMenuItem mnuSetDevice;
+        private System.Windows.Forms.ToolStripMenuItem mnuEmployee;
+        private System.Windows.Forms.ToolStripMenuItem mnuEmployeeList;
+        private System.Windows.Forms.ToolStripMenuItem mnuDepartment;
+        private System.Windows.Forms.ToolStripMenuItem mnuGetCardID;
+        private System.Windows.Forms.ToolStripMenuItem mnuReadCPUCard;
+        private System.Windows.Forms.ToolStripMenuItem mnuWarrantSet;
+        private System.Windows.Forms.ToolStripMenuItem mnuTerminalExpand;
+        private System.Windows.Forms.ToolStripMenuItem mnuTerminalBatch;
         private System.Windows.Forms.ToolStripMenuItem mnuBatchEmployee;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
         private System.Windows.Forms.ToolStripMenuItem mnuLocateEmployee;
