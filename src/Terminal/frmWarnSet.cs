@@ -200,6 +200,44 @@ namespace IxroTia.Terminal
         }
         #endregion
 
+        #region 保存报警设置--btnSave_Click
+
+        /// <summary>
+        /// 把当前显示的设置写入列表中每个门：sTerminal、sDoor及该门的sReader
+        /// </summary>
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            int WarnRecord = Convert.ToInt32(chkWarnRecord.Checked);
+            int WarnTime = Convert.ToInt32(mupWarnTime.Value);
+            int DoorOpenTooLongFlag = Convert.ToInt32(chkDoorOpenTooLong.Checked);
+            int DoorInvalidOpen = Convert.ToInt32(chkDoorInvalidOpen.Checked);
+            int ForceWarnType = chkForceWarnType.Checked ? 1 : 2;
+            int DoorOpenTooLong = Convert.ToInt32(mupOpenDoorTooLong.Value);
+            int BreachWarn = Convert.ToInt32(chkBreachWarn.Checked);
+
+            string[] sqls = new string[lvTerminal.Items.Count * 3];
+            for (int i = 0; i < lvTerminal.Items.Count; i++)
+            {
+                string[] TD = lvTerminal.Items[i].Tag.ToString().Replace("_", "").Split('-');
+                int iTerNum = int.Parse(TD[0]);
+                int iDorNum = int.Parse(TD[1]);
+                sqls[i * 3] = "Update sTerminal Set WarnRecord = " + WarnRecord + ",WarnTime = " + WarnTime + " Where TerminalNum = " + iTerNum;
+                sqls[i * 3 + 1] = "Update sDoor Set DoorOpenTooLongFlag = " + DoorOpenTooLongFlag + ",DoorInvalidOpen = " + DoorInvalidOpen
+                    + ",ForceWarnType = " + ForceWarnType + ",DoorOpenTooLong = " + DoorOpenTooLong + " Where TerminalNum = " + iTerNum + " and DoorNum = " + iDorNum;
+                sqls[i * 3 + 2] = "Update sReader Set BreachWarn = " + BreachWarn + " Where TerminalNum = " + iTerNum + " and ReaderNum Like 'R" + iDorNum + "-%'";
+            }
+            if (dal.ExecSQL(sqls) > 0)
+            {
+                MessageBox.Show("报警设置保存成功！", "报警设置", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                this.DialogResult = DialogResult.OK;
+            }
+            else
+            {
+                MessageBox.Show("报警设置保存失败！", "报警设置", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+        #endregion
+
         #region 报警持续时间--mupWarnTime_ValueChanged
 
         private void mupWarnTime_ValueChanged(object sender, EventArgs e)
