@@ -53,7 +53,6 @@ namespace IxroTia
             this.dgData.Name = "dgData";
             this.dgData.ReadOnly = true;
             this.dgData.RowHeadersWidth = 21;
-            this.dgData.RowTemplate.Height = 18;
             this.dgData.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgData.Size = new System.Drawing.Size(260, 200);
             this.dgData.TabIndex = 0;

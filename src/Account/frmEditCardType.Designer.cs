@@ -52,7 +52,6 @@ namespace IxroTia.Account
             this.dgData.Name = "dgData";
             this.dgData.ReadOnly = true;
             this.dgData.RowHeadersWidth = 21;
-            this.dgData.RowTemplate.Height = 18;
             this.dgData.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgData.Size = new System.Drawing.Size(300, 220);
             this.dgData.TabIndex = 0;

@@ -34,11 +34,12 @@ namespace IxroTia.Controller
                 object[] values = new object[10];
                 values[0] = dr["TerminalNum"];
                 values[1] = dr["TimeNum"];
-                // TimeArea<i>1..<i>4 of period i are shown as "1:2-3:4".
+                // TimeArea<i>1..<i>4 of period i are shown as "1:2-3:4"; an all-zero period stays blank.
                 for (int i = 1; i < 9; i++)
                 {
-                    values[i + 1] = Part(dr["TimeArea" + i + "1"]) + ":" + Part(dr["TimeArea" + i + "2"]) + "-"
+                    string Area = Part(dr["TimeArea" + i + "1"]) + ":" + Part(dr["TimeArea" + i + "2"]) + "-"
                         + Part(dr["TimeArea" + i + "3"]) + ":" + Part(dr["TimeArea" + i + "4"]);
+                    values[i + 1] = Area.Equals("00:00-00:00") ? "" : Area;
                 }
                 dgData.Rows.Add(values);
             }

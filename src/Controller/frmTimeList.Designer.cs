@@ -55,7 +55,6 @@ namespace IxroTia.Controller
             this.dgData.Name = "dgData";
             this.dgData.ReadOnly = true;
             this.dgData.RowHeadersWidth = 21;
-            this.dgData.RowTemplate.Height = 18;
             this.dgData.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgData.Size = new System.Drawing.Size(600, 280);
             this.dgData.TabIndex = 0;
