@@ -9,7 +9,9 @@ namespace System.Data.OleDb
     {
         Integer = 3,
         Binary = 128,
-        VarChar = 200
+        VarChar = 200,
+        VarWChar = 202,
+        LongVarWChar = 203
     }
 
     public sealed class OleDbParameter : DbParameter
