@@ -82,9 +82,11 @@ Sec6Data text(96), Sec7Data text(96), Sec8Data text(96), Sec9Data text(96), Sec1
 Sec11Data text(96), Sec12Data text(96), Sec13Data text(96), Sec14Data text(96), Sec15Data text(96),
 primary key (Account));
 
-CREATE TABLE mDoorSuperPwd (TerminalNum int);
+CREATE TABLE mDoorSuperPwd (TerminalNum int, DoorNum int, SuperPwd text(50),
+primary key (TerminalNum, DoorNum));
 
-CREATE TABLE mDoorOftenStatus (TerminalNum int);
+CREATE TABLE mDoorOftenStatus (TerminalNum int, DoorNum int, OftenStatus int, sTime text(5), eTime text(5),
+primary key (TerminalNum, DoorNum, sTime));
 
 INSERT INTO sOperator (OperaName, OperaPwd, OperaRole) VALUES ('admin', '123456', 0);
 

@@ -20,7 +20,7 @@ namespace IxroTia
                     return;
                 }
             }
-            // 登录成功后在这里运行主窗体
+            Application.Run(new frmMain());
         }
     }
 }

@@ -49,6 +49,14 @@ namespace IxroTia.Terminal
         }
         #endregion
 
+        /// <summary>
+        /// 选定一个控制器
+        /// </summary>
+        protected void SelectTerminal(int TerminalNum)
+        {
+            cmbTerminal.SelectedValue = TerminalNum;
+        }
+
         private void cmbTerminal_SelectedIndexChanged(object sender, EventArgs e)
         {
             GetData();
