@@ -176,8 +176,7 @@ namespace IxroTia.Terminal
         /// <summary>
         /// Blocks the calling thread, and every call here is on the UI thread.
         /// </summary>
-        [DllImport("kernel32.dll")]
-        private static extern void Sleep(int dwMilliseconds);
+        private static void Sleep(int dwMilliseconds) { System.Threading.Thread.Sleep(dwMilliseconds); }
 
         private void btnChangeIP_Click(object sender, EventArgs e)
         {

@@ -10,7 +10,7 @@ using System.Threading;
 namespace Controller
 {
     /// <summary>
-    /// Usage: Controller.exe port [terminal] [monitor port]. Listens on 127.0.0.1:port (TCP and UDP) and keeps in
+    /// Usage: Controller.exe port [terminal] [monitor port]. Listens on 127.0.0.1:port (TCP and UDP), and for the module search on UDP 65535 of the broadcast address, and keeps in
     /// memory what the PC writes. While active upload (0x93) is on, each new record is also sent as a 0x32 frame
     /// over UDP to 127.0.0.1:monitor port (default 20001, the program's sSystemPara.PortNum). Console commands: "swipe cardhex door" adds a record, "state" prints the state, "quit".
     /// Frame: 7E, address(4), frame id(2), code, data word(4), length n(2), n bytes, sum of bytes 1..13+n, B7.
@@ -61,7 +61,18 @@ namespace Controller
             TcpListener listener = new TcpListener(IPAddress.Loopback, Port);
             listener.Start();
             UdpClient udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, Port));
-            new Thread(() => ServeUdp(udp)) { IsBackground = true }.Start();
+            new Thread(() => ServeUdp(udp, udp)) { IsBackground = true }.Start();
+            try
+            {
+                // The module search ('Z') is broadcast to port 65535; it is answered from the module port.
+                UdpClient search = new UdpClient();
+                search.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+                search.Client.Bind(new IPEndPoint(IPAddress.Broadcast, 65535));
+                new Thread(() => ServeUdp(search, udp)) { IsBackground = true }.Start();
+            }
+            catch (SocketException)
+            {
+            }
             new Thread(ReadConsole) { IsBackground = true }.Start();
             Console.WriteLine("Controller listening on 127.0.0.1:" + Port + " (TCP, UDP)");
             while (true)
@@ -350,7 +361,7 @@ namespace Controller
             }
         }
 
-        static void ServeUdp(UdpClient udp)
+        static void ServeUdp(UdpClient udp, UdpClient answer)
         {
             while (true)
             {
@@ -404,7 +415,7 @@ namespace Controller
                     }
                 }
                 Console.WriteLine("{0} udp {1} -> {2}", Now(), Hex(m, Math.Min(m.Length, 16)), Encoding.ASCII.GetString(r, 0, 1));
-                udp.Send(r, r.Length, from);
+                answer.Send(r, r.Length, from);
             }
         }
 
