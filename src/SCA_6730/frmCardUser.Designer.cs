@@ -144,7 +144,9 @@ namespace IxroTia.SCA_6730
             // 
             // imageList1
             // 
+            // The resource holds no image stream: blank icons fill the slots that the key names below address.
             this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            this.imageList1.Images.AddStrip(new System.Drawing.Bitmap(48, 16));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "serviceCard");
             this.imageList1.Images.SetKeyName(1, "systemCard");
@@ -172,7 +174,9 @@ namespace IxroTia.SCA_6730
             // 
             // imageList2
             // 
+            // The resource holds no image stream: blank icons fill the slots that the key names below address.
             this.imageList2.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList2.ImageStream")));
+            this.imageList2.Images.AddStrip(new System.Drawing.Bitmap(192, 16));
             this.imageList2.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList2.Images.SetKeyName(0, "s_Power.GIF");
             this.imageList2.Images.SetKeyName(1, "EmployeeSingle.png");
