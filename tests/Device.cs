@@ -52,8 +52,8 @@ namespace IxroTia.Tests
             int from;
             lock (output) from = output.Count;
             process.StandardInput.WriteLine("state");
-            Wait("time points");
-            lock (output) return string.Join("\n", output.GetRange(from, output.Count - from));
+            string last = Wait("time points");
+            lock (output) return string.Join("\n", output.GetRange(from, output.Count - from)) + "\n" + last;
         }
 
         string Wait(string text)
