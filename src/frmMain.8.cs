@@ -367,8 +367,8 @@ namespace IxroTia
         {
             if (e.Label == null || e.Node.Tag == null) return;
             DataRow dr = (DataRow)e.Node.Tag;
-            string Name = e.Label.Substring(e.Label.IndexOf('-') + 1);
-            string Prefix = e.Node.Text.Substring(0, e.Node.Text.IndexOf('-') + 1);
+            string Prefix = dr[e.Node.ImageIndex == 0 ? "TerminalNum" : e.Node.ImageIndex == 1 ? "DoorNum" : "ReaderNum"] + "-";
+            string Name = e.Label.StartsWith(Prefix) ? e.Label.Substring(Prefix.Length) : e.Label;
             string SQL;
             if (e.Node.ImageIndex == 0)
                 SQL = "Update sTerminal Set TerminalName = ? Where TerminalNum = " + Convert.ToInt32(dr["TerminalNum"]);

@@ -35,6 +35,35 @@ namespace IxroTia.Tests
             return seen;
         }
 
+        /// <summary>
+        /// Runs an action and hands every modal window it opens, in order, to onEachModal, which
+        /// answers it as a user would (fills its controls, sets DialogResult or runs a handler);
+        /// a window still open afterwards is closed. Returns their texts as Answer does.
+        /// </summary>
+        public static List<string> Answer(Action action, Action<Form> onEachModal)
+        {
+            List<string> seen = new List<string>();
+            HashSet<Form> handled = new HashSet<Form>();
+            foreach (Form f in Application.OpenForms) handled.Add(f);
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form f in new List<Form>(EnumerateForms()))
+                {
+                    if (handled.Contains(f) || !f.Modal || !f.Visible) continue;
+                    handled.Add(f);
+                    seen.Add(TextOf(f));
+                    onEachModal(f);
+                    if (!f.IsDisposed && f.Visible) f.Close();
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return seen;
+        }
+
         static IEnumerable<Form> EnumerateForms()
         {
             foreach (Form f in Application.OpenForms) yield return f;
