@@ -34,6 +34,7 @@ namespace IxroTia.Tests
                 sql.Add("Insert into mWarrant (Account, CardID, TerminalNum, DoorNum, TimeNum, dFlag) Values (1, '12AB34', " + t + ", 1, 1, 0)");
             }
             dal.ExecSQL(sql.ToArray());
+            LogIn("123456");
             main = new frmMain();
             loadWindows = Ui.Answer(() => Ui.Run(main, "frmMain_Load"));
             tree = Ui.Get<TreeView>(main, "tvData");
@@ -42,6 +43,16 @@ namespace IxroTia.Tests
         public void Dispose()
         {
             main.Dispose();
+        }
+
+        static List<string> LogIn(string password)
+        {
+            using (frmLogin login = new frmLogin())
+            {
+                Ui.Get<TextBox>(login, "txtOperaName").Text = "admin";
+                Ui.Get<TextBox>(login, "txtOperaPwd").Text = password;
+                return Ui.Answer(() => Ui.Run(login, "btnOK_Click"));
+            }
         }
 
         TreeNode Controller(int index)
@@ -63,6 +74,7 @@ namespace IxroTia.Tests
         public void StartUpUpgradesTheDatabaseAndShowsTheControllers()
         {
             Assert.Equal(new[] { "选择卡类" }, loadWindows);
+            Assert.Equal("智能门禁管理软件（admin）", main.Text);
             dal.GetDataSet("Select EnFirstCard, DeviceJoinType, RefreshTime from sSystemPara");
             dal.GetDataSet("Select xEnUsed from sVersion");
             dal.GetDataSet("Select ModelCode, InnerVersion, HardVersion from sTerminal");
@@ -209,28 +221,15 @@ namespace IxroTia.Tests
         }
 
         [Fact]
-        public void TheOperatorsNewPasswordLetsHimLogIn()
+        public void TheOperatorsNewPasswordIsTheOneLoginAccepts()
         {
-            using (frmLogin login = new frmLogin())
-            {
-                Ui.Get<TextBox>(login, "txtOperaName").Text = "admin";
-                Ui.Get<TextBox>(login, "txtOperaPwd").Text = "123456";
-                Ui.Run(login, "btnOK_Click");
-            }
             Assert.Equal(new[] { "操作员管理", "操作员管理: 密码已修改！" }, Ui.Answer(() => Click("mnuUser"), delegate (Form f)
             {
                 if (f is Tools.frmInputBox) Ui.Get<TextBox>(f, "txtInputText").Text = "a1b2c3";
                 f.DialogResult = DialogResult.OK;
             }));
-            using (frmLogin login = new frmLogin())
-            {
-                Ui.Get<TextBox>(login, "txtOperaName").Text = "admin";
-                Ui.Get<TextBox>(login, "txtOperaPwd").Text = "123456";
-                Assert.Single(Ui.Answer(() => Ui.Run(login, "btnOK_Click")));
-                Ui.Get<TextBox>(login, "txtOperaPwd").Text = "a1b2c3";
-                Assert.Empty(Ui.Answer(() => Ui.Run(login, "btnOK_Click")));
-                Assert.Equal(DialogResult.OK, login.DialogResult);
-            }
+            Assert.Single(LogIn("123456"));
+            Assert.Empty(LogIn("a1b2c3"));
         }
     }
 }
