@@ -36,8 +36,9 @@ namespace IxroTia.Tests
         }
 
         /// <summary>
-        /// Runs an action and hands each modal window it opens, once, to onEachModal (which must
-        /// close it); returns their texts.
+        /// Runs an action and hands every modal window it opens, in order, to onEachModal, which
+        /// answers it as a user would (fills its controls, sets DialogResult or runs a handler);
+        /// a window still open afterwards is closed. Returns their texts as Answer does.
         /// </summary>
         public static List<string> Answer(Action action, Action<Form> onEachModal)
         {
@@ -54,6 +55,7 @@ namespace IxroTia.Tests
                     handled.Add(f);
                     seen.Add(TextOf(f));
                     onEachModal(f);
+                    if (!f.IsDisposed && f.Visible) f.Close();
                 }
             };
             timer.Start();
