@@ -160,7 +160,7 @@ namespace IxroTia.Tests
                 new[] { "mnuGetCardID", "批量发卡 -- 获取卡号" }, new[] { "mnuReadCPUCard", "读CPU卡" },
                 new[] { "mnuWarrantSet", "权限设置" }, new[] { "mnuTerminalExpand", "控制器信息 - 扩展功能(21001)" },
                 new[] { "mnuTerminalBatch", "批量设置门信息(21001)" }, new[] { "mnuOptions", "系统参数设置" },
-                new[] { "mnuWarnSetting", "报警设置" } };
+                new[] { "mnuWarnSetting", "报警设置（）" } };
             foreach (string[] item in items)
                 Assert.Equal(new[] { item[1] }, Ui.Answer(() => Click(item[0]), DialogResult.Cancel));
 
