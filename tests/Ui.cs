@@ -35,6 +35,49 @@ namespace IxroTia.Tests
             return seen;
         }
 
+        /// <summary>
+        /// As Answer, but each dialog that is not a message box is handed to onDialog, which works
+        /// it (sets its controls, runs its handlers) and closes it; message boxes take the answers.
+        /// </summary>
+        public static List<string> Answer(Action action, Action<Form> onDialog, params DialogResult[] answers)
+        {
+            List<string> seen = new List<string>();
+            HashSet<Form> handled = new HashSet<Form>();
+            foreach (Form f in Application.OpenForms) handled.Add(f);
+            Exception error = null;
+            int boxes = 0;
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form f in new List<Form>(EnumerateForms()))
+                {
+                    if (handled.Contains(f) || !f.Modal || !f.Visible) continue;
+                    handled.Add(f);
+                    seen.Add(TextOf(f));
+                    Form d = f;
+                    if (f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic) == null)
+                    {
+                        // Run from the dialog's own loop, so that the timer still answers what it opens.
+                        f.BeginInvoke((MethodInvoker)delegate
+                        {
+                            try { onDialog(d); }
+                            catch (Exception ex) { error = error ?? ex; d.Close(); }
+                        });
+                        continue;
+                    }
+                    boxes++;
+                    f.DialogResult = answers.Length >= boxes ? answers[boxes - 1] : (answers.Length > 0 ? answers[answers.Length - 1] : DialogResult.OK);
+                    f.Close();
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            if (error != null) throw new InvalidOperationException("dialog failed", error);
+            return seen;
+        }
+
         static IEnumerable<Form> EnumerateForms()
         {
             foreach (Form f in Application.OpenForms) yield return f;
