@@ -12,35 +12,54 @@ namespace IxroTia.Tests
     /// </summary>
     static class Ui
     {
+        /// <summary>
+        /// Runs an action and closes every modal window it opens with the answers, in order (the
+        /// last one repeats, OK when none is given). Returns their texts: "caption: message" for a
+        /// message box, the title for a dialog.
+        /// </summary>
         public static List<string> Answer(Action action, params DialogResult[] answers)
         {
-            List<string> seen = new List<string>();
-            HashSet<Form> before = new HashSet<Form>();
-            foreach (Form f in Application.OpenForms) before.Add(f);
-            Timer timer = new Timer();
-            timer.Interval = 50;
-            timer.Tick += delegate
-            {
-                foreach (Form f in new List<Form>(EnumerateForms()))
-                {
-                    if (before.Contains(f) || !f.Modal || !f.Visible) continue;
-                    seen.Add(TextOf(f));
-                    f.DialogResult = answers.Length >= seen.Count ? answers[seen.Count - 1] : (answers.Length > 0 ? answers[answers.Length - 1] : DialogResult.OK);
-                    f.Close();
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return seen;
+            int n = 0;
+            return Watch(action, f => Close(f, answers, ++n));
         }
 
         /// <summary>
         /// Runs an action and hands every modal window it opens, in order, to onEachModal, which
         /// answers it as a user would (fills its controls, sets DialogResult or runs a handler);
-        /// a window still open afterwards is closed. Returns their texts as Answer does.
+        /// a window still open afterwards is closed.
         /// </summary>
         public static List<string> Answer(Action action, Action<Form> onEachModal)
+        {
+            return Watch(action, f => { onEachModal(f); if (!f.IsDisposed && f.Visible) f.Close(); });
+        }
+
+        /// <summary>
+        /// As Answer, but each dialog that is not a message box is handed to onDialog, which works
+        /// it (sets its controls, runs its handlers) and closes it; message boxes take the answers.
+        /// </summary>
+        public static List<string> Answer(Action action, Action<Form> onDialog, params DialogResult[] answers)
+        {
+            Exception error = null;
+            int boxes = 0;
+            List<string> seen = Watch(action, f =>
+            {
+                if (f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic) != null)
+                {
+                    Close(f, answers, ++boxes);
+                    return;
+                }
+                // Run from the dialog's own loop, so that the timer still answers what it opens.
+                f.BeginInvoke((MethodInvoker)delegate
+                {
+                    try { onDialog(f); }
+                    catch (Exception ex) { error = error ?? ex; f.Close(); }
+                });
+            });
+            if (error != null) throw new InvalidOperationException("dialog failed", error);
+            return seen;
+        }
+
+        static List<string> Watch(Action action, Action<Form> handle)
         {
             List<string> seen = new List<string>();
             HashSet<Form> handled = new HashSet<Form>();
@@ -54,14 +73,19 @@ namespace IxroTia.Tests
                     if (handled.Contains(f) || !f.Modal || !f.Visible) continue;
                     handled.Add(f);
                     seen.Add(TextOf(f));
-                    onEachModal(f);
-                    if (!f.IsDisposed && f.Visible) f.Close();
+                    handle(f);
                 }
             };
             timer.Start();
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
             return seen;
+        }
+
+        static void Close(Form f, DialogResult[] answers, int n)
+        {
+            f.DialogResult = answers.Length >= n ? answers[n - 1] : (answers.Length > 0 ? answers[answers.Length - 1] : DialogResult.OK);
+            f.Close();
         }
 
         static IEnumerable<Form> EnumerateForms()
