@@ -93,7 +93,7 @@ namespace IxroTia.Tests
         public void CardTypeChosenAtTheFirstStartIsKeptForTheNext()
         {
             Data();
-            Assert.Equal(new[] { "选择卡类" }, Ui.Answer(() => Ui.Run(new frmMain(), "frmMain_Load"), f => { Ui.Get<RadioButton>(f, "rbCardB").Checked = true; Ui.Run(f, "btnOk_Click"); }));
+            Assert.Equal(new[] { "选择卡类" }, Ui.Work(() => Ui.Run(new frmMain(), "frmMain_Load"), f => { Ui.Get<RadioButton>(f, "rbCardB").Checked = true; Ui.Run(f, "btnOk_Click"); }));
             Assert.Equal(2, frmMain.UserCardAB);
             Assert.Equal(2, new ClassIniFile(Ini).GetInt("UserCardAB", "UserCardAB", 99));
             Assert.Empty(Ui.Answer(() => Ui.Run(new frmMain(), "frmMain_Load")));
@@ -105,7 +105,7 @@ namespace IxroTia.Tests
             Data();
             frmMain main = Main();
             foreach (decimal number in new decimal[] { 41001, 21002 })
-                Ui.Answer(() => Ui.Run(main, "mnuQueryTerminal_Click"), f => { Ui.Get<NumericUpDown>(f, "nudTerminalNum").Value = number; f.DialogResult = DialogResult.OK; });
+                Ui.Work(() => Ui.Run(main, "mnuQueryTerminal_Click"), f => { Ui.Get<NumericUpDown>(f, "nudTerminalNum").Value = number; f.DialogResult = DialogResult.OK; });
             Assert.Equal("41001-B", Ui.Get<TreeView>(main, "tvData").SelectedNode.Text);
         }
 
@@ -118,7 +118,7 @@ namespace IxroTia.Tests
                 for (int i = 1; i <= 5; i++) device.Command("swipe 00000" + i + " 1", "record");
                 frmMain main = Main();
                 Select(main, 21001);
-                Ui.Answer(() => Ui.Run(main, "mnuReceiveDataTopN_Click"), f =>
+                Ui.Work(() => Ui.Run(main, "mnuReceiveDataTopN_Click"), f =>
                 {
                     Ui.Get<NumericUpDown>(f, "nudStartIndex").Value = 3;
                     Ui.Get<NumericUpDown>(f, "nudLength").Value = 2;
@@ -133,10 +133,10 @@ namespace IxroTia.Tests
         public void ModulePathIsSavedInTheSectionTheMenuNames()
         {
             frmMain main = Main();
-            List<string> seen = Ui.Answer(() => Ui.Run(main, "mnuConsumeEntance_Click"), f => { Ui.Get<TextBox>(f, "txtExePath").Text = "/opt/consume.exe"; Ui.Run(f, "btnSave_Click"); });
+            List<string> seen = Ui.Work(() => Ui.Run(main, "mnuConsumeEntance_Click"), f => { Ui.Get<TextBox>(f, "txtExePath").Text = "/opt/consume.exe"; Ui.Run(f, "btnSave_Click"); });
             Assert.Equal(new[] { ": 还未设置消费模块的路径！", "模块路径设置" }, seen);
             string shown = null;
-            Ui.Answer(() => Ui.Run(main, "mnuCarSetup_Click"), f =>
+            Ui.Work(() => Ui.Run(main, "mnuCarSetup_Click"), f =>
             {
                 shown = Ui.Get<TextBox>(f, "txtExePath").Text;
                 Ui.Get<TextBox>(f, "txtExePath").Text = "/opt/car.exe ";
@@ -155,7 +155,7 @@ namespace IxroTia.Tests
                 Data(device.Port);
                 frmMain main = Main();
                 Select(main, 21001);
-                Ui.Answer(() => Ui.Run(main, "tmTemperatureParaSet_Click"), f =>
+                Ui.Work(() => Ui.Run(main, "tmTemperatureParaSet_Click"), f =>
                 {
                     Ui.Get<NumericUpDown>(f, "nudCool").Value = -25;
                     Ui.Get<NumericUpDown>(f, "nudHot").Value = 30;
@@ -232,7 +232,7 @@ namespace IxroTia.Tests
         {
             int listed = 0;
             DataTable found = null;
-            Ui.Answer(() => Ui.Run(Main(), menu), f =>
+            Ui.Work(() => Ui.Run(Main(), menu), f =>
             {
                 listed = Ui.Get<DataGridView>(f, "dgData").Rows.Count;
                 filter(f);
@@ -276,7 +276,7 @@ namespace IxroTia.Tests
         {
             Data();
             frmMain main = Main();
-            Ui.Answer(() => Ui.Run(main, "tmGroup7202_Click"), f =>
+            Ui.Work(() => Ui.Run(main, "tmGroup7202_Click"), f =>
             {
                 if (f is Account.frmEmployeeList) { PickEveryone(f); return; }
                 ((ComboBox)f.Controls.Find("cmbTerminal", true)[0]).SelectedValue = 21001;
@@ -288,7 +288,7 @@ namespace IxroTia.Tests
             Ui.Run(main, "tmTeamCopy_Click");
             Select(main, 41001);
             int shown = 0;
-            Assert.Equal(new[] { "操作提示: 粘贴完成，需要现在查看结果吗？", "组队开门设置（41001-B）" }, Ui.Answer(() => Ui.Run(main, "tmTeamPaste_Click"), f =>
+            Assert.Equal(new[] { "操作提示: 粘贴完成，需要现在查看结果吗？", "组队开门设置（41001-B）" }, Ui.Work(() => Ui.Run(main, "tmTeamPaste_Click"), f =>
             {
                 shown = Ui.Get<DataGridView>(f, "dgData").Rows.Count;
                 f.Close();
@@ -306,7 +306,7 @@ namespace IxroTia.Tests
         [Fact]
         public void SwitchingToSca6730ReadsTheAdminCardAndCreatesTheAdministrator()
         {
-            List<string> seen = Ui.Answer(() => Ui.Run(Main(), "tmSwitchVersion_Click"), f =>
+            List<string> seen = Ui.Work(() => Ui.Run(Main(), "tmSwitchVersion_Click"), f =>
             {
                 if (f is Tools.frmSwtichVersion) Ui.Get<ListBox>(f, "lstVersion").SelectedItem = "SCA6730";
                 if (f is Tools.frmSwtichVersion) Ui.Run(f, "btnOk_Click");
@@ -364,7 +364,7 @@ namespace IxroTia.Tests
             using (Controller.frmDeadline f = new Controller.frmDeadline())
             {
                 DataGridView grid = Open(f);
-                Ui.Answer(() => Ui.Run(f, "btnAdd_Click"), MainFormsTests.PickEveryone);
+                Ui.Work(() => Ui.Run(f, "btnAdd_Click"), MainFormsTests.PickEveryone);
                 Assert.Equal(new[] { "保存: 信息保存成功！" }, Run(f, "btnSave_Click"));
                 grid.Rows[0].Cells["colStartDate"].Value = "2030-01-01";
                 grid.Rows[0].Cells["colDoorNum"].Value = 2;

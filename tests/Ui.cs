@@ -35,9 +35,10 @@ namespace IxroTia.Tests
 
         /// <summary>
         /// As Answer, but each dialog that is not a message box is handed to onDialog, which works
-        /// it (sets its controls, runs its handlers) and closes it; message boxes take the answers.
+        /// it (sets its controls, runs its handlers) from the dialog's own loop and closes it;
+        /// message boxes take the answers.
         /// </summary>
-        public static List<string> Answer(Action action, Action<Form> onDialog, params DialogResult[] answers)
+        public static List<string> Work(Action action, Action<Form> onDialog, params DialogResult[] answers)
         {
             Exception error = null;
             int boxes = 0;
