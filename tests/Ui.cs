@@ -35,6 +35,42 @@ namespace IxroTia.Tests
             return seen;
         }
 
+        /// <summary>
+        /// Runs an action and hands every modal window it opens to onModal, which fills it and
+        /// closes it (its own OK handler, or DialogResult); a window left open is cancelled, and a
+        /// failure inside is thrown after the action. The windows are disposed once it is done.
+        /// </summary>
+        public static List<string> Answer(Action action, Action<Form> onModal)
+        {
+            List<string> seen = new List<string>();
+            List<Form> handled = new List<Form>();
+            HashSet<Form> before = new HashSet<Form>();
+            foreach (Form f in Application.OpenForms) before.Add(f);
+            Exception error = null;
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form f in new List<Form>(EnumerateForms()))
+                {
+                    if (before.Contains(f) || !f.Modal || !f.Visible) continue;
+                    before.Add(f);
+                    handled.Add(f);
+                    seen.Add(TextOf(f));
+                    timer.Stop();
+                    try { onModal(f); }
+                    catch (Exception ex) { if (error == null) error = ex; }
+                    if (!f.IsDisposed && f.DialogResult == DialogResult.None) f.DialogResult = DialogResult.Cancel;
+                    timer.Start();
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); handled.ForEach(f => f.Dispose()); }
+            if (error != null) throw new Exception("in a dialog: " + error.Message, error);
+            return seen;
+        }
+
         static IEnumerable<Form> EnumerateForms()
         {
             foreach (Form f in Application.OpenForms) yield return f;
