@@ -28,9 +28,15 @@ namespace IxroTia
                 "mDuressCard", "mDoorSuperPwd", "mDoorOftenStatus", "mDeadline", "mIpDevice", "mVideoCard", "mLed",
                 "mAffirmData2014", "mOpenDoorTeam2014" };
             string[] sqls = new string[tables.Length];
+            // Tables that this database never created are left out, or the whole batch would fail.
             for (int i = 0; i < tables.Length; i++)
             {
-                sqls[i] = "Delete from " + tables[i];
+                try
+                {
+                    dal.GetDataSet("Select * from " + tables[i] + " Where 1<>1").Dispose();
+                    sqls[i] = "Delete from " + tables[i];
+                }
+                catch { }
             }
             int n = dal.ExecSQL(sqls);
             Cursor.Current = Cursors.Default;
