@@ -26,11 +26,19 @@ namespace IxroTia.Tests
         /// <summary>
         /// Runs an action and hands every modal window it opens, in order, to onEachModal, which
         /// answers it as a user would (fills its controls, sets DialogResult or runs a handler);
-        /// a window still open afterwards is closed.
+        /// a window still open afterwards is closed, and a failure inside is thrown after the action.
         /// </summary>
         public static List<string> Answer(Action action, Action<Form> onEachModal)
         {
-            return Watch(action, f => { onEachModal(f); if (!f.IsDisposed && f.Visible) f.Close(); });
+            Exception error = null;
+            List<string> seen = Watch(action, f =>
+            {
+                try { onEachModal(f); }
+                catch (Exception ex) { error = error ?? ex; }
+                if (!f.IsDisposed && f.Visible) f.Close();
+            });
+            if (error != null) throw new InvalidOperationException("dialog failed", error);
+            return seen;
         }
 
         /// <summary>
