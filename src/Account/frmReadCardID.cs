@@ -37,8 +37,7 @@ namespace IxroTia.Account
         private const int MF_BYPOSITION = 0x0400;
         private const int MF_DISABLED = 2;
 
-        [System.Runtime.InteropServices.DllImport("kernel32.dll")]
-        private static extern void Sleep(int dwMilliseconds);
+        private static void Sleep(int dwMilliseconds) { System.Threading.Thread.Sleep(dwMilliseconds); }
 
         public frmReadCardID()
         {
@@ -572,6 +571,8 @@ namespace IxroTia.Account
 
         private void DisableX(Form Wnd)
         {
+            // The system menu is Windows' own; elsewhere the close box goes with the control box.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) { Wnd.ControlBox = false; return; }
             IntPtr HMenu;
 
             HMenu = GetSystemMenu(Wnd.Handle, 0);
