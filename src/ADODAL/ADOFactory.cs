@@ -108,5 +108,36 @@ namespace ADODAL
                 return 0;
             }
         }
+
+        /// <summary>
+        /// 以参数执行查询，参数按顺序对应SQL中的"?"
+        /// </summary>
+        public static DataTable GetTable(string sql, params object[] values)
+        {
+            DataTable dt = new DataTable();
+            using (OleDbConnection conn = new OleDbConnection(ADOHelper.CONN_ACCESS))
+            {
+                OleDbCommand cmd = new OleDbCommand(sql, conn);
+                for (int i = 0; i < values.Length; i++)
+                {
+                    cmd.Parameters.Add(new OleDbParameter("p" + i, values[i]));
+                }
+                new OleDbDataAdapter(cmd).Fill(dt);
+            }
+            return dt;
+        }
+
+        /// <summary>
+        /// 在事务中以参数执行一条SQL语句
+        /// </summary>
+        public static int ExecSQL(OleDbConnection conn, OleDbTransaction tran, string sql, params object[] values)
+        {
+            OleDbCommand cmd = new OleDbCommand(sql, conn, tran);
+            for (int i = 0; i < values.Length; i++)
+            {
+                cmd.Parameters.Add(new OleDbParameter("p" + i, values[i]));
+            }
+            return cmd.ExecuteNonQuery();
+        }
     }
 }

@@ -99,7 +99,7 @@ namespace IxroTia.Account
             {
                 // rDateTime is the PC time of collection, so today's rows are the records just
                 // collected (as in frmGetCardID).
-                DataTable dt = GetTable("Select * from mData Where TerminalNum = ? and Account = 0 and rDateTime >= ? Order by sDateTime DESC",
+                DataTable dt = ADOFactory.GetTable("Select * from mData Where TerminalNum = ? and Account = 0 and rDateTime >= ? Order by sDateTime DESC",
                     Convert.ToInt32(cmbTerminal.SelectedValue), DateTime.Today);
                 foreach (DataRow dr in dt.Rows)
                 {
@@ -188,11 +188,11 @@ namespace IxroTia.Account
                         EmployeeIDs.Add(EmployeeID);
                         CardIDs.Add(CardID);
 
-                        ExecSQL(conn, tran, "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Sex,OpenDate,ActiveDate,Remark,OpenPwd,CardType) Values(?,?,?,?,?,?,?,?,?,?,?)",
+                        ADOFactory.ExecSQL(conn, tran, "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Sex,OpenDate,ActiveDate,Remark,OpenPwd,CardType) Values(?,?,?,?,?,?,?,?,?,?,?)",
                             NewAccount, EmployeeID, CardID, cmbDepartment.SelectedValue.ToString(), CardID, "男",
                             DateTime.Now.ToString("yyyy-MM-dd"), DateTime.Now.AddYears(10).ToString("yyyy-MM-dd"), "", Pwd, "1");
                         // Links the records already collected for this card to the new person.
-                        ExecSQL(conn, tran, "Update mData Set Account = ? Where CardID = ?", NewAccount, CardID);
+                        ADOFactory.ExecSQL(conn, tran, "Update mData Set Account = ? Where CardID = ?", NewAccount, CardID);
                         NewAccount++;
                         Counter++;
                     }
@@ -210,38 +210,5 @@ namespace IxroTia.Account
         }
         #endregion
 
-        #region 数据访问
-
-        /// <summary>
-        /// 以参数执行查询，参数按顺序对应SQL中的"?"
-        /// </summary>
-        private static DataTable GetTable(string sql, params object[] values)
-        {
-            DataTable dt = new DataTable();
-            using (OleDbConnection conn = new OleDbConnection(ADOHelper.CONN_ACCESS))
-            {
-                OleDbCommand cmd = new OleDbCommand(sql, conn);
-                for (int i = 0; i < values.Length; i++)
-                {
-                    cmd.Parameters.Add(new OleDbParameter("p" + i, values[i]));
-                }
-                new OleDbDataAdapter(cmd).Fill(dt);
-            }
-            return dt;
-        }
-
-        /// <summary>
-        /// 在事务中以参数执行一条SQL语句
-        /// </summary>
-        private static int ExecSQL(OleDbConnection conn, OleDbTransaction tran, string sql, params object[] values)
-        {
-            OleDbCommand cmd = new OleDbCommand(sql, conn, tran);
-            for (int i = 0; i < values.Length; i++)
-            {
-                cmd.Parameters.Add(new OleDbParameter("p" + i, values[i]));
-            }
-            return cmd.ExecuteNonQuery();
-        }
-        #endregion
     }
 }

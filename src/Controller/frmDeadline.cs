@@ -78,7 +78,7 @@ namespace IxroTia.Controller
                 values = new object[] { TerminalNum };
             }
             sql += " Order by mDeadline.TerminalNum,mDeadline.DoorNum,mDeadline.CardID";
-            foreach (DataRow dr in GetTable(sql, values).Rows)
+            foreach (DataRow dr in ADOFactory.GetTable(sql, values).Rows)
             {
                 dtData.Rows.Add(dr["Account"], dr["CardID"], dr["EmployeeName"], dr["TerminalNum"], dr["DoorNum"],
                     dr["StartDate"], dr["EndDate"], dr["TimeArea"]);
@@ -151,16 +151,16 @@ namespace IxroTia.Controller
                         switch (dr.RowState)
                         {
                             case DataRowState.Deleted:
-                                ExecSQL(conn, tran, "Delete from mDeadline" + KeyWhere,
+                                ADOFactory.ExecSQL(conn, tran, "Delete from mDeadline" + KeyWhere,
                                     dr["CardID", DataRowVersion.Original], dr["TerminalNum", DataRowVersion.Original],
                                     dr["DoorNum", DataRowVersion.Original], dr["StartDate", DataRowVersion.Original]);
                                 break;
                             case DataRowState.Added:
-                                ExecSQL(conn, tran, "Insert into mDeadline(Account,CardID,TerminalNum,DoorNum,StartDate,EndDate,TimeArea) Values(?,?,?,?,?,?,?)",
+                                ADOFactory.ExecSQL(conn, tran, "Insert into mDeadline(Account,CardID,TerminalNum,DoorNum,StartDate,EndDate,TimeArea) Values(?,?,?,?,?,?,?)",
                                     dr["Account"], dr["CardID"], dr["TerminalNum"], dr["DoorNum"], dr["StartDate"], dr["EndDate"], dr["TimeArea"]);
                                 break;
                             case DataRowState.Modified:
-                                ExecSQL(conn, tran, "Update mDeadline Set TerminalNum = ?,DoorNum = ?,StartDate = ?,EndDate = ?,TimeArea = ?" + KeyWhere,
+                                ADOFactory.ExecSQL(conn, tran, "Update mDeadline Set TerminalNum = ?,DoorNum = ?,StartDate = ?,EndDate = ?,TimeArea = ?" + KeyWhere,
                                     dr["TerminalNum"], dr["DoorNum"], dr["StartDate"], dr["EndDate"], dr["TimeArea"],
                                     dr["CardID", DataRowVersion.Original], dr["TerminalNum", DataRowVersion.Original],
                                     dr["DoorNum", DataRowVersion.Original], dr["StartDate", DataRowVersion.Original]);
@@ -186,38 +186,5 @@ namespace IxroTia.Controller
             MessageBox.Show("输入的数据格式不正确！", "有效期限", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
 
-        #region 数据访问
-
-        /// <summary>
-        /// 以参数执行查询，参数按顺序对应SQL中的"?"
-        /// </summary>
-        private static DataTable GetTable(string sql, params object[] values)
-        {
-            DataTable dt = new DataTable();
-            using (OleDbConnection conn = new OleDbConnection(ADOHelper.CONN_ACCESS))
-            {
-                OleDbCommand cmd = new OleDbCommand(sql, conn);
-                for (int i = 0; i < values.Length; i++)
-                {
-                    cmd.Parameters.Add(new OleDbParameter("p" + i, values[i]));
-                }
-                new OleDbDataAdapter(cmd).Fill(dt);
-            }
-            return dt;
-        }
-
-        /// <summary>
-        /// 在事务中以参数执行一条SQL语句
-        /// </summary>
-        private static int ExecSQL(OleDbConnection conn, OleDbTransaction tran, string sql, params object[] values)
-        {
-            OleDbCommand cmd = new OleDbCommand(sql, conn, tran);
-            for (int i = 0; i < values.Length; i++)
-            {
-                cmd.Parameters.Add(new OleDbParameter("p" + i, values[i]));
-            }
-            return cmd.ExecuteNonQuery();
-        }
-        #endregion
     }
 }

@@ -75,7 +75,7 @@ namespace IxroTia.Controller
 
             if (cmbTerminal.SelectedValue != null)
             {
-                DataTable dt = GetTable("Select * from vWarrant Where TerminalNum = ? Order by CardID,DoorNum", Convert.ToInt32(cmbTerminal.SelectedValue));
+                DataTable dt = ADOFactory.GetTable("Select * from vWarrant Where TerminalNum = ? Order by CardID,DoorNum", Convert.ToInt32(cmbTerminal.SelectedValue));
                 foreach (DataRow dr in dt.Rows)
                 {
                     // Same wording as the rights column of frmWarrantList.
@@ -131,25 +131,5 @@ namespace IxroTia.Controller
         }
         #endregion
 
-        #region 数据访问
-
-        /// <summary>
-        /// 以参数执行查询，参数按顺序对应SQL中的"?"
-        /// </summary>
-        private static DataTable GetTable(string sql, params object[] values)
-        {
-            DataTable dt = new DataTable();
-            using (OleDbConnection conn = new OleDbConnection(ADOHelper.CONN_ACCESS))
-            {
-                OleDbCommand cmd = new OleDbCommand(sql, conn);
-                for (int i = 0; i < values.Length; i++)
-                {
-                    cmd.Parameters.Add(new OleDbParameter("p" + i, values[i]));
-                }
-                new OleDbDataAdapter(cmd).Fill(dt);
-            }
-            return dt;
-        }
-        #endregion
     }
 }

@@ -69,7 +69,7 @@ namespace IxroTia.Controller
         private void GetTimeNumList()
         {
             lstTimeNum.Items.Clear();
-            foreach (DataRow dr in GetTable("Select TimeNum from sTimeArea Where TerminalNum = ? Order by TimeNum", Convert.ToInt32(txtTerminalNum.Text.Trim())).Rows)
+            foreach (DataRow dr in ADOFactory.GetTable("Select TimeNum from sTimeArea Where TerminalNum = ? Order by TimeNum", Convert.ToInt32(txtTerminalNum.Text.Trim())).Rows)
             {
                 lstTimeNum.Items.Add(dr["TimeNum"].ToString());
             }
@@ -95,7 +95,7 @@ namespace IxroTia.Controller
             }
             lblStatus.Text = "（未设置）";
 
-            DataTable dt = GetTable("Select * from sTimeArea Where TerminalNum = ? and TimeNum = ?",
+            DataTable dt = ADOFactory.GetTable("Select * from sTimeArea Where TerminalNum = ? and TimeNum = ?",
                 Convert.ToInt32(txtTerminalNum.Text.Trim()), Convert.ToInt32(cmbTimeNum.SelectedItem));
             if (dt.Rows.Count > 0)
             {
@@ -217,25 +217,5 @@ namespace IxroTia.Controller
         }
         #endregion
 
-        #region 数据访问
-
-        /// <summary>
-        /// 以参数执行查询，参数按顺序对应SQL中的"?"
-        /// </summary>
-        private static DataTable GetTable(string sql, params object[] values)
-        {
-            DataTable dt = new DataTable();
-            using (OleDbConnection conn = new OleDbConnection(ADOHelper.CONN_ACCESS))
-            {
-                OleDbCommand cmd = new OleDbCommand(sql, conn);
-                for (int i = 0; i < values.Length; i++)
-                {
-                    cmd.Parameters.Add(new OleDbParameter("p" + i, values[i]));
-                }
-                new OleDbDataAdapter(cmd).Fill(dt);
-            }
-            return dt;
-        }
-        #endregion
     }
 }

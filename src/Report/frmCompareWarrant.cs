@@ -58,14 +58,14 @@ namespace IxroTia.Report
 
             // Personal rights first; a group right is added only for a card and door that has no
             // row yet, as frmWarrantList does.
-            foreach (DataRow dr in GetTable("Select * from vWarrant Where TerminalNum = ? Order by CardID,DoorNum", _xTerminalNum).Rows)
+            foreach (DataRow dr in ADOFactory.GetTable("Select * from vWarrant Where TerminalNum = ? Order by CardID,DoorNum", _xTerminalNum).Rows)
             {
                 dtDatabase.Rows.Add(dr["CardID"], dr["EmployeeName"], dr["DoorNum"], dr["DoorName"],
                     WarrantName(Convert.ToInt32(dr["Warrant"]), dr["TimeNum"]), dr["Warrant"]);
             }
             DataTable dtGroup = dal.GetDataSet("Select * from sGroup").Tables[0];
             DataTable dtEmployee = dal.GetDataSet("Select Account,CardID,EmployeeName from sEmployee").Tables[0];
-            foreach (DataRow dr in GetTable("Select * from vGroupWarrant Where TerminalNum = ? Order by CardID,DoorNum", _xTerminalNum).Rows)
+            foreach (DataRow dr in ADOFactory.GetTable("Select * from vGroupWarrant Where TerminalNum = ? Order by CardID,DoorNum", _xTerminalNum).Rows)
             {
                 foreach (DataRow drGroup in dtGroup.Rows)
                 {
@@ -140,25 +140,5 @@ namespace IxroTia.Report
             Cursor.Current = Cursors.Default;
         }
 
-        #region 数据访问
-
-        /// <summary>
-        /// 以参数执行查询，参数按顺序对应SQL中的"?"
-        /// </summary>
-        private static DataTable GetTable(string sql, params object[] values)
-        {
-            DataTable dt = new DataTable();
-            using (OleDbConnection conn = new OleDbConnection(ADOHelper.CONN_ACCESS))
-            {
-                OleDbCommand cmd = new OleDbCommand(sql, conn);
-                for (int i = 0; i < values.Length; i++)
-                {
-                    cmd.Parameters.Add(new OleDbParameter("p" + i, values[i]));
-                }
-                new OleDbDataAdapter(cmd).Fill(dt);
-            }
-            return dt;
-        }
-        #endregion
     }
 }

@@ -70,31 +70,11 @@ namespace IxroTia.Report
             sql += " Order by mData.sDateTime";
 
             Cursor.Current = Cursors.WaitCursor;
-            DataTable dt = GetTable(sql, values.ToArray());
+            DataTable dt = ADOFactory.GetTable(sql, values.ToArray());
             dgData.DataSource = dt;
             lblInfo.Text = "共查询到 " + dt.Rows.Count + " 条记录";
             Cursor.Current = Cursors.Default;
         }
 
-        #region 数据访问
-
-        /// <summary>
-        /// 以参数执行查询，参数按顺序对应SQL中的"?"
-        /// </summary>
-        private static DataTable GetTable(string sql, params object[] values)
-        {
-            DataTable dt = new DataTable();
-            using (OleDbConnection conn = new OleDbConnection(ADOHelper.CONN_ACCESS))
-            {
-                OleDbCommand cmd = new OleDbCommand(sql, conn);
-                for (int i = 0; i < values.Length; i++)
-                {
-                    cmd.Parameters.Add(new OleDbParameter("p" + i, values[i]));
-                }
-                new OleDbDataAdapter(cmd).Fill(dt);
-            }
-            return dt;
-        }
-        #endregion
     }
 }

@@ -66,7 +66,7 @@ namespace IxroTia.Report
             sql += " Order by TerminalNum,DoorNum,EmployeeID";
 
             Cursor.Current = Cursors.WaitCursor;
-            DataTable dt = GetTable(sql, values.ToArray());
+            DataTable dt = ADOFactory.GetTable(sql, values.ToArray());
 
             // Same wording as the rights column of frmWarrantList.
             DataTable dtData = new DataTable();
@@ -92,25 +92,5 @@ namespace IxroTia.Report
             Cursor.Current = Cursors.Default;
         }
 
-        #region 数据访问
-
-        /// <summary>
-        /// 以参数执行查询，参数按顺序对应SQL中的"?"
-        /// </summary>
-        private static DataTable GetTable(string sql, params object[] values)
-        {
-            DataTable dt = new DataTable();
-            using (OleDbConnection conn = new OleDbConnection(ADOHelper.CONN_ACCESS))
-            {
-                OleDbCommand cmd = new OleDbCommand(sql, conn);
-                for (int i = 0; i < values.Length; i++)
-                {
-                    cmd.Parameters.Add(new OleDbParameter("p" + i, values[i]));
-                }
-                new OleDbDataAdapter(cmd).Fill(dt);
-            }
-            return dt;
-        }
-        #endregion
     }
 }

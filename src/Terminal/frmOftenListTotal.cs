@@ -76,7 +76,7 @@ namespace IxroTia.Terminal
                 values = new object[] { TerminalNum };
             }
             sql += " Order by mDoorOftenStatus.TerminalNum,mDoorOftenStatus.DoorNum,mDoorOftenStatus.sTime";
-            foreach (DataRow dr in GetTable(sql, values).Rows)
+            foreach (DataRow dr in ADOFactory.GetTable(sql, values).Rows)
             {
                 dtData.Rows.Add(dr["TerminalNum"], dr["DoorNum"], dr["DoorName"],
                     Convert.ToInt32(dr["OftenStatus"]) == 2 ? "常闭" : "常开", dr["sTime"], dr["eTime"]);
@@ -96,7 +96,7 @@ namespace IxroTia.Terminal
                 return;
             }
 
-            DataTable dtDoor = GetTable("Select * from sDoor Where TerminalNum = ? Order by DoorNum", TerminalNum);
+            DataTable dtDoor = ADOFactory.GetTable("Select * from sDoor Where TerminalNum = ? Order by DoorNum", TerminalNum);
             if (dtDoor.Rows.Count > 0)
             {
                 dtData.Rows.Add(TerminalNum, dtDoor.Rows[0]["DoorNum"], dtDoor.Rows[0]["DoorName"], "常开", "08:00", "18:00");
@@ -139,15 +139,15 @@ namespace IxroTia.Terminal
                         switch (dr.RowState)
                         {
                             case DataRowState.Deleted:
-                                ExecSQL(conn, tran, "Delete from mDoorOftenStatus" + KeyWhere,
+                                ADOFactory.ExecSQL(conn, tran, "Delete from mDoorOftenStatus" + KeyWhere,
                                     dr["TerminalNum", DataRowVersion.Original], dr["DoorNum", DataRowVersion.Original], dr["sTime", DataRowVersion.Original]);
                                 break;
                             case DataRowState.Added:
-                                ExecSQL(conn, tran, "Insert into mDoorOftenStatus(TerminalNum,DoorNum,OftenStatus,sTime,eTime) Values(?,?,?,?,?)",
+                                ADOFactory.ExecSQL(conn, tran, "Insert into mDoorOftenStatus(TerminalNum,DoorNum,OftenStatus,sTime,eTime) Values(?,?,?,?,?)",
                                     dr["TerminalNum"], dr["DoorNum"], dr["StatusName"].Equals("常闭") ? 2 : 1, dr["sTime"], dr["eTime"]);
                                 break;
                             case DataRowState.Modified:
-                                ExecSQL(conn, tran, "Update mDoorOftenStatus Set TerminalNum = ?,DoorNum = ?,OftenStatus = ?,sTime = ?,eTime = ?" + KeyWhere,
+                                ADOFactory.ExecSQL(conn, tran, "Update mDoorOftenStatus Set TerminalNum = ?,DoorNum = ?,OftenStatus = ?,sTime = ?,eTime = ?" + KeyWhere,
                                     dr["TerminalNum"], dr["DoorNum"], dr["StatusName"].Equals("常闭") ? 2 : 1, dr["sTime"], dr["eTime"],
                                     dr["TerminalNum", DataRowVersion.Original], dr["DoorNum", DataRowVersion.Original], dr["sTime", DataRowVersion.Original]);
                                 break;
@@ -172,38 +172,5 @@ namespace IxroTia.Terminal
             MessageBox.Show("输入的数据格式不正确！", "常开常闭设置", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
 
-        #region 数据访问
-
-        /// <summary>
-        /// 以参数执行查询，参数按顺序对应SQL中的"?"
-        /// </summary>
-        private static DataTable GetTable(string sql, params object[] values)
-        {
-            DataTable dt = new DataTable();
-            using (OleDbConnection conn = new OleDbConnection(ADOHelper.CONN_ACCESS))
-            {
-                OleDbCommand cmd = new OleDbCommand(sql, conn);
-                for (int i = 0; i < values.Length; i++)
-                {
-                    cmd.Parameters.Add(new OleDbParameter("p" + i, values[i]));
-                }
-                new OleDbDataAdapter(cmd).Fill(dt);
-            }
-            return dt;
-        }
-
-        /// <summary>
-        /// 在事务中以参数执行一条SQL语句
-        /// </summary>
-        private static int ExecSQL(OleDbConnection conn, OleDbTransaction tran, string sql, params object[] values)
-        {
-            OleDbCommand cmd = new OleDbCommand(sql, conn, tran);
-            for (int i = 0; i < values.Length; i++)
-            {
-                cmd.Parameters.Add(new OleDbParameter("p" + i, values[i]));
-            }
-            return cmd.ExecuteNonQuery();
-        }
-        #endregion
     }
 }

@@ -83,7 +83,7 @@ namespace IxroTia.Terminal
                 values = new object[] { TerminalNum };
             }
             sql += " Order by mDoorSuperPwd.TerminalNum,mDoorSuperPwd.DoorNum";
-            foreach (DataRow dr in GetTable(sql, values).Rows)
+            foreach (DataRow dr in ADOFactory.GetTable(sql, values).Rows)
             {
                 dtData.Rows.Add(dr["TerminalNum"], dr["DoorNum"], dr["DoorName"], EncryptDecrypt.Decrypt(dr["SuperPwd"].ToString()));
             }
@@ -103,7 +103,7 @@ namespace IxroTia.Terminal
             }
 
             // The new row takes the first door of this controller that has no password yet.
-            foreach (DataRow drDoor in GetTable("Select * from sDoor Where TerminalNum = ? Order by DoorNum", TerminalNum).Rows)
+            foreach (DataRow drDoor in ADOFactory.GetTable("Select * from sDoor Where TerminalNum = ? Order by DoorNum", TerminalNum).Rows)
             {
                 if (dtData.Select("TerminalNum = " + TerminalNum + " and DoorNum = " + Convert.ToInt32(drDoor["DoorNum"])).Length == 0)
                 {
@@ -150,15 +150,15 @@ namespace IxroTia.Terminal
                         switch (dr.RowState)
                         {
                             case DataRowState.Deleted:
-                                ExecSQL(conn, tran, "Delete from mDoorSuperPwd" + KeyWhere,
+                                ADOFactory.ExecSQL(conn, tran, "Delete from mDoorSuperPwd" + KeyWhere,
                                     dr["TerminalNum", DataRowVersion.Original], dr["DoorNum", DataRowVersion.Original]);
                                 break;
                             case DataRowState.Added:
-                                ExecSQL(conn, tran, "Insert into mDoorSuperPwd(TerminalNum,DoorNum,SuperPwd) Values(?,?,?)",
+                                ADOFactory.ExecSQL(conn, tran, "Insert into mDoorSuperPwd(TerminalNum,DoorNum,SuperPwd) Values(?,?,?)",
                                     dr["TerminalNum"], dr["DoorNum"], EncryptDecrypt.Encrypt(dr["SuperPwd"].ToString().Trim()));
                                 break;
                             case DataRowState.Modified:
-                                ExecSQL(conn, tran, "Update mDoorSuperPwd Set TerminalNum = ?,DoorNum = ?,SuperPwd = ?" + KeyWhere,
+                                ADOFactory.ExecSQL(conn, tran, "Update mDoorSuperPwd Set TerminalNum = ?,DoorNum = ?,SuperPwd = ?" + KeyWhere,
                                     dr["TerminalNum"], dr["DoorNum"], EncryptDecrypt.Encrypt(dr["SuperPwd"].ToString().Trim()),
                                     dr["TerminalNum", DataRowVersion.Original], dr["DoorNum", DataRowVersion.Original]);
                                 break;
@@ -183,38 +183,5 @@ namespace IxroTia.Terminal
             MessageBox.Show("输入的数据格式不正确！", "超级开门密码", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
 
-        #region 数据访问
-
-        /// <summary>
-        /// 以参数执行查询，参数按顺序对应SQL中的"?"
-        /// </summary>
-        private static DataTable GetTable(string sql, params object[] values)
-        {
-            DataTable dt = new DataTable();
-            using (OleDbConnection conn = new OleDbConnection(ADOHelper.CONN_ACCESS))
-            {
-                OleDbCommand cmd = new OleDbCommand(sql, conn);
-                for (int i = 0; i < values.Length; i++)
-                {
-                    cmd.Parameters.Add(new OleDbParameter("p" + i, values[i]));
-                }
-                new OleDbDataAdapter(cmd).Fill(dt);
-            }
-            return dt;
-        }
-
-        /// <summary>
-        /// 在事务中以参数执行一条SQL语句
-        /// </summary>
-        private static int ExecSQL(OleDbConnection conn, OleDbTransaction tran, string sql, params object[] values)
-        {
-            OleDbCommand cmd = new OleDbCommand(sql, conn, tran);
-            for (int i = 0; i < values.Length; i++)
-            {
-                cmd.Parameters.Add(new OleDbParameter("p" + i, values[i]));
-            }
-            return cmd.ExecuteNonQuery();
-        }
-        #endregion
     }
 }

@@ -80,7 +80,7 @@ namespace IxroTia.Terminal
                 values = new object[] { TerminalNum };
             }
             sql += " Order by TerminalNum,DeviceID";
-            foreach (DataRow dr in GetTable(sql, values).Rows)
+            foreach (DataRow dr in ADOFactory.GetTable(sql, values).Rows)
             {
                 dtData.Rows.Add(dr["TerminalNum"], dr["DeviceID"], dr["DeviceName"], dr["PipeName1"], dr["PipeName2"],
                     dr["PipeName3"], dr["PipeName4"], dr["ComID"], dr["Baud"], dr["DevicePara"]);
@@ -145,16 +145,16 @@ namespace IxroTia.Terminal
                         switch (dr.RowState)
                         {
                             case DataRowState.Deleted:
-                                ExecSQL(conn, tran, "Delete from mVideoCard" + KeyWhere,
+                                ADOFactory.ExecSQL(conn, tran, "Delete from mVideoCard" + KeyWhere,
                                     dr["TerminalNum", DataRowVersion.Original], dr["DeviceID", DataRowVersion.Original]);
                                 break;
                             case DataRowState.Added:
-                                ExecSQL(conn, tran, "Insert into mVideoCard(TerminalNum,DeviceID,DeviceName,PipeName1,PipeName2,PipeName3,PipeName4,ComID,Baud,DevicePara) Values(?,?,?,?,?,?,?,?,?,?)",
+                                ADOFactory.ExecSQL(conn, tran, "Insert into mVideoCard(TerminalNum,DeviceID,DeviceName,PipeName1,PipeName2,PipeName3,PipeName4,ComID,Baud,DevicePara) Values(?,?,?,?,?,?,?,?,?,?)",
                                     dr["TerminalNum"], dr["DeviceID"], dr["DeviceName"], dr["PipeName1"], dr["PipeName2"],
                                     dr["PipeName3"], dr["PipeName4"], dr["ComID"], dr["Baud"], dr["DevicePara"]);
                                 break;
                             case DataRowState.Modified:
-                                ExecSQL(conn, tran, "Update mVideoCard Set TerminalNum = ?,DeviceID = ?,DeviceName = ?,PipeName1 = ?,PipeName2 = ?,PipeName3 = ?,PipeName4 = ?,ComID = ?,Baud = ?,DevicePara = ?" + KeyWhere,
+                                ADOFactory.ExecSQL(conn, tran, "Update mVideoCard Set TerminalNum = ?,DeviceID = ?,DeviceName = ?,PipeName1 = ?,PipeName2 = ?,PipeName3 = ?,PipeName4 = ?,ComID = ?,Baud = ?,DevicePara = ?" + KeyWhere,
                                     dr["TerminalNum"], dr["DeviceID"], dr["DeviceName"], dr["PipeName1"], dr["PipeName2"],
                                     dr["PipeName3"], dr["PipeName4"], dr["ComID"], dr["Baud"], dr["DevicePara"],
                                     dr["TerminalNum", DataRowVersion.Original], dr["DeviceID", DataRowVersion.Original]);
@@ -180,38 +180,5 @@ namespace IxroTia.Terminal
             MessageBox.Show("输入的数据格式不正确！", "视频卡设置", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
 
-        #region 数据访问
-
-        /// <summary>
-        /// 以参数执行查询，参数按顺序对应SQL中的"?"
-        /// </summary>
-        private static DataTable GetTable(string sql, params object[] values)
-        {
-            DataTable dt = new DataTable();
-            using (OleDbConnection conn = new OleDbConnection(ADOHelper.CONN_ACCESS))
-            {
-                OleDbCommand cmd = new OleDbCommand(sql, conn);
-                for (int i = 0; i < values.Length; i++)
-                {
-                    cmd.Parameters.Add(new OleDbParameter("p" + i, values[i]));
-                }
-                new OleDbDataAdapter(cmd).Fill(dt);
-            }
-            return dt;
-        }
-
-        /// <summary>
-        /// 在事务中以参数执行一条SQL语句
-        /// </summary>
-        private static int ExecSQL(OleDbConnection conn, OleDbTransaction tran, string sql, params object[] values)
-        {
-            OleDbCommand cmd = new OleDbCommand(sql, conn, tran);
-            for (int i = 0; i < values.Length; i++)
-            {
-                cmd.Parameters.Add(new OleDbParameter("p" + i, values[i]));
-            }
-            return cmd.ExecuteNonQuery();
-        }
-        #endregion
     }
 }

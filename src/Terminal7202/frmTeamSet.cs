@@ -126,7 +126,7 @@ namespace IxroTia.Terminal7202
                 values = new object[] { TerminalNum };
             }
             sql += " Order by T.TerminalNum,T.TeamID";
-            foreach (DataRow dr in GetTable(sql, values).Rows)
+            foreach (DataRow dr in ADOFactory.GetTable(sql, values).Rows)
             {
                 dtData.Rows.Add(dr["TeamID"], dr["TerminalNum"], dr["Account1"], dr["CardID1"], dr["EmployeeName1"],
                     dr["Account2"], dr["CardID2"], dr["EmployeeName2"], TimeText(dr["sTime"]), TimeText(dr["eTime"]));
@@ -207,15 +207,15 @@ namespace IxroTia.Terminal7202
                         switch (dr.RowState)
                         {
                             case DataRowState.Deleted:
-                                ExecSQL(conn, tran, "Delete from mOpenDoorTeam2014" + KeyWhere,
+                                ADOFactory.ExecSQL(conn, tran, "Delete from mOpenDoorTeam2014" + KeyWhere,
                                     dr["TerminalNum", DataRowVersion.Original], dr["TeamID", DataRowVersion.Original]);
                                 break;
                             case DataRowState.Added:
-                                ExecSQL(conn, tran, "Insert into mOpenDoorTeam2014(TeamID,TerminalNum,Account1,CardID1,Account2,CardID2,sTime,eTime,isCopy) Values(?,?,?,?,?,?,?,?,0)",
+                                ADOFactory.ExecSQL(conn, tran, "Insert into mOpenDoorTeam2014(TeamID,TerminalNum,Account1,CardID1,Account2,CardID2,sTime,eTime,isCopy) Values(?,?,?,?,?,?,?,?,0)",
                                     dr["TeamID"], dr["TerminalNum"], dr["Account1"], dr["CardID1"], dr["Account2"], dr["CardID2"], dr["sTime"], dr["eTime"]);
                                 break;
                             case DataRowState.Modified:
-                                ExecSQL(conn, tran, "Update mOpenDoorTeam2014 Set TeamID = ?,sTime = ?,eTime = ?" + KeyWhere,
+                                ADOFactory.ExecSQL(conn, tran, "Update mOpenDoorTeam2014 Set TeamID = ?,sTime = ?,eTime = ?" + KeyWhere,
                                     dr["TeamID"], dr["sTime"], dr["eTime"],
                                     dr["TerminalNum", DataRowVersion.Original], dr["TeamID", DataRowVersion.Original]);
                                 break;
@@ -240,38 +240,5 @@ namespace IxroTia.Terminal7202
             MessageBox.Show("输入的数据格式不正确！", "组队开门", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
 
-        #region 数据访问
-
-        /// <summary>
-        /// 以参数执行查询，参数按顺序对应SQL中的"?"
-        /// </summary>
-        private static DataTable GetTable(string sql, params object[] values)
-        {
-            DataTable dt = new DataTable();
-            using (OleDbConnection conn = new OleDbConnection(ADOHelper.CONN_ACCESS))
-            {
-                OleDbCommand cmd = new OleDbCommand(sql, conn);
-                for (int i = 0; i < values.Length; i++)
-                {
-                    cmd.Parameters.Add(new OleDbParameter("p" + i, values[i]));
-                }
-                new OleDbDataAdapter(cmd).Fill(dt);
-            }
-            return dt;
-        }
-
-        /// <summary>
-        /// 在事务中以参数执行一条SQL语句
-        /// </summary>
-        private static int ExecSQL(OleDbConnection conn, OleDbTransaction tran, string sql, params object[] values)
-        {
-            OleDbCommand cmd = new OleDbCommand(sql, conn, tran);
-            for (int i = 0; i < values.Length; i++)
-            {
-                cmd.Parameters.Add(new OleDbParameter("p" + i, values[i]));
-            }
-            return cmd.ExecuteNonQuery();
-        }
-        #endregion
     }
 }
