@@ -35,6 +35,35 @@ namespace IxroTia.Tests
             return seen;
         }
 
+        /// <summary>
+        /// Runs an action and hands every modal window it opens (again each time it is shown) to
+        /// onEachModal, which may fill it in, run its handlers and set its DialogResult; the window
+        /// is closed afterwards. Returns their texts as the other overload does.
+        /// </summary>
+        public static List<string> Answer(Action action, Action<Form> onEachModal)
+        {
+            List<string> seen = new List<string>();
+            HashSet<Form> before = new HashSet<Form>(), busy = new HashSet<Form>();
+            foreach (Form f in Application.OpenForms) before.Add(f);
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                busy.RemoveWhere(f => !f.Visible);
+                foreach (Form f in new List<Form>(EnumerateForms()))
+                {
+                    if (before.Contains(f) || busy.Contains(f) || !f.Modal || !f.Visible) continue;
+                    busy.Add(f);
+                    seen.Add(TextOf(f));
+                    f.BeginInvoke(new MethodInvoker(delegate { onEachModal(f); if (f.Visible) f.Close(); }));
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return seen;
+        }
+
         static IEnumerable<Form> EnumerateForms()
         {
             foreach (Form f in Application.OpenForms) yield return f;

@@ -597,7 +597,9 @@ namespace IxroTia.Account
             // 
             // imageList1
             // 
+            // The resource holds no image stream: blank icons fill the slots that the key names below address.
             this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            this.imageList1.Images.AddStrip(new System.Drawing.Bitmap(32, 16));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "Group.gif");
             this.imageList1.Images.SetKeyName(1, "Department.gif");

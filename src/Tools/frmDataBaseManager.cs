@@ -430,7 +430,7 @@ namespace IxroTia.Tools
 			{
 				// This refuses to copy the live file onto itself. The comparison is an exact
 				// string match.
-				if(openFileDialog1.FileName.Equals(Application.StartupPath + "\\ElbeNix.mdb") == true)
+				if(openFileDialog1.FileName.Equals(Path.Combine(Application.StartupPath, "ElbeNix.mdb")) == true)
 				{
 					MessageBox.Show("源文件与目标文件相同，不可恢复！", "恢复数据库……", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					return;
