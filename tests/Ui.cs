@@ -68,19 +68,23 @@ namespace IxroTia.Tests
             return seen;
         }
 
+        /// <summary>
+        /// Hands each modal window the action opens to handle, again each time it is shown.
+        /// </summary>
         static List<string> Watch(Action action, Action<Form> handle)
         {
             List<string> seen = new List<string>();
-            HashSet<Form> handled = new HashSet<Form>();
-            foreach (Form f in Application.OpenForms) handled.Add(f);
+            HashSet<Form> before = new HashSet<Form>(), busy = new HashSet<Form>();
+            foreach (Form f in Application.OpenForms) before.Add(f);
             Timer timer = new Timer();
             timer.Interval = 50;
             timer.Tick += delegate
             {
+                busy.RemoveWhere(f => !f.Visible);
                 foreach (Form f in new List<Form>(EnumerateForms()))
                 {
-                    if (handled.Contains(f) || !f.Modal || !f.Visible) continue;
-                    handled.Add(f);
+                    if (before.Contains(f) || busy.Contains(f) || !f.Modal || !f.Visible) continue;
+                    busy.Add(f);
                     seen.Add(TextOf(f));
                     handle(f);
                 }
@@ -89,6 +93,16 @@ namespace IxroTia.Tests
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
             return seen;
+        }
+
+        /// <summary>
+        /// Runs an action and hands every modal window it opens, message boxes too, to onEachModal
+        /// from the window's own loop, which may fill it in, run its handlers and set its
+        /// DialogResult; the window is closed afterwards.
+        /// </summary>
+        public static List<string> Drive(Action action, Action<Form> onEachModal)
+        {
+            return Watch(action, f => f.BeginInvoke(new MethodInvoker(delegate { onEachModal(f); if (f.Visible) f.Close(); })));
         }
 
         static void Close(Form f, DialogResult[] answers, int n)
