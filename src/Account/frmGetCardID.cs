@@ -109,9 +109,9 @@ namespace IxroTia.Account
         {
             frmSetDevice f = new frmSetDevice();
             f.ShowDialog();
-            // This form is disposed first. SignType 10 reopens a new instance of this form, and
-            // any other type opens frmReadCardID with that type.
-            this.Dispose();
+            // This form is hidden first, which ends its dialog. SignType 10 reopens a new instance
+            // of this form, and any other type opens frmReadCardID with that type.
+            this.Hide();
             
             DataSet dsTemp = this.dal.GetDataSet("Select * from sSignCardDevice");
             if (dsTemp.Tables[0].Rows.Count > 0)

@@ -470,9 +470,9 @@ namespace IxroTia.Account
             tsCount.Text = "0";
             frmSetDevice frmSD = new frmSetDevice();
             frmSD.ShowDialog();
-            // This dialog is disposed and a new reader dialog is opened for the saved SignType.
-            // Type 10 uses frmGetCardID and every other type uses this form.
-            this.Dispose();
+            // This dialog is hidden, which ends it, and a new reader dialog is opened for the saved
+            // SignType. Type 10 uses frmGetCardID and every other type uses this form.
+            this.Hide();
             System.Data.DataSet ds = dal.GetDataSet("Select * from sSignCardDevice");
             if (ds.Tables[0].Rows.Count > 0)
             {
