@@ -581,6 +581,26 @@ namespace IxroTia
 				}
 
 			}
+			else
+			{
+				// The pending warrants, one record per card laid out as InstepWarrant lays them.
+				DataRow[] drsCard = GetDownloadCardID(csjTerminalNum, 0).Select("CardID Like '00%'", "CardID");
+				DataTable dtData = GetData(csjTerminalNum, "");
+				DataTable dtEID = dal.GetDataSet("Select CardID,OpenPwd,ActiveDate,Status,EmployeeName,Remark,Account,CardType,DepartmentID from sEmployee").Tables[0];
+				arraySize = drsCard.Length;
+				DataArray = new byte[arraySize, 16];
+				byte[] DataBuff = new byte[16];
+				for (int i = 0; i < arraySize; i++)
+				{
+					SetDataBuff(ref DataBuff, drsCard[i]["CardID"].ToString(), dtEID);
+					foreach (DataRow dr in dtData.Select("CardID = '" + drsCard[i]["CardID"] + "'"))
+					{
+						DataBuff[10 + Convert.ToInt32(dr["DoorNum"])] = Convert.ToByte(dr["TimeNum"].ToString());
+						DataBuff[15] = Convert.ToByte(DataBuff[15] | (Convert.ToInt32(dr["Warrant"]) << ((Convert.ToInt32(dr["DoorNum"]) - 1) * 2)));
+					}
+					for (int t = 0; t < 16; t++) DataArray[i, t] = DataBuff[t];
+				}
+			}
 
 			ds.Dispose();
 			txtResult.SelectedText = "\r\n> 组合完毕";
