@@ -224,9 +224,9 @@ namespace IxroTia
                 else  //普通
                 {
                     // The 16-byte layout keeps only card digits 3–8. Cards not starting with "00"
-                    // are therefore skipped before any send or progress update.
+                    // are therefore skipped before any send; only the progress moves on.
                     if (RealBytes.GetLength(1) == 16)
-                    { if (!strCardID.StartsWith("00")) { continue; } }
+                    { if (!strCardID.StartsWith("00")) { sPbNum.Value = i + 1; continue; } }
 
                     SetDataBuff(ref DataBuff, strCardID, dtEID);
                     DataRow[] drsData2 = dtData.Select("CardID = '" + strCardID + "'", "DoorNum");
@@ -289,7 +289,7 @@ namespace IxroTia
                 }
             }
             // sPbNum.Value is set from the loop index, so it reaches Maximum only if the last
-            // record was processed. A stop request or a skipped last card leaves the database
+            // record was processed. A stop request leaves the database
             // pending. Order matters here: rows must get dFlag = 1 before the last delete, which
             // selects dFlag <> 0 and has no terminal filter.
             if (sPbNum.Value == sPbNum.Maximum)
@@ -503,13 +503,12 @@ namespace IxroTia
                         {
                             foreach (DataRow drEmployee in ds3.Tables[0].Rows)
                             {
-                                // IsFind stays true when the account has no row yet. The match is
-                                // by Account only, so once an account has a row, later group rows
-                                // for it are not added, including rows for other doors.
+                                // IsFind stays true when the account has no row yet for this
+                                // door, so a group row never replaces a row of the same door.
                                 bool IsFind = true;
                                 foreach (DataRow drData in ds.Tables[0].Rows)
                                 {
-                                    if (drData["Account"].Equals(drEmployee["Account"]))
+                                    if (drData["Account"].Equals(drEmployee["Account"]) && drData["DoorNum"].Equals(drWarrant["DoorNum"]))
                                     {
                                         IsFind = false;
                                         break;
