@@ -131,7 +131,6 @@ namespace IxroTia
                 case 0x10:
                 case 0x11:
                 case 0xD1:
-                case 0xEA:
                     if (Result != "0533") ShowResult(TerminalNum, "×" + Result);
                     return;
                 case 0x30:
@@ -208,7 +207,7 @@ namespace IxroTia
         }
 
         /// <summary>
-        /// 上传控制器信息(WriteDB)：把控制器返回的参数写入sTerminal、sDoor、sReader；门参数每4字节为 (门号-1)&lt;&lt;8 | 值
+        /// 上传控制器信息(WriteDB)：把控制器返回的参数写入sTerminal、sDoor、sReader；门参数每4字节为 (门号-1)&lt;&lt;8 | 值，读头参数同(门号-1)*2+读头序号，40000以上的控制器每门一个
         /// </summary>
         string UploadValue(byte Txcode, int TerminalNum, byte[] Data)
         {
@@ -241,6 +240,8 @@ namespace IxroTia
                     dal.ExecSQL("Update sTerminal Set " + Column + " = " + Value + " Where TerminalNum = " + TerminalNum);
                 else if (Table == "sDoor")
                     dal.ExecSQL("Update sDoor Set " + Column + " = " + (Column == "DoorDelay" ? Value * 10 : Value) + " Where TerminalNum = " + TerminalNum + " and DoorNum = " + (Slot + 1));
+                else if (TerminalNum >= 40000)
+                    dal.ExecSQL("Update sReader Set " + Column + " = " + Value + " Where TerminalNum = " + TerminalNum + " and ReaderNum Like 'R" + (Slot + 1) + "-%'");
                 else
                 {
                     DataTable dtReader = dal.GetDataSet("Select * from sReader Where TerminalNum = " + TerminalNum + " and ReaderNum Like 'R" + (Slot / 2 + 1) + "-%' Order by ReaderNum").Tables[0];
@@ -385,7 +386,7 @@ namespace IxroTia
             DataTable dtTerminal = dal.GetDataSet("Select * from sTerminal Where TerminalNum = " + TerminalNum).Tables[0];
             int Width = dtTerminal.Rows.Count > 0 && NormalFunction.inTheHW32List(dtTerminal.Rows[0]["InnerVersion"].ToString()) ? 32 : 16;
             bool Saved = WriteToInnerWarrantTable, Text = WriteTxt;
-            WriteToInnerWarrantTable = WriteTxt = false;
+            WriteToInnerWarrantTable = WriteTxt = ShowQueryInfo = false;
             try
             {
                 for (int Done = 0; Done < Count && !StopComm; )
@@ -405,6 +406,7 @@ namespace IxroTia
             {
                 WriteToInnerWarrantTable = Saved;
                 WriteTxt = Text;
+                ShowQueryInfo = true;
             }
         }
 
