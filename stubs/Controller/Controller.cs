@@ -417,6 +417,7 @@ namespace Controller
                 foreach (Warrant w in Warrants) Console.WriteLine("  warrant 0x{0:X2} {1}", w.Code, Hex(w.Record, w.Record.Length));
                 foreach (byte[] r in Records) Console.WriteLine("  record {0}", Hex(r, r.Length));
                 foreach (KeyValuePair<int, int> kv in Words) Console.WriteLine("  code 0x{0:X2} slot {1}: 0x{2:X8}", kv.Key >> 8, kv.Key & 0xFF, kv.Value);
+                foreach (KeyValuePair<int, byte[]> kv in Payloads) Console.WriteLine("  payload 0x{0:X2}: {1}", kv.Key, Hex(kv.Value, kv.Value.Length));
                 Console.WriteLine("  time points {0}", Hex(TimePoints, TimePoints.Length));
             }
         }
