@@ -14,6 +14,16 @@ namespace IxroTia.Tests
     {
         public static List<string> Answer(Action action, params DialogResult[] answers)
         {
+            int n = 0;
+            return Answer(action, f => { n++; f.DialogResult = answers.Length >= n ? answers[n - 1] : (answers.Length > 0 ? answers[answers.Length - 1] : DialogResult.OK); });
+        }
+
+        /// <summary>
+        /// Runs an action and hands every modal window it opens to onEachModal, which fills it in and
+        /// sets its DialogResult; returns their texts as Answer does.
+        /// </summary>
+        public static List<string> Answer(Action action, Action<Form> onEachModal)
+        {
             List<string> seen = new List<string>();
             HashSet<Form> before = new HashSet<Form>();
             foreach (Form f in Application.OpenForms) before.Add(f);
@@ -25,7 +35,7 @@ namespace IxroTia.Tests
                 {
                     if (before.Contains(f) || !f.Modal || !f.Visible) continue;
                     seen.Add(TextOf(f));
-                    f.DialogResult = answers.Length >= seen.Count ? answers[seen.Count - 1] : (answers.Length > 0 ? answers[answers.Length - 1] : DialogResult.OK);
+                    onEachModal(f);
                     f.Close();
                 }
             };
