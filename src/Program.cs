@@ -13,6 +13,11 @@ namespace IxroTia
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // As on Windows, an error in a menu or button shows its message and the window stays.
+            Application.ThreadException += delegate (object sender, System.Threading.ThreadExceptionEventArgs e)
+            {
+                MessageBox.Show(e.Exception.Message, "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            };
             using (frmLogin login = new frmLogin())
             {
                 if (login.ShowDialog() != DialogResult.OK)
