@@ -654,7 +654,8 @@ namespace IxroTia.Account
             dataGridViewCellStyle6.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.dgData.RowHeadersDefaultCellStyle = dataGridViewCellStyle6;
             this.dgData.RowHeadersWidth = 21;
-            this.dgData.RowTemplate.Height = 18;
+            // 20 px: at 18 the 9 pt text of the font that stands in for 宋体 is not drawn at all.
+            this.dgData.RowTemplate.Height = 20;
             this.dgData.ShowCellToolTips = false;
             this.dgData.Size = new System.Drawing.Size(706, 462);
             this.dgData.TabIndex = 8;

@@ -250,7 +250,8 @@ namespace IxroTia.Controller
             this.dgData.RowHeadersWidth = 21;
             dataGridViewCellStyle27.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             this.dgData.RowsDefaultCellStyle = dataGridViewCellStyle27;
-            this.dgData.RowTemplate.Height = 18;
+            // 20 px: at 18 the 9 pt text of the font that stands in for 宋体 is not drawn at all.
+            this.dgData.RowTemplate.Height = 20;
             this.dgData.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgData.ShowCellToolTips = false;
             this.dgData.Size = new System.Drawing.Size(817, 248);

@@ -97,7 +97,8 @@ namespace IxroTia.Terminal
             rowHeaderStyle.WrapMode = DataGridViewTriState.True;
             this.dgData.RowHeadersDefaultCellStyle = rowHeaderStyle;
             this.dgData.RowHeadersWidth = 21;
-            this.dgData.RowTemplate.Height = 18;
+            // 20 px: at 18 the 9 pt text of the font that stands in for 宋体 is not drawn at all.
+            this.dgData.RowTemplate.Height = 20;
             this.dgData.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dgData.ShowCellToolTips = false;
             this.dgData.Size = new System.Drawing.Size(447, 260);

@@ -109,7 +109,8 @@ namespace IxroTia.Terminal
             this.dgData.Name = "dgData";
             this.dgData.ReadOnly = true;
             this.dgData.RowHeadersWidth = 21;
-            this.dgData.RowTemplate.Height = 18;
+            // 20 px: at 18 the 9 pt text of the font that stands in for 宋体 is not drawn at all.
+            this.dgData.RowTemplate.Height = 20;
             this.dgData.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgData.Size = new System.Drawing.Size(939, 316);
             this.dgData.TabIndex = 6;
