@@ -25,7 +25,14 @@ namespace IxroTia
                     return;
                 }
             }
-            Application.Run(new frmMain());
+            // The loop outlives the first main window: 切换版本 disposes it and opens the chosen
+            // edition's window, and the program ends when no window is open any more.
+            new frmMain().Show();
+            Application.Idle += delegate
+            {
+                if (Application.OpenForms.Count == 0) Application.ExitThread();
+            };
+            Application.Run();
         }
     }
 }

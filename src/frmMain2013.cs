@@ -1,13 +1,9 @@
-using System;
-using System.Windows.Forms;
-
 namespace IxroTia
 {
-    public partial class frmMain2013 : Form
+    /// <summary>
+    /// The 8080 edition's main window: frmMain, which adapts its menus to the edition it reads.
+    /// </summary>
+    public class frmMain2013 : frmMain
     {
-        public frmMain2013()
-        {
-            InitializeComponent();
-        }
     }
 }

@@ -1,13 +1,9 @@
-using System;
-using System.Windows.Forms;
-
 namespace IxroTia
 {
-    public partial class frmMain72x2 : Form
+    /// <summary>
+    /// The 72x2 edition's main window: frmMain, which adapts its menus to the edition it reads.
+    /// </summary>
+    public class frmMain72x2 : frmMain
     {
-        public frmMain72x2()
-        {
-            InitializeComponent();
-        }
     }
 }

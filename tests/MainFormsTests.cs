@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using ADODAL;
 using gFunction;
@@ -323,6 +324,35 @@ namespace IxroTia.Tests
             Assert.Equal("SCA6730", new NormalFunction().GetVersion());
             Assert.Equal(new object[] { 1, "9D1E5A3C", "Admin", "001", "管理员" }, Cols(Table("Select * from sEmployee").Rows[0], "Account", "CardID", "EmployeeName", "DepartmentID", "Remark"));
             Assert.Equal("Garden", Table("Select * from sDepartment Where ParentID = '000'").Rows[0]["DepartmentName"]);
+        }
+
+        [Fact]
+        public void SwitchingTo8080OpensThatEditionsMainWindowWithTheTree()
+        {
+            Data();
+            frmMain main = Main();
+            new ClassIniFile(Ini).WriteString("UserCardAB", "UserCardAB", "1");
+            Form opened = null;
+            int controllers = 0;
+            Ui.Work(() => Ui.Run(main, "tmSwitchVersion_Click"), f =>
+            {
+                if (f is Tools.frmSwtichVersion)
+                {
+                    Ui.Get<ListBox>(f, "lstVersion").SelectedItem = "8080";
+                    Ui.Run(f, "btnOk_Click");
+                    return;
+                }
+                if (f is frmMain)
+                {
+                    opened = f;
+                    controllers = ((TreeView)f.Controls.Find("tvData", true)[0]).Nodes[0].Nodes.Count;
+                    // Closing the main window would ask 确定退出 and end the process.
+                    f.Closing -= (System.ComponentModel.CancelEventHandler)Delegate.CreateDelegate(typeof(System.ComponentModel.CancelEventHandler), f, typeof(frmMain).GetMethod("frmMain_Closing", BindingFlags.Instance | BindingFlags.NonPublic));
+                }
+                f.Close();
+            });
+            Assert.IsType<frmMain2013>(opened);
+            Assert.Equal(2, controllers);
         }
     }
 
