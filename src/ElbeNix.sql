@@ -130,3 +130,10 @@ mWarrant.DoorNum, sDoor.DoorName, mWarrant.TimeNum, mWarrant.Warrant, mWarrant.d
 FROM (mWarrant INNER JOIN sTerminal ON mWarrant.TerminalNum = sTerminal.TerminalNum)
 INNER JOIN sDoor ON (mWarrant.TerminalNum = sDoor.TerminalNum AND mWarrant.DoorNum = sDoor.DoorNum)
 WHERE mWarrant.Account = 0;
+
+-- Board attributes and stored commands: frmMain_Load also creates them where HaveTxcode() finds sTxcode missing.
+CREATE TABLE sTxcode (ModelCode text(20), Txcode int,
+primary key (ModelCode, Txcode));
+
+CREATE TABLE sMemoryTxcode (Txcode int, TxName text(50),
+primary key (Txcode));

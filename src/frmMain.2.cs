@@ -109,7 +109,24 @@ namespace IxroTia
                     dal.ExecSQL(s);
                 }
                 ds.Dispose();
-                g.HaveTxcode();
+                if (!g.HaveTxcode())
+                {
+                    // 板卡属性：各板卡型号(sTerminal.ModelCode)支持的交易码；存储指令：交易码及其名称
+                    string[] s = new string[2];
+                    if (gFunction.Reg.isNet_DataBase())
+                    {
+                        s[0] = "Create table [dbo].[sTxcode]([ModelCode] [varchar] (20) NOT NULL ,[Txcode] [int] NOT NULL ," +
+                            "CONSTRAINT [PK_sTxcode] PRIMARY KEY CLUSTERED ([ModelCode],[Txcode])) ON [PRIMARY]";
+                        s[1] = "Create table [dbo].[sMemoryTxcode]([Txcode] [int] NOT NULL ,[TxName] [varchar] (50) NULL ," +
+                            "CONSTRAINT [PK_sMemoryTxcode] PRIMARY KEY CLUSTERED ([Txcode])) ON [PRIMARY]";
+                    }
+                    else
+                    {
+                        s[0] = "Create table sTxcode(ModelCode text(20),Txcode int,primary key(ModelCode,Txcode))";
+                        s[1] = "Create table sMemoryTxcode(Txcode int,TxName text(50),primary key(Txcode))";
+                    }
+                    dal.ExecSQL(s);
+                }
 
                 isList = true;
                 ds = dal.GetDataSet("Select * from sTerminal");
@@ -612,6 +629,21 @@ namespace IxroTia
                     // so xEnabled must already exist in sVersion.
                     s[1] = "Update sVersion Set xEnUsed = xEnabled";
                     dal.ExecSQL(s);
+                }
+                ds.Dispose();
+                isList = true;
+                ds = dal.GetDataSet("Select * from sVersion");
+                foreach (DataColumn dc in ds.Tables[0].Columns)
+                {
+                    if (dc.ColumnName.ToLower().Equals("companyinfo"))
+                    {
+                        isList = false;
+                        break;
+                    }
+                }
+                if (isList)
+                {
+                    dal.ExecSQL("ALTER table sVersion add CompanyInfo varchar(255) null");	//公司信息，版本设置中填写
                 }
                 ds.Dispose();
                 isList = true;

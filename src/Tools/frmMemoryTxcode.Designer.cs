@@ -24,20 +24,91 @@ namespace IxroTia.Tools
 
         private void InitializeComponent()
         {
+            this.dgData = new System.Windows.Forms.DataGridView();
+            this.colTxcode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colTxName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.btnSave = new System.Windows.Forms.Button();
+            this.btnClose = new System.Windows.Forms.Button();
+            ((System.ComponentModel.ISupportInitialize)(this.dgData)).BeginInit();
             this.SuspendLayout();
+            // 
+            // dgData
+            // 
+            this.dgData.BackgroundColor = System.Drawing.SystemColors.Window;
+            this.dgData.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgData.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.colTxcode,
+            this.colTxName});
+            this.dgData.Location = new System.Drawing.Point(12, 12);
+            this.dgData.Name = "dgData";
+            this.dgData.RowHeadersWidth = 25;
+            this.dgData.RowTemplate.Height = 23;
+            this.dgData.Size = new System.Drawing.Size(360, 300);
+            this.dgData.TabIndex = 0;
+            // 
+            // colTxcode
+            // 
+            this.colTxcode.DataPropertyName = "Txcode";
+            this.colTxcode.HeaderText = "交易码(十六进制)";
+            this.colTxcode.Name = "colTxcode";
+            this.colTxcode.Width = 110;
+            // 
+            // colTxName
+            // 
+            this.colTxName.DataPropertyName = "TxName";
+            this.colTxName.HeaderText = "指令名称";
+            this.colTxName.Name = "colTxName";
+            this.colTxName.Width = 200;
+            // 
+            // btnSave
+            // 
+            this.btnSave.Location = new System.Drawing.Point(246, 322);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(60, 23);
+            this.btnSave.TabIndex = 1;
+            this.btnSave.Text = "保存";
+            this.btnSave.UseVisualStyleBackColor = true;
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            // 
+            // btnClose
+            // 
+            this.btnClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnClose.Location = new System.Drawing.Point(312, 322);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(60, 23);
+            this.btnClose.TabIndex = 2;
+            this.btnClose.Text = "关闭";
+            this.btnClose.UseVisualStyleBackColor = true;
             // 
             // frmMemoryTxcode
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(600, 400);
+            this.CancelButton = this.btnClose;
+            this.ClientSize = new System.Drawing.Size(384, 357);
+            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.btnSave);
+            this.Controls.Add(this.dgData);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
             this.Name = "frmMemoryTxcode";
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "存储器交易码设置";
+            this.Text = "存储指令设置";
+            this.Load += new System.EventHandler(this.frmMemoryTxcode_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.dgData)).EndInit();
             this.ResumeLayout(false);
 
         }
 
         #endregion
+
+        private System.Windows.Forms.DataGridView dgData;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colTxcode;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colTxName;
+        private System.Windows.Forms.Button btnSave;
+        private System.Windows.Forms.Button btnClose;
     }
 }

@@ -32,19 +32,22 @@ namespace gFunction
         }
 
         /// <summary>
-        /// 公司信息，以'#'分隔；数据库中没有保存公司信息，返回""
+        /// 当前启用版本的公司信息(sVersion.CompanyInfo，版本设置中填写)，以'#'分隔；没有时为""
         /// </summary>
         public string GetCompanyInfo()
         {
-            return "";
+            DataSet ds = dal.GetDataSet("Select * from sVersion Where xEnabled = 1");
+            string info = ds.Tables[0].Rows.Count > 0 ? ds.Tables[0].Rows[0]["CompanyInfo"].ToString() : "";
+            ds.Dispose();
+            return info;
         }
 
         /// <summary>
-        /// 是否有交易码(板卡属性)设置；数据库中没有保存该设置，返回false
+        /// 是否有板卡属性(表sTxcode：各板卡型号支持的交易码)
         /// </summary>
         public bool HaveTxcode()
         {
-            return false;
+            return HaveTable("sTxcode");
         }
 
         /// <summary>
@@ -108,11 +111,12 @@ namespace gFunction
         }
 
         /// <summary>
-        /// 控制器是否支持该交易码；数据库中没有板卡属性的限制，都支持
+        /// 控制器是否支持该交易码：控制器型号(sTerminal.ModelCode)在板卡属性中有交易码列表而该码不在其中时为false
         /// </summary>
         public bool CheckTxcode(int terminalNum, byte txcode)
         {
-            return true;
+            DataTable dt = ADOFactory.GetTable("Select sTxcode.Txcode from sTxcode, sTerminal Where sTxcode.ModelCode = sTerminal.ModelCode and sTerminal.TerminalNum = ?", terminalNum);
+            return dt.Rows.Count == 0 || dt.Select("Txcode = " + txcode).Length > 0;
         }
 
         /// <summary>
