@@ -44,7 +44,7 @@ namespace IxroTia.Tools
                     ADOFactory.ExecSQL(conn, tran, "Delete from sMemoryTxcode");
                     foreach (DataRow dr in dtTxcode.Rows)
                     {
-                        if (dr.RowState == DataRowState.Deleted) continue;
+                        if (dr.RowState == DataRowState.Deleted || dr["Txcode"].ToString().Trim().Length == 0) continue;
                         ADOFactory.ExecSQL(conn, tran, "Insert into sMemoryTxcode(Txcode,TxName) Values(?,?)",
                             (int)Convert.ToByte(dr["Txcode"].ToString().Trim(), 16), dr["TxName"].ToString().Trim());
                     }
