@@ -30,6 +30,20 @@ namespace IxroTia.Tools
             dgData.DataSource = dtTxcode;
         }
 
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            dtTxcode.Rows.Add("", "");
+            dgData.CurrentCell = dgData.Rows[dgData.Rows.Count - 1].Cells[0];
+        }
+
+        private void btnDelete_Click(object sender, EventArgs e)
+        {
+            foreach (DataGridViewRow dgvr in dgData.SelectedRows)
+            {
+                ((DataRowView)dgvr.DataBoundItem).Row.Delete();
+            }
+        }
+
         private void btnSave_Click(object sender, EventArgs e)
         {
             dgData.EndEdit();
