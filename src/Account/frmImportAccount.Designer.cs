@@ -28,12 +28,8 @@ namespace IxroTia.Account
             // 
             // frmImportAccount
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(600, 400);
             this.Name = "frmImportAccount";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "导入人员信息";
+            this.Text = "导入人员信息（已有的部门和人员保留，缺少的部门添加，编号或卡号已被使用的人员不导入）";
             this.ResumeLayout(false);
 
         }

@@ -34,6 +34,11 @@ namespace IxroTia.Account
 
         ADODAL.ADOFactory dal = new ADODAL.ADOFactory();
 
+        /// <summary>
+        /// 只添加（导入人员信息）：不清除已有的部门和人员，缺少的部门才添加，编号或卡号已被使用的行只报告不导入
+        /// </summary>
+        protected bool AddOnly = false;
+
         public frmImportAccount2013()
         {
             InitializeComponent();
@@ -197,6 +202,15 @@ namespace IxroTia.Account
                         }
 
                         CardID = CardID.PadLeft(8, '0');
+                        if (AddOnly)
+                        {
+                            DataTable dtUsed = ADODAL.ADOFactory.GetTable("Select EmployeeName from sEmployee Where EmployeeID = ? or CardID = ?", EmployeeID, CardID);
+                            if (dtUsed.Rows.Count > 0)
+                            {
+                                rtErrorReport.SelectedText = "第<" + sPb.Value + ">条数据的编号或卡号已被[" + dtUsed.Rows[0]["EmployeeName"] + "]使用！\r\n";
+                                continue;
+                            }
+                        }
                         // Every new record gets the same encrypted default password. The 开门密码
                         // column is not read.
                         string Pwd = gFunction.EncryptDecrypt.Encrypt("FFFFFF");
@@ -358,7 +372,8 @@ namespace IxroTia.Account
             string OldDepartmentName = "";
             // Employees are deleted before departments. The tree is then rebuilt from the roster
             // alone.
-            dal.ExecSQL(new string[] { "Delete from sEmployee", "Delete from sDepartment" });
+            if (!AddOnly)
+                dal.ExecSQL(new string[] { "Delete from sEmployee", "Delete from sDepartment" });
             DataSet ds0 = dal.GetDataSet("Select * from sDepartment Order by DepartmentID");
             Cursor.Current = Cursors.WaitCursor;
             for (int i = 0; i < dgData.Rows.Count; i++)
@@ -370,6 +385,11 @@ namespace IxroTia.Account
                 // Every row starts its chain at root "00001". Only the first row inserts the root,
                 // and later rows never insert their first segment.
                 string ParentID = "00001";
+                if (AddOnly)
+                {
+                    dgData.Rows[i].Cells["部门号"].Value = AddDepartment(DepartmentA);
+                    continue;
+                }
                 if (i.Equals(0))
                 {
                     dal.ExecSQL("Insert into sDepartment(DepartmentID,DepartmentName,ParentID,tNote) Values('00001','" + SqlText(DepartmentA[0]) + "','000','')");
@@ -431,6 +451,41 @@ namespace IxroTia.Account
             MessageBox.Show("部门结构解析完毕！");
             Cursor.Current = Cursors.Default;
             btnImport.Visible = true;
+        }
+
+        /// <summary>
+        /// 只添加时一行的部门路径：第一段是已有的顶级部门（没有时添加"00001"），以下各级在上级部门中按名称查找，
+        /// 没有的照上面的编号规则添加。返回最末一级的部门编号。
+        /// </summary>
+        private string AddDepartment(string[] DepartmentA)
+        {
+            using (OleDbConnection conn = new OleDbConnection(ADODAL.ADOHelper.CONN_ACCESS))
+            {
+                conn.Open();
+                DataTable dt = ADODAL.ADOFactory.GetTable("Select DepartmentID from sDepartment Where ParentID = '000' Order by DepartmentID");
+                string ParentID = "00001";
+                if (dt.Rows.Count > 0)
+                    ParentID = dt.Rows[0]["DepartmentID"].ToString();
+                else
+                    ADODAL.ADOFactory.ExecSQL(conn, null, "Insert into sDepartment(DepartmentID,DepartmentName,ParentID,tNote) Values('00001',?,'000','')", DepartmentA[0]);
+                for (int j = 1; j < DepartmentA.Length; j++)
+                {
+                    dt = ADODAL.ADOFactory.GetTable("Select DepartmentID from sDepartment Where ParentID = ? and DepartmentName = ?", ParentID, DepartmentA[j]);
+                    if (dt.Rows.Count > 0)
+                    {
+                        ParentID = dt.Rows[0]["DepartmentID"].ToString();
+                        continue;
+                    }
+                    dt = ADODAL.ADOFactory.GetTable("Select Top 1 DepartmentID from sDepartment Where DepartmentID Like ? Order by DepartmentID DESC", j + "%");
+                    string DepartmentID = j + "0001";
+                    if (dt.Rows.Count > 0)
+                        DepartmentID = (Convert.ToInt32(dt.Rows[0]["DepartmentID"]) + 1).ToString();
+                    ADODAL.ADOFactory.ExecSQL(conn, null, "Insert into sDepartment(DepartmentID,DepartmentName,ParentID,tNote) Values(?,?,?,?)",
+                        DepartmentID, DepartmentA[j], ParentID, string.Join("\\", DepartmentA, 0, j));
+                    ParentID = DepartmentID;
+                }
+                return ParentID;
+            }
         }
 
         private void GetDepartment()
