@@ -75,7 +75,10 @@ namespace IxroTia
 
 		private void mnuHistory_Click(object sender, System.EventArgs e)
 		{
-			IxroTia.Tools.frmHistory form = new IxroTia.Tools.frmHistory();
+			IxroTia.Report.frmQueryData form = new IxroTia.Report.frmQueryData();
+			DataTable dtPara = dal.GetDataSet("Select DatabaseName from sSystemPara").Tables[0];
+			form.Table = dtPara.Rows.Count > 0 ? dtPara.Rows[0]["DatabaseName"].ToString() : "mDataTemp";
+			form.Text = "历史记录";
 			form.ShowDialog();
 		}
 

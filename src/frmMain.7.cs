@@ -16,7 +16,7 @@ namespace IxroTia
     public partial class frmMain : System.Windows.Forms.Form
     {
         //日志数据结构
-        private struct mData
+        internal struct mData
         {
             public string CardID;
             public string sDateTime;

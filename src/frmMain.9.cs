@@ -326,14 +326,14 @@ namespace IxroTia
                 ParseRecord(Data, i, HW32, TerminalNum, Doors);
                 if (DataToDatabase[CurrData.DoorNum])
                 {
-                    InsertRecord("mData");
-                    if (TempTable.Length > 0) InsertRecord(TempTable);
+                    InsertRecord("mData", CurrData);
+                    if (TempTable.Length > 0) InsertRecord(TempTable, CurrData);
                 }
                 if (DataToFile[CurrData.DoorNum])
                 {
                     Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Data"));
                     File.AppendAllText(Path.Combine(Path.Combine(Application.StartupPath, "Data"), "d" + DateTime.Now.ToString("yyyyMMdd") + ".txt"),
-                        CurrData.CardID + "," + CurrData.sDateTime + "," + CurrData.TerminalNum + "," + CurrData.DoorNum + "," + CurrData.ReaderNum + "," + CurrData.OperaResult + "\r\n", Encoding.Default);
+                        RecordLine(CurrData) + "\r\n", RecordEncoding);
                 }
             }
             txtResult.SelectedText = ".";
@@ -359,11 +359,52 @@ namespace IxroTia
             CurrData.OperaResult = new Trade().ParseOperaCode(CurrData.OperaCode);
             CurrData.TerminalNum = TerminalNum;
             CurrData.DoorNum = Doors >= 4 ? CurrData.ReaderNum + 1 : Doors >= 2 ? CurrData.ReaderNum / 2 + 1 : 1;
-            DataTable dtEmployee = dal.GetDataSet("Select Account from sEmployee Where CardID = '" + CurrData.CardID + "'").Tables[0];
-            CurrData.Account = dtEmployee.Rows.Count > 0 ? dtEmployee.Rows[0]["Account"].ToString() : "0";
+            CurrData.Account = AccountOf(CurrData.CardID);
         }
 
-        void InsertRecord(string Table)
+        /// <summary>
+        /// 卡号所属人员的Account，未登记的卡为"0"
+        /// </summary>
+        internal static string AccountOf(string CardID)
+        {
+            DataTable dtEmployee = ADODAL.ADOFactory.GetTable("Select Account from sEmployee Where CardID = ?", CardID);
+            return dtEmployee.Rows.Count > 0 ? dtEmployee.Rows[0]["Account"].ToString() : "0";
+        }
+
+        /// <summary>
+        /// 流水文件(Data\d&lt;yyyyMMdd&gt;.txt)的一行：卡号,刷卡时间,控制器,门号,读头,结果
+        /// </summary>
+        internal static string RecordLine(mData Record)
+        {
+            return Record.CardID + "," + Record.sDateTime + "," + Record.TerminalNum + "," + Record.DoorNum + "," + Record.ReaderNum + "," + Record.OperaResult;
+        }
+
+        /// <summary>
+        /// 流水文件的编码：GBK，即中文Windows的Encoding.Default
+        /// </summary>
+        internal static readonly Encoding RecordEncoding = Encoding.GetEncoding(936);
+
+        /// <summary>
+        /// 读回RecordLine写的一行，操作码由结果文字得出，Account同采集；读不出时返回false
+        /// </summary>
+        internal static bool ReadRecordLine(string Line, out mData Record)
+        {
+            Record = new mData();
+            string[] Fields = Line.Split(',');
+            DateTime Time;
+            if (Fields.Length != 6 || Fields[0].Length != 8 || !DateTime.TryParse(Fields[1], out Time)
+                || !int.TryParse(Fields[2], out Record.TerminalNum) || !int.TryParse(Fields[3], out Record.DoorNum) || !int.TryParse(Fields[4], out Record.ReaderNum))
+                return false;
+            Record.CardID = Fields[0];
+            Record.sDateTime = Time.ToString("yyyy-MM-dd HH:mm:ss");
+            Record.OperaResult = Fields[5];
+            Record.OperaCode = 0;
+            while (Record.OperaCode < 64 && new Trade().ParseOperaCode(Record.OperaCode) != Record.OperaResult) Record.OperaCode++;
+            Record.Account = AccountOf(Record.CardID);
+            return Record.OperaCode < 64;
+        }
+
+        internal static void InsertRecord(string Table, mData CurrData)
         {
             using (OleDbConnection conn = new OleDbConnection(ADODAL.ADOHelper.CONN_ACCESS))
             {

@@ -8,11 +8,16 @@ using ADODAL;
 namespace IxroTia.Report
 {
     /// <summary>
-    /// 记录查询：按日期、卡号、控制器查询采集到的记录(mData)
+    /// 记录查询：按日期、卡号、控制器查询采集到的记录(mData，历史记录时为Table)
     /// </summary>
     public partial class frmQueryData : Form
     {
         ADODAL.ADOFactory dal = new ADOFactory();
+
+        /// <summary>
+        /// 查询的记录表：mData，或历史记录的sSystemPara.DatabaseName
+        /// </summary>
+        public string Table = "mData";
 
         public frmQueryData()
         {
@@ -53,7 +58,7 @@ namespace IxroTia.Report
         {
             List<object> values = new List<object>();
             string sql = "Select mData.CardID,sEmployee.EmployeeName,mData.sDateTime,mData.TerminalNum,sTerminal.TerminalName,mData.DoorNum,mData.ReaderNum,mData.OperaResult";
-            sql += " from (mData left join sEmployee on mData.Account = sEmployee.Account) left join sTerminal on mData.TerminalNum = sTerminal.TerminalNum";
+            sql += " from (" + Table + " as mData left join sEmployee on mData.Account = sEmployee.Account) left join sTerminal on mData.TerminalNum = sTerminal.TerminalNum";
             sql += " Where mData.sDateTime >= ? and mData.sDateTime < ?";
             values.Add(dtpStartDate.Value.Date);
             values.Add(dtpEndDate.Value.Date.AddDays(1));
