@@ -30,7 +30,6 @@ namespace IxroTia.Terminal
                 Label lbl = new Label();
                 lbl.AutoSize = true;
                 lbl.BackColor = Color.Yellow;
-                lbl.BorderStyle = BorderStyle.FixedSingle;
                 lbl.Cursor = Cursors.SizeAll;
                 lbl.Text = dt.Rows[i]["TerminalName"] + "-" + dt.Rows[i]["DoorName"];
                 lbl.Name = "T" + dt.Rows[i]["TerminalNum"] + "-" + dt.Rows[i]["DoorNum"];
