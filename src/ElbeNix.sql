@@ -33,7 +33,7 @@ primary key (TerminalNum));
 
 CREATE TABLE sDoor (TerminalNum int, DoorNum int, DoorName text(50), DoorDelay int,
 AntiBack bit default 0, ForcePwd text(50), ForceWarnType int, DoorOpenTooLong int,
-BtnOutRecord bit default 0, DataToDatabase bit default 0, DoorOpenTooLongFlag bit default 0,
+BtnOutRecord bit default 0, DataToDatabase bit default 1, DoorOpenTooLongFlag bit default 0,
 DoorInvalidOpen bit default 0,
 primary key (TerminalNum, DoorNum));
 
@@ -130,3 +130,8 @@ mWarrant.DoorNum, sDoor.DoorName, mWarrant.TimeNum, mWarrant.Warrant, mWarrant.d
 FROM (mWarrant INNER JOIN sTerminal ON mWarrant.TerminalNum = sTerminal.TerminalNum)
 INNER JOIN sDoor ON (mWarrant.TerminalNum = sDoor.TerminalNum AND mWarrant.DoorNum = sDoor.DoorNum)
 WHERE mWarrant.Account = 0;
+
+INSERT INTO sSystemPara (SuperOpenPwd, AutoReceiveTime1, AutoReceiveTime2, AutoAdjustTime, AutoExitSystem, PortNum, AutoGive, Extend_WarnFlag)
+VALUES ('6789AB', '06:00', '22:00', 0, 0, 20001, 0, 0);
+
+INSERT INTO sDepartment (DepartmentID, DepartmentName, ParentID) VALUES ('001', '总部', '000');

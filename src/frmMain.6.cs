@@ -818,6 +818,7 @@ namespace IxroTia
 			rwText.Close();
 			WriteTxt = false ;
 			WriteDB = false ;
+			WriteToInnerWarrantTable = false;
 		}
 		#endregion
 

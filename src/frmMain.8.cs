@@ -282,7 +282,17 @@ namespace IxroTia
 
         private void mnuWarrantSet_Click(object sender, EventArgs e)
         {
-            new Controller.frmWarrantSet().ShowDialog();
+            Controller.frmWarrantSet f = new Controller.frmWarrantSet();
+            if (f.ShowDialog() != DialogResult.OK) return;
+            // 同步权限 there sends the listed controllers' warrants as mnuWarrantInstep_Click does.
+            TradeArray = new byte[] { 136 };
+            string[] Terminals = f.TerminalNumList.Split(',');
+            for (int i = 0; i < Terminals.Length; i++)
+            {
+                StopMonitor = true;
+                int TerminalNum = Convert.ToInt32(Terminals[i].Split('-')[0].Replace("_", ""));
+                if (Array.FindIndex(Terminals, 0, i, t => t.StartsWith(TerminalNum.ToString())) < 0) TransTxcode(TerminalNum);
+            }
         }
 
         private void mnuTerminalExpand_Click(object sender, EventArgs e)

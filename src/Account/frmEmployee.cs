@@ -563,6 +563,7 @@ namespace IxroTia.Account
 			{
 				DataRow dr=ds.Tables[0].Rows[0];
 				_Account=Convert.ToInt32(dr["Account"]);
+				btnDelete.Visible=true;
 				cmbDepartment.SelectedValue=dr["DepartmentID"].ToString();
 				txtEmployeeID.Text=dr["EmployeeID"].ToString();
 				txtEmployeeName.Text=dr["EmployeeName"].ToString();

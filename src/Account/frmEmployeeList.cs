@@ -638,6 +638,7 @@ namespace IxroTia.Account
 			this.btnReverse.TabIndex = 25;
 			this.btnReverse.Text = "反选";
 			this.btnReverse.UseVisualStyleBackColor = true;
+			this.btnReverse.Click += new System.EventHandler(this.btnReverse_Click);
 			// 
 			// btnSelectAll
 			// 
@@ -667,6 +668,7 @@ namespace IxroTia.Account
 			this.btnSearch.TabIndex = 27;
 			this.btnSearch.Text = "查找人员";
 			this.btnSearch.UseVisualStyleBackColor = true;
+			this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
 			// 
 			// txtSearchInfo
 			// 

@@ -344,7 +344,7 @@ namespace IxroTia.Account
                         {
                             sendInfo[j] = Convert.ToByte((nTotNum >> (sendInfo.Length - 1 - j) * 8) % 256);
                         }
-                        sendInfo = myTrade1.Encoder(iSZH, 50, nTotNum, null);
+                        sendInfo = myTrade1.Encoder(iSZH, 50, i, null);
 
                         if (IsTcp)
                         {
