@@ -58,7 +58,7 @@ namespace IxroTia.Tests
                 Assert.Equal("卡片信息在数据库不存在或已销户！", Ui.Get<Label>(form, "lblNotExist").Text);
                 Assert.True(Ui.Get<Button>(form, "btnUpdateBinary").Visible);
 
-                dal.ExecSQL(new string[] { "Insert into sDepartment(DepartmentID,DepartmentName,ParentID) Values('001','总部','000')",
+                dal.ExecSQL(new string[] {
                     "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID) Values(3,'E003','张三','001','0011000A')" });
                 Ui.Run(form, "btnCompute_Click");
                 Assert.Equal("数据库内信息：总部 - 张三", Ui.Get<Label>(form, "lblNotExist").Text);
@@ -92,7 +92,7 @@ namespace IxroTia.Tests
             frmMain.UserCardAB = 1;
             try
             {
-                dal.ExecSQL(new string[] { CardTypeName, "Insert into sDepartment(DepartmentID,DepartmentName,ParentID) Values('001','总部','000')" });
+                dal.ExecSQL(new string[] { CardTypeName });
                 using (frmEmployee form = new frmEmployee())
                 {
                     form.Account = 0;
@@ -124,7 +124,7 @@ namespace IxroTia.Tests
             try
             {
                 Assert.Equal("Ok", new SYS().WriteCardInfo(App, "1202000000000001", "王五", "A0000001", new DateTime(2030, 1, 1)));
-                dal.ExecSQL(new string[] { CardTypeName, "Insert into sDepartment(DepartmentID,DepartmentName,ParentID) Values('001','总部','000')",
+                dal.ExecSQL(new string[] { CardTypeName,
                     "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID) Values(7,'E007','王五','001','A0000001')" });
                 using (frmEmployee form = new frmEmployee())
                 {
@@ -143,7 +143,7 @@ namespace IxroTia.Tests
         [Fact]
         public void Main6730WritesTheCheckedReadersOntoThePickedPersonsCard()
         {
-            dal.ExecSQL(new string[] { "Insert into sDepartment(DepartmentID,DepartmentName,ParentID,ReaderID) Values('001','总部','000',1)",
+            dal.ExecSQL(new string[] { "Update sDepartment Set ReaderID = 1 Where DepartmentID = '001'",
                 "Insert into sDepartment(DepartmentID,DepartmentName,ParentID,ReaderID) Values('002','东门','001',2)",
                 "Insert into sDepartment(DepartmentID,DepartmentName,ParentID,ReaderID) Values('003','西门','001',3)",
                 "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,CardID,Status) Values(1,'E001','赵六','002','9D1E5A3C','N')" });

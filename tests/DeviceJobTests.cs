@@ -65,7 +65,7 @@ namespace IxroTia.Tests
             using (frmTerminalBatch form = new frmTerminalBatch())
             {
                 AddTerminal(21001, device.Port);
-                dal.ExecSQL(new string[] { "ALTER table sSystemPara add DeviceJoinType int null", "Insert into sSystemPara (DeviceJoinType) Values (0)" });
+                dal.ExecSQL(new string[] { "ALTER table sSystemPara add DeviceJoinType int null", "Update sSystemPara Set DeviceJoinType = 0" });
                 form.TerminalNum = 21001;
                 Ui.Answer(() => form.Show());
                 Ui.Get<NumericUpDown>(form, "mupDelay").Value = 5;

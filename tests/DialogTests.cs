@@ -47,7 +47,6 @@ namespace IxroTia.Tests
                 "Insert into sDoor (TerminalNum, DoorNum, DoorName, ForceWarnType, DoorOpenTooLong) Values (21001, 2, '后门', 2, 10)",
                 "Insert into sReader (TerminalNum, ReaderNum) Values (21001, 'R1-A')", "Insert into sReader (TerminalNum, ReaderNum) Values (21001, 'R1-B')",
                 "Insert into sReader (TerminalNum, ReaderNum) Values (21001, 'R2-A')",
-                "Insert into sDepartment (DepartmentID, DepartmentName, ParentID) Values ('001', '总部', '000')",
                 "Insert into sDepartment (DepartmentID, DepartmentName, ParentID) Values ('002', '财务部', '001')",
                 "Insert into sEmployee (Account, EmployeeID, EmployeeName, DepartmentID, CardID, Status) Values (1, 'E001', '张三', '001', '000000A1', 'N')",
                 "Insert into sEmployee (Account, EmployeeID, EmployeeName, DepartmentID, CardID, Status) Values (2, 'E002', '李四', '002', '000000A2', 'N')");

@@ -70,7 +70,7 @@ namespace IxroTia.Tests
         public void ImportRebuildsDepartmentsAndPeopleFromTheWorkbookAndReportsTheRowWithoutACard()
         {
             dal.ExecSQL(new string[] {
-                "Insert into sDepartment (DepartmentID, DepartmentName, ParentID) Values ('001', '旧部门', '000')",
+                "Update sDepartment Set DepartmentName = '旧部门' Where DepartmentID = '001'",
                 "Insert into sEmployee (Account, EmployeeID, EmployeeName, DepartmentID, CardID) Values (5, '009', '旧人', '001', '0000ABCD')" });
             using (frmImportAccount2013 form = new frmImportAccount2013())
             {
@@ -134,7 +134,7 @@ namespace IxroTia.Tests
         public void RestoreCopiesTheChosenFileOverTheDatabaseButNotTheDatabaseOntoItself()
         {
             string copy = Path.Combine(Application.StartupPath, "Copy.mdb");
-            dal.ExecSQL("Insert into sDepartment (DepartmentID, DepartmentName, ParentID) Values ('001', '备份时', '000')");
+            dal.ExecSQL("Update sDepartment Set DepartmentName = '备份时' Where DepartmentID = '001'");
             File.Copy(Live, copy, true);
             dal.ExecSQL(new string[] { "Delete from sDepartment", "Insert into sDepartment (DepartmentID, DepartmentName, ParentID) Values ('002', '恢复前', '000')" });
             using (frmDataBaseManager form = new frmDataBaseManager())

@@ -76,7 +76,7 @@ namespace IxroTia.Tests
         /// </summary>
         void Open(int listenPort = 20001, string autoTime1 = "00:00", string autoTime2 = "00:00")
         {
-            dal.ExecSQL("Insert into sSystemPara (PortNum, AutoReceiveTime1, AutoReceiveTime2) Values (" + listenPort + ", '" + autoTime1 + "', '" + autoTime2 + "')");
+            dal.ExecSQL("Update sSystemPara Set PortNum = " + listenPort + ", AutoReceiveTime1 = '" + autoTime1 + "', AutoReceiveTime2 = '" + autoTime2 + "'");
             new RWini.ClassIniFile(Application.StartupPath + @"\Setup.ini").WriteString("UserCardAB", "UserCardAB", "1");
             main = new frmMain();
             IntPtr handle = main.Handle;

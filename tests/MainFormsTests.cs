@@ -41,7 +41,7 @@ namespace IxroTia.Tests
                 "Insert into sDoor (TerminalNum, DoorNum, DoorName, DataToDatabase) Values (21001, 2, 'A2', 1)",
                 "Insert into sDoor (TerminalNum, DoorNum, DoorName, DataToDatabase) Values (41001, 1, 'B1', 1)",
                 "Insert into sReader (TerminalNum, ReaderNum, ReaderName) Values (21001, 'R1-A', 'A1 in')",
-                "Insert into sDepartment (DepartmentID, DepartmentName, ParentID) Values ('001', 'HQ', '000')",
+                "Update sDepartment Set DepartmentName = 'HQ' Where DepartmentID = '001'",
                 "Insert into sEmployee (Account, EmployeeID, EmployeeName, DepartmentID, CardID) Values (1, 'E001', 'Li', '001', '00A1B2C3')",
                 "Insert into sEmployee (Account, EmployeeID, EmployeeName, DepartmentID, CardID) Values (2, 'E002', 'Wang', '001', '00D4E5F6')" });
         }

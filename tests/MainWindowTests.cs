@@ -152,7 +152,6 @@ namespace IxroTia.Tests
         [Fact]
         public void EachMenuOpensItsForm()
         {
-            dal.ExecSQL("Insert into sDepartment (DepartmentID, DepartmentName, ParentID) Values ('001', '总部', '000')");
             tree.SelectedNode = Controller(0);
             string[][] items = {
                 new[] { "mnuDataBaseManager", "数据库操作" }, new[] { "mnuSetDevice", "设定发卡设备" },

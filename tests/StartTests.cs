@@ -41,7 +41,7 @@ namespace IxroTia.Tests
             Assert.Equal(500, nf.getDeviceJoinType());
 
             dal.ExecSQL(new string[] { "Update sVersion Set xEnabled = 0", "Update sVersion Set xEnabled = 1 Where xVer = '78785-2'",
-                "ALTER table sSystemPara add DeviceJoinType int null", "Insert into sSystemPara (DeviceJoinType) Values (200)" });
+                "ALTER table sSystemPara add DeviceJoinType int null", "Update sSystemPara Set DeviceJoinType = 200" });
             Assert.Equal("78785-2", nf.GetVersion());
             Assert.Equal(200, nf.getDeviceJoinType());
         }
