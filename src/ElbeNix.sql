@@ -137,6 +137,7 @@ primary key (ModelCode, Txcode));
 
 CREATE TABLE sMemoryTxcode (Txcode int, TxName text(50),
 primary key (Txcode));
+
 INSERT INTO sSystemPara (SuperOpenPwd, AutoReceiveTime1, AutoReceiveTime2, AutoAdjustTime, AutoExitSystem, PortNum, AutoGive, Extend_WarnFlag)
 VALUES ('6789AB', '06:00', '22:00', 0, 0, 20001, 0, 0);
 
