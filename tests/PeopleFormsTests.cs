@@ -18,8 +18,7 @@ namespace IxroTia.Tests
         public PeopleFormsTests()
         {
             Ui.NewDatabase();
-            Exec("Insert into sDepartment (DepartmentID, DepartmentName, ParentID) Values ('001', '总部', '000')",
-                "Insert into sDepartment (DepartmentID, DepartmentName, ParentID) Values ('002', '销售部', '001')",
+            Exec("Insert into sDepartment (DepartmentID, DepartmentName, ParentID) Values ('002', '销售部', '001')",
                 "Insert into sDepartment (DepartmentID, DepartmentName, ParentID) Values ('003', '技术部', '001')",
                 "Insert into sEmployee (Account, EmployeeID, EmployeeName, DepartmentID, CardID, Status, ActiveDate) Values (1, '012', '张三', '002', '0000ABCD', 'N', '2036-12-13')",
                 "Insert into sEmployee (Account, EmployeeID, EmployeeName, DepartmentID, CardID, Status, ActiveDate) Values (2, '020', '李四', '002', '0000BCDE', 'G', '2030-06-30')",

@@ -20,7 +20,7 @@ namespace IxroTia.Tests
         public VendorTests()
         {
             Ui.NewDatabase();
-            dal.ExecSQL("Insert into sSystemPara (PortNum, AutoReceiveTime1, AutoReceiveTime2) Values (20001, '00:00', '00:00')");
+            dal.ExecSQL("Update sSystemPara Set AutoReceiveTime1 = '00:00', AutoReceiveTime2 = '00:00'");
             new RWini.ClassIniFile(Application.StartupPath + @"\Setup.ini").WriteString("UserCardAB", "UserCardAB", "1");
         }
 
