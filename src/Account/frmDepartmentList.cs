@@ -177,7 +177,7 @@ namespace IxroTia.Account
 			tvData.SelectedNode=ptrTemp;
 			_DepartmentID=tvData.SelectedNode.Tag.ToString();
 			// Closes the form at once so the caller can read DepartmentID.
-			Dispose();
+			Close();
 		}
 
 		private void btnOk_Click(object sender, System.EventArgs e)
@@ -188,7 +188,7 @@ namespace IxroTia.Account
 				return;
 			}
 			_DepartmentID=tvData.SelectedNode.Tag.ToString();
-			Dispose();
+			Close();
 		}
 	}
 }

@@ -580,7 +580,7 @@ namespace IxroTia.Account
 				// Keeps the card number as loaded so saving can detach mData rows from the old
 				// card.
 				txtCardID.Tag=txtCardID.Text;
-				dtpActiveDate.Text=dr["ActiveDate"].ToString();
+				dtpActiveDate.Value=Convert.ToDateTime(dr["ActiveDate"]);
 				txtOpenPwd.Text = EncryptDecrypt.Decrypt(dr["OpenPwd"].ToString());
 				// Maps the single-letter status codes to their display text.
 				txtAccountStatus.Text=dr["Status"].ToString().Replace("N","正常").Replace("X","销户").Replace("G","挂失").Replace("J","解挂").Replace("H","换卡");

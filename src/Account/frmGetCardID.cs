@@ -184,8 +184,8 @@ namespace IxroTia.Account
                 System.Windows.Forms.MessageBox.Show("请选择卡号信息！", "数据操作", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                 return;
             }
-            // CardID stays readable after Dispose because it is a plain field.
-            this.Dispose();
+            // CardID stays readable after Close because it is a plain field.
+            this.Close();
         }
         /// <summary>
         /// 

@@ -238,7 +238,7 @@ namespace IxroTia.Account
                 // The form closes only when the count equals the number of grid rows. Otherwise
                 // the error report button is shown.
                 if (Counter == sPb.Maximum)
-                    this.Dispose();
+                    this.Close();
                 else
                     btnErrorReport.Visible = true;
             }

@@ -258,8 +258,8 @@ namespace IxroTia.Terminal
             }
             _CurrDevice = dgData.CurrentRow.Cells["xTerminalNum"].Value.ToString() + "," + dgData.CurrentRow.Cells["xIP"].Value.ToString();
             _CurrDevice += "," + dgData.CurrentRow.Cells["xPort"].Value.ToString()+"," +dgData.CurrentRow.Cells["xDesPort"].Value.ToString();
-            // Dispose closes the dialog, and CurrDevice keeps its value on the disposed form.
-            this.Dispose();
+            // Close ends the dialog, and CurrDevice keeps its value on the closed form.
+            this.Close();
         }
 
         private void btnSearchNode_Click(object sender, EventArgs e)
@@ -277,7 +277,7 @@ namespace IxroTia.Terminal
             {
                 _CurrDevice = dgData.CurrentRow.Cells["xTerminalNum"].Value.ToString() + "," + dgData.CurrentRow.Cells["xIP"].Value.ToString();
                 _CurrDevice += "," + dgData.CurrentRow.Cells["xPort"].Value.ToString() + "," + dgData.CurrentRow.Cells["xDesPort"].Value.ToString();
-                this.Dispose();
+                this.Close();
                 return;
             }
             btnConfig_Click(sender,e);
