@@ -19,7 +19,7 @@ namespace IxroTia.Tests
         public MonoMendTests()
         {
             Ui.NewDatabase();
-            dal.ExecSQL("Insert into sDepartment (DepartmentID, DepartmentName, ParentID) Values ('001', '总部', '000')");
+            dal.ExecSQL(new string[] { "Delete from sDepartment", "Insert into sDepartment (DepartmentID, DepartmentName, ParentID) Values ('001', '总部', '000')" });
         }
 
         object Value(string sql)
@@ -32,7 +32,7 @@ namespace IxroTia.Tests
         {
             using (frmMain main = new frmMain())
             {
-                IntPtr handle = main.Handle;
+                Ui.Answer(() => main.Show());
                 string parent = null;
                 Ui.Answer(() => Ui.Run(main, "mnuDepartment_Click"), f =>
                 {
