@@ -763,7 +763,7 @@ namespace IxroTia
                         catch (SocketException ex)
                         {
                             //WSAEWOULDBLOCK 错误代码 10035
-                            if (!ex.NativeErrorCode.Equals(10035) || !xSocket.Poll(1000000, SelectMode.SelectWrite))
+                            if (!ex.NativeErrorCode.Equals(10035) || !xSocket.Poll(1000000, SelectMode.SelectWrite) || (int)xSocket.GetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Error) != 0)
                             {
                                 Sleep(3000);
                                 Reconnect = true;

@@ -454,10 +454,10 @@ namespace IxroTia
 				// 10035 is WSAEWOULDBLOCK: the connect is still in progress, not failed.
 				if(sex.NativeErrorCode.Equals(10035)) //非阻塞连接尚未完成
 				{
-					// Waits up to 1,000,000 µs (1 s), and a writable socket means the connect
-					// finished. Blocking is restored so the 3000 ms receive timeout applies to
+					// Waits up to 1,000,000 µs (1 s), and a writable socket with no error means the
+					// connect finished. Blocking is restored so the 3000 ms receive timeout applies to
 					// later reads.
-					if(xSocket.Poll(1000000,SelectMode.SelectWrite))//先建立连接,后轮询可写
+					if(xSocket.Poll(1000000,SelectMode.SelectWrite) && (int)xSocket.GetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Error) == 0)//先建立连接,后轮询可写
 					{
 						xSocket.Blocking = true;
 						return true ;
