@@ -146,7 +146,7 @@ namespace IxroTia.Tests
         [Fact]
         public void DeleteRemovesALoadedPerson()
         {
-            dal.ExecSQL("Insert into sEmployee (Account, EmployeeID, EmployeeName, DepartmentID, CardID, Status) Values (2, 'E2', 'Wang', '001', '00654321', 'N')");
+            dal.ExecSQL("Insert into sEmployee (Account, EmployeeID, EmployeeName, DepartmentID, CardID, Status, ActiveDate) Values (2, 'E2', 'Wang', '001', '00654321', 'N', '2030-01-01')");
             Open();
             using (frmEmployee form = new frmEmployee())
             {
