@@ -335,12 +335,12 @@ namespace IxroTia
             {
                 case "8080":
                     frmMain2013 frmMain = new frmMain2013();
-                    frmMain.ShowDialog();
+                    frmMain.Show();
                     break;
 
                 case "72x2":
                     frmMain72x2 frmMain7202 = new frmMain72x2();
-                    frmMain7202.ShowDialog();
+                    frmMain7202.Show();
                     break;
 
                 case "SCA6730":
@@ -427,8 +427,8 @@ namespace IxroTia
                         #endregion
                     }
 
-                    // 7373 and any unrecognised version reopen this form non-modally, while the
-                    // other versions open modally.
+                    // 7373 and any unrecognised version reopen this form non-modally, as 8080 and
+                    // 72x2 open theirs; SCA6730 opens modally.
                     IxroTia.frmMain frmMain3 = new frmMain();
                     frmMain3.Show();
                     break;

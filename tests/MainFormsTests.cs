@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using System.Reflection;
+using System.Linq;
 using System.Windows.Forms;
 using ADODAL;
 using gFunction;
@@ -332,27 +332,16 @@ namespace IxroTia.Tests
             Data();
             frmMain main = Main();
             new ClassIniFile(Ini).WriteString("UserCardAB", "UserCardAB", "1");
-            Form opened = null;
-            int controllers = 0;
             Ui.Work(() => Ui.Run(main, "tmSwitchVersion_Click"), f =>
             {
-                if (f is Tools.frmSwtichVersion)
-                {
-                    Ui.Get<ListBox>(f, "lstVersion").SelectedItem = "8080";
-                    Ui.Run(f, "btnOk_Click");
-                    return;
-                }
-                if (f is frmMain)
-                {
-                    opened = f;
-                    controllers = ((TreeView)f.Controls.Find("tvData", true)[0]).Nodes[0].Nodes.Count;
-                    // Closing the main window would ask 确定退出 and end the process.
-                    f.Closing -= (System.ComponentModel.CancelEventHandler)Delegate.CreateDelegate(typeof(System.ComponentModel.CancelEventHandler), f, typeof(frmMain).GetMethod("frmMain_Closing", BindingFlags.Instance | BindingFlags.NonPublic));
-                }
-                f.Close();
+                Ui.Get<ListBox>(f, "lstVersion").SelectedItem = "8080";
+                Ui.Run(f, "btnOk_Click");
             });
+            Form opened = Application.OpenForms.Cast<Form>().Single(f => f is frmMain);
             Assert.IsType<frmMain2013>(opened);
-            Assert.Equal(2, controllers);
+            Assert.True(main.IsDisposed);
+            Assert.Equal(2, ((TreeView)opened.Controls.Find("tvData", true)[0]).Nodes[0].Nodes.Count);
+            opened.Dispose();
         }
     }
 
