@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using ADODAL;
@@ -19,12 +18,9 @@ namespace IxroTia
 
         private void frmVersion_Load(object sender, EventArgs e)
         {
-            DataTable dt = ADOFactory.GetTable("Select * from sVersion Where xEnabled = 1");
-            if (dt.Rows.Count > 0)
-            {
-                lblCurrVersion.Text = "当前版本：" + dt.Rows[0]["xVer"].ToString();
-                txtCompanyInfo.Text = dt.Rows[0]["CompanyInfo"].ToString().Replace("#", "\r\n");
-            }
+            gFunction.NormalFunction g = new gFunction.NormalFunction();
+            lblCurrVersion.Text = "当前版本：" + g.GetVersion();
+            txtCompanyInfo.Text = g.GetCompanyInfo().Replace("#", "\r\n");
         }
 
         private void btnSave_Click(object sender, EventArgs e)
