@@ -3,7 +3,9 @@ using System.Net;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using ADODAL;
+using gFunction;
 using IxroTia.Account;
+using MyTrans2013;
 using Xunit;
 
 namespace IxroTia.Tests
@@ -70,12 +72,16 @@ namespace IxroTia.Tests
                 dal.ExecSQL(new string[] { "ALTER table sTerminal add InnerVersion varchar(20) null",
                     "Insert into sTerminal (TerminalNum, TerminalName, tComID, PortNum) Values (21001, 'A', '127.0.0.1', " + device.Port + ")",
                     "Insert into sDoor (TerminalNum, DoorNum, DoorName) Values (21001, 1, 'D1')" });
+                ToSocket socket = new ToSocket();
+                Assert.True(socket.csjConnectSocket("127.0.0.1", device.Port));
+                socket.csjSendTrans(21001, new Trade().Encoder(21001, 0x1C, 0, new byte[] { 0x30, 0x06, 0x01, 0x08, 0, 0, 6 }), 3);
+                socket.csjDisConnectSocket();
                 device.Command("swipe 0012AB34 1", "record");
                 form.Show();
                 Ui.Run(form, "timer2_Tick");
                 Ui.Answer(() => Ui.Run(form, "btnReceiveData_Click"), DialogResult.Yes, DialogResult.OK);
             }
-            Assert.Equal(DateTime.Today, Convert.ToDateTime(Value("Select sDateTime from mData")).Date);
+            Assert.Equal(new DateTime(2030, 6, 1), Convert.ToDateTime(Value("Select sDateTime from mData")).Date);
         }
 
         [Fact]

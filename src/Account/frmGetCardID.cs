@@ -503,7 +503,7 @@ namespace IxroTia.Account
                         // saved.
                         try
                         {
-                            System.DateTime dte = Convert.ToDateTime(iYear + "-" + iMonth + "-" + iDay + " " +
+                            System.DateTime dte = Convert.ToDateTime((2000 + iYear) + "-" + iMonth + "-" + iDay + " " +
                                 iHour + ":" + iMinute + ":" + iSecond);
                             strDateTime = dte.ToString("yyyy-MM-dd HH:mm:ss");
                         }
