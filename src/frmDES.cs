@@ -100,7 +100,7 @@ namespace IxroTia
             }
             else
             {
-                this.btnUpdateBinary.Visible = true;
+                this.btnUpdateBinary.Visible = !_CardReadOnly;
                 this.lblNotExist.Text = "卡片信息在数据库不存在或已销户！";
             }
             ds.Dispose();
@@ -200,7 +200,9 @@ namespace IxroTia
                     string ActiveDate = Encoding.Default.GetString(rBuff, 23, 10).Replace("\0", "").Trim();
                     this.txtEmployeeName.Text = EmployeeName;
                     this.txtLogicCardID.Text = LogicCardID;
-                    this.dtpActiveDate.Text = ActiveDate.Insert(4,"-").Insert(7,"-");
+                    DateTime CardDate;
+                    if (DateTime.TryParseExact(ActiveDate, "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out CardDate))
+                        this.dtpActiveDate.Value = CardDate;
                     btnCompute_Click(this.btnCompute, new EventArgs());
                 }
                 meroS.ReSet_RD800M();
@@ -416,7 +418,7 @@ namespace IxroTia
 
                     if (!SendAPDU(meroS, sBuff, ref rLen, ref rBuff))
                     {
-                        MessageBox.Show("写文件失败！错误码：" + rBuff[rLen - 2].ToString("X2") + " " + rBuff[rLen - 1].ToString("X2"), "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(rLen < 2 ? "写文件失败！" : "写文件失败！错误码：" + rBuff[rLen - 2].ToString("X2") + " " + rBuff[rLen - 1].ToString("X2"), "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         meroS.ReSet_RD800M();
                         return;
                     }

@@ -87,6 +87,28 @@ namespace IxroTia.Tests
         }
 
         [Fact]
+        public void FrmDesReadOnlyReadsABlankCardWithoutOfferingToWriteIt()
+        {
+            WriteCardFile(new byte[66]);
+            try
+            {
+                using (frmDES form = new frmDES())
+                {
+                    form.CardReadOnly = true;
+                    form.Show();
+                    Assert.Empty(Ui.Answer(() => Ui.Run(form, "btnReadCard_Click")));
+                    Assert.Equal("", Ui.Get<TextBox>(form, "txtEmployeeName").Text);
+                    Assert.Equal("卡片信息在数据库不存在或已销户！", Ui.Get<Label>(form, "lblNotExist").Text);
+                    Assert.False(Ui.Get<Button>(form, "btnUpdateBinary").Visible);
+                }
+            }
+            finally
+            {
+                new SYS().WriteCardInfo(App, "1202000000000001", "未知姓名", "00000000", new DateTime(2040, 1, 1));
+            }
+        }
+
+        [Fact]
         public void EmployeeReadsTheCardIntoANewPersonAndSavingWritesThePersonOntoIt()
         {
             frmMain.UserCardAB = 1;
@@ -210,6 +232,22 @@ namespace IxroTia.Tests
             }
             rd.ReSet_RD800M();
             Assert.Equal(map, written);
+        }
+
+        /// <summary>Writes the whole file 0016 of the CPU card after an authentication the stand-in takes.</summary>
+        static void WriteCardFile(byte[] file)
+        {
+            csRD800 rd = new csRD800(100, 115200);
+            byte len = 0, type = 0;
+            byte[] buf = new byte[256];
+            rd.dc_cardAB(ref len, ref buf, ref type);
+            foreach (string apdu in new[] { "00A404000E315041592E5359532E4444463031", "00A4040014" + Hex(Encoding.ASCII.GetBytes(App), 0, 20), "00A40000020016", "0084000004", "0082000208" + new string('0', 16), "00D6000042" + Hex(file, 0, 66) })
+            {
+                byte[] c = Bytes(apdu);
+                rd.dc_pro_commandlink((byte)c.Length, c, ref len, ref buf, 7, 0x28);
+                Assert.Equal("9000", Hex(buf, len - 2, 2));
+            }
+            rd.ReSet_RD800M();
         }
 
         /// <summary>
