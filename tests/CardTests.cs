@@ -234,6 +234,23 @@ namespace IxroTia.Tests
             Assert.Equal(map, written);
         }
 
+        [Fact]
+        public void CardUserSaysWhenThePermissionsAreNotSavedAndLetsTryAgain()
+        {
+            using (frmCardUser form = new frmCardUser())
+            {
+                form.AccessibleDescription = "9D1E5A3C,001,E001,赵六,00000001";
+                form.AccessibleName = "userCard";
+                form.CheckBoxesMode = true;
+                form.Show();
+                Ui.Run(form, "timer1_Tick");
+                dal.ExecSQL(new string[] { "Drop table mAffirmData2014" });
+                Assert.Equal(new[] { "操作提示: 门禁权限写数据库不成功，请重新点击【写门禁卡权限】按钮进行尝试！" }, Ui.Answer(() => Ui.Run(form, "btnSignCard_Click")));
+                Assert.True(Ui.Get<Button>(form, "btnSignCard").Enabled);
+                Assert.Equal("", Ui.Get<ToolStripStatusLabel>(form, "tsInfo").Text);
+            }
+        }
+
         /// <summary>Writes the whole file 0016 of the CPU card after an authentication the stand-in takes.</summary>
         static void WriteCardFile(byte[] file)
         {

@@ -462,6 +462,12 @@ namespace IxroTia.SCA_6730
 
                 btnSignCard.Enabled = true;
             }
+            else
+            {
+                MessageBox.Show("门禁权限写数据库不成功，请重新点击【写门禁卡权限】按钮进行尝试！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                tsInfo.Text = "";
+                btnSignCard.Enabled = true;
+            }
         }
 
         private void GetCheckedData(TreeNode CurrNode,ref string xSecData)
