@@ -9,7 +9,7 @@ namespace MyReader
         static extern int dc_init(int Port, int Baud);//初始化读卡器
 
         [DllImport("dcrf32.dll")]
-        public static extern int dc_load_key(long icdev, int mode, int secnr, byte[] nkey);//装载密码到密码器LOADKEYE2装载方式
+        public static extern int dc_load_key(int icdev, int mode, int secnr, byte[] nkey);//装载密码到密码器LOADKEYE2装载方式
 
         [DllImport("dcrf32.dll")]
         static extern int dc_load_key_hex(int IcDev, int mode, int secnr, string nkey);//装载密码到密码器LOADKEYE2装载方式
@@ -39,10 +39,10 @@ namespace MyReader
         public static extern int dc_read_hex(int icdev, int adr, [Out]byte[] sdata);//已验证密码后，读出数据
 
         [DllImport("dcrf32.dll")]
-        public static extern int a_hex(string oldValue, ref string newValue, Int16 len);//转换函数a_hex，a_hex(char *a,char *hex,int len): 把 a转换为hex字符串	
+        public static extern int a_hex(string oldValue, [Out]byte[] newValue, Int16 len);//转换函数a_hex，a_hex(char *a,char *hex,int len): 把 a转换为hex字符串	
 
         [DllImport("dcrf32.dll")]
-        public static extern void hex_a(ref string oldValue, ref string newValue, int len);//转换函数hex_a，hex_a(char *a,char *hex,int len): 把hex转换为字符串
+        public static extern void hex_a(string oldValue, [Out]byte[] newValue, int len);//转换函数hex_a，hex_a(char *a,char *hex,int len): 把hex转换为字符串
 
         [DllImport("dcrf32.dll")]
         static extern int dc_halt(int IcDev);//中止
