@@ -25,6 +25,8 @@ namespace MyReader
             {
                 sb.AppendFormat("{0:X2}", b);
             }
+            cs.Close();
+            desc.Clear();
             return sb.ToString();
 
         }
