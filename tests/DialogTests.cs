@@ -243,6 +243,21 @@ namespace IxroTia.Tests
         }
 
         [Fact]
+        public void InputBoxMasksTheTextWhenGivenAPasswordChar()
+        {
+            using (Tools.frmInputBox f = new Tools.frmInputBox())
+            {
+                f.PasswordChar = "*";
+                f.Show();
+                TextBox box = Ui.Get<TextBox>(f, "txtInputText");
+                box.Text = "123456";
+                // What Mono's box draws for each character; a multiline box draws the text itself.
+                object drawn = typeof(TextBoxBase).GetField("document", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                Assert.Equal("*", drawn.GetType().GetProperty("PasswordChar", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(drawn));
+            }
+        }
+
+        [Fact]
         public void EmployeeListsTheCardTypesAddedInTheCardTypeDialog()
         {
             Data();

@@ -142,6 +142,8 @@ namespace IxroTia.Tools
         {
             set
             {
+                // A multiline box shows its text plainly whatever PasswordChar is.
+                this.txtInputText.Multiline = false;
                 this.txtInputText.PasswordChar = Convert.ToChar(value);
             }
         }
