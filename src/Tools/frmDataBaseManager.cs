@@ -208,7 +208,17 @@ namespace IxroTia.Tools
 
 		private void btnCompressDB_Click(object sender, System.EventArgs e)
 		{
-			CompressDB(ADODAL.ADOHelper.CONN_ACCESS, "ElbeNix.mdb");
+			CompressDB(ADODAL.ADOHelper.CONN_ACCESS, LiveDbName());
+		}
+
+		/// <summary>
+		/// 正在使用的数据库文件：连接串的Data Source，与工作目录无关；Setup.ini切换的数据库重新启动后才使用
+		/// </summary>
+		private static string LiveDbName()
+		{
+			System.Data.Common.DbConnectionStringBuilder conn = new System.Data.Common.DbConnectionStringBuilder();
+			conn.ConnectionString = ADODAL.ADOHelper.CONN_ACCESS;
+			return conn["Data Source"].ToString();
 		}
 
 		#region CompressDB
@@ -226,12 +236,13 @@ namespace IxroTia.Tools
 
 			try 
 			{
+				string tempName = Path.Combine(Path.GetDirectoryName(mdwfilename), "TempDB.mdb");
 				// Replace the connection string's Data Source
 				// with the value of Data Source
 				object [] oParams = new object[2]{connectionString, 
 													 "Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER;" + 
 													 "Provider=Microsoft.Jet.OLEDB.4.0;" +
-													 "Data Source=TempDB.mdb;" + 
+													 "Data Source=" + tempName + ";" + 
 													 "Jet OLEDB:Engine Type=5"};
         
 				//Create an instance of the JRO.
@@ -245,10 +256,10 @@ namespace IxroTia.Tools
                 
 				// The compacted copy is written first and the live file is deleted only after that
 				// succeeds, so a failed compaction leaves the original intact. File.Move cannot
-				// overwrite, so the delete must come before the move. Both names are relative and
-				// resolve against the current working directory.
+				// overwrite, so the delete must come before the move. The copy is made beside the
+				// database file.
 				File.Delete ( mdwfilename ) ;
-				File.Move ( "TempDB.mdb", mdwfilename ) ;
+				File.Move ( tempName, mdwfilename ) ;
 
 				//Release the JRO object.
 				Marshal.ReleaseComObject(objJRO);
@@ -430,7 +441,7 @@ namespace IxroTia.Tools
 			{
 				// This refuses to copy the live file onto itself. The comparison is an exact
 				// string match.
-				if(openFileDialog1.FileName.Equals(Path.Combine(Application.StartupPath, "ElbeNix.mdb")) == true)
+				if(openFileDialog1.FileName.Equals(LiveDbName()) == true)
 				{
 					MessageBox.Show("源文件与目标文件相同，不可恢复！", "恢复数据库……", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					return;
@@ -443,7 +454,7 @@ namespace IxroTia.Tools
 					{
 						// The copy overwrites the live database and fails while that file is held
 						// open.
-						File.Copy(openFileDialog1.FileName, Application.StartupPath + "\\ElbeNix.mdb", true);
+						File.Copy(openFileDialog1.FileName, LiveDbName(), true);
 						MessageBox.Show("数据库恢复成功！", "恢复数据库……", MessageBoxButtons.OK, MessageBoxIcon.Information);
 					}
 					catch(Exception error)
