@@ -310,6 +310,7 @@ namespace IxroTia.Tools
 
 			using(SqlConnection objConnection = new SqlConnection(SQLDAL.SQLHelper.GetConnectionString()))
 			{
+				objConnection.Open();
 				//删除备份用逻辑设备
 				string SQLStr = "sp_dropdevice";
 				SqlCommand logDevice=new SqlCommand (SQLStr,objConnection);
@@ -332,7 +333,7 @@ namespace IxroTia.Tools
 				SQLStr = "sp_addumpdevice";
 				logDevice=new SqlCommand (SQLStr,objConnection);
 				logDevice.CommandType =CommandType.StoredProcedure ;
-				myParm = logDevice.Parameters.Add("@", SqlDbType.VarChar,20);
+				myParm = logDevice.Parameters.Add("@devtype", SqlDbType.VarChar,20);
 				myParm.Direction = ParameterDirection.Input;
 				myParm.Value = "disk";
 				myParm = logDevice.Parameters.Add("@logicalname", SqlDbType.VarChar,20);
@@ -354,7 +355,7 @@ namespace IxroTia.Tools
 				}
 		
 				//备份数据库
-				string backupStr="BACKUP DATABASE "+QuoteSqlName(DbName) +  " TO " + QuoteSqlName(BackuptoDbName) + " WITH INIT";
+				string backupStr="BACKUP DATABASE "+QuoteSqlName(DbName) +  " TO " + QuoteSqlName(DbName) + " WITH INIT";
 				SqlCommand myCommand =new SqlCommand(backupStr,objConnection);
 				myCommand.CommandType =CommandType.Text ;
 				try
