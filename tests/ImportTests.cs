@@ -156,6 +156,19 @@ namespace IxroTia.Tests
         }
 
         [Fact]
+        public void BackupOntoTheDatabaseItselfLeavesTheDatabaseInPlace()
+        {
+            dal.ExecSQL("Update sDepartment Set DepartmentName = '在用' Where DepartmentID = '001'");
+            using (frmDataBaseManager form = new frmDataBaseManager())
+            {
+                form.Show();
+                List<string> seen = Ui.Drive(() => Ui.Run(form, "btnBackupDB_Click"), Reply(Live));
+                Assert.Equal("备份数据库……: 源文件与目标文件相同，不可备份！", seen[seen.Count - 1]);
+            }
+            Assert.Equal("在用", Table("Select DepartmentName from sDepartment").Rows[0][0]);
+        }
+
+        [Fact]
         public void SwitchWritesTheChosenFileToSetupIniForTheNextStart()
         {
             string copy = Path.Combine(Application.StartupPath, "Other.mdb");

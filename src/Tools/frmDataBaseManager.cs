@@ -296,6 +296,12 @@ namespace IxroTia.Tools
 			saveFileDialog1.RestoreDirectory = true;
 			if(saveFileDialog1.ShowDialog() == DialogResult.OK)
 			{
+				// BackupDB deletes the chosen file first, so the live file itself is refused.
+				if(saveFileDialog1.FileName.Equals(LiveDbName()) == true)
+				{
+					MessageBox.Show("源文件与目标文件相同，不可备份！", "备份数据库……", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					return;
+				}
 				BackupDB(ADODAL.ADOHelper.CONN_ACCESS, saveFileDialog1.FileName);
 			}
 		}
