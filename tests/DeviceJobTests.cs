@@ -176,6 +176,24 @@ namespace IxroTia.Tests
         }
 
         [Fact]
+        public void TimeSet78786ShowsAPeriodFromMidnightAndDeletesTheSavedPoints()
+        {
+            dal.ExecSQL("Insert into sTimeArea (TerminalNum, TimeNum, sTime1, eTime1, sTime2, eTime2, sTime3, eTime3, sTime4, eTime4, sTime5, eTime5, sTime6, eTime6, sTime7, eTime7)"
+                + " Values (21001, 2, '00:00', '17:30'" + string.Concat(Enumerable.Repeat(", '00:00'", 12)) + ")");
+            using (frmTimeSet78786 form = new frmTimeSet78786())
+            {
+                form.AccessibleDescription = "21001";
+                Ui.Answer(() => form.Show());
+                Assert.True(Ui.Get<CheckBox>(form, "chkArea1").Checked);
+                Assert.Equal("17:30", Ui.Get<DateTimePicker>(form, "dtpArea12").Text);
+
+                Assert.Single(Ui.Answer(() => Ui.Run(form, "btnDelete_Click"), DialogResult.OK));
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Null(Value("Select TerminalNum from sTimeArea"));
+            }
+        }
+
+        [Fact]
         public void WarrantListHandsTheChosenDoorsToItsCallerAndClearsTheControllersWarrants()
         {
             using (Device device = new Device(21001))

@@ -763,9 +763,9 @@ namespace IxroTia.Controller
                     {
                         String sTime = Convert.ToDateTime(dr["sTime" + k]).ToString("HH:mm");
                         String eTime = Convert.ToDateTime(dr["eTime" + k]).ToString("HH:mm");
-                        // On load, a period is shown as set only when neither the start nor the
-                        // end is 00:00. A saved 00:00–17:30 period therefore comes back unchecked.
-                        if (sTime != "00:00" && eTime != "00:00")
+                        // On load, a period is shown as set unless both its start and its end are
+                        // 00:00, the same rule as saving.
+                        if (sTime != "00:00" || eTime != "00:00")
                         {
                             ((CheckBox)this.gbArea.Controls["chkArea" + k]).Checked = true;
                             ((DateTimePicker)this.gbArea.Controls["dtpArea" + k + "1"]).Text = sTime;
@@ -909,7 +909,7 @@ namespace IxroTia.Controller
             if (MessageBox.Show("确定删除当前信息吗？", "删除", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
                 return;
 
-            string sql = "Delete from sTimeArea Where TimeNum = " + this.cmbTimeNum.SelectedItem + " and TerminalNum = " + this.txtTerminalNum.Text.Trim();
+            string sql = "Delete from sTimeArea Where TerminalNum = " + this.txtTerminalNum.Text.Trim();
 
             if (dal.UpdateRecordset(sql) > 0)
             {
