@@ -926,10 +926,11 @@ namespace IxroTia.Controller
             // on the names ending in a single digit 1–7.
             int index = Convert.ToInt32(cb.Name.Substring(cb.Name.Length - 1)) - 1;
             // Checking period k enables the row for period k+1, so periods are opened in order.
-            // Period 7 has no successor. Only Enabled changes here; the next row's Checked state
-            // is left as it was.
+            // Period 7 has no successor. Unchecking a period also unchecks the next, so no
+            // disabled period stays set.
             if (index < (MyTime.Length - 1))
             {
+                if (!cb.Checked) MyTime[index + 1].Checked = false;
                 MyTime[index + 1].Enabled = cb.Checked;
                 MyTimeValue[index + 1, 0].Enabled = cb.Checked;
                 MyTimeValue[index + 1, 1].Enabled = cb.Checked;
