@@ -81,7 +81,9 @@ namespace IxroTia.Controller
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
                 OleDbDataReader dr2 = dal.GetRecordset(CommandType.Text, "Select * from sGroup Where GroupID = " + dr["CardID"], null);
-                if (dr2.Read())
+                // A group with no members adds no rows; its empty list would make the IN list
+                // invalid.
+                if (dr2.Read() && dr2["GroupMember"].ToString().Trim().Length > 0)
                 {
                     string KeyID = dr2["GroupMember"].ToString();
 
