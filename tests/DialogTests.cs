@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -217,6 +218,48 @@ namespace IxroTia.Tests
                 ListView shown = Ui.Get<ListView>(w, "lvDoor");
                 Assert.Equal(new object[] { "21001-2" }, shown.Items.Cast<ListViewItem>().Select(i => i.Tag).ToArray());
                 Assert.True(shown.Items[0].Selected);
+            }
+        }
+
+        static void OnTree(frmWarrantSet w, string tree, string handler, EventArgs e)
+        {
+            w.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(w, new object[] { Ui.Get<TreeView>(w, tree), e });
+        }
+
+        static void RightClick(frmWarrantSet w, TreeNode n)
+        {
+            OnTree(w, "tvData", "tvData_MouseDown", new MouseEventArgs(MouseButtons.Right, 1, n.Bounds.X + 2, n.Bounds.Y + 2, 0));
+            Ui.Get<ContextMenuStrip>(w, "cmMenu").Close();
+        }
+
+        [Fact]
+        public void WarrantSetPeopleTreeKeepsItsNodesAndMenusForEachKindOfNode()
+        {
+            Data();
+            using (frmWarrantSet w = new frmWarrantSet())
+            {
+                w.Show();
+                Ui.Run(w, "timer1_Tick");
+                TreeView tree = Ui.Get<TreeView>(w, "tvData");
+                tree.ExpandAll();
+                OnTree(w, "tvData", "tvData_NodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(tree.Nodes[0], MouseButtons.Left, 2, 0, 0));
+                Assert.Equal(2, tree.Nodes[0].Nodes.Count);
+                RightClick(w, tree.Nodes[0].Nodes[0]);
+                Ui.Run(w, "mnuCopy_Click");
+                RightClick(w, tree.Nodes[0]);
+                Assert.False(Ui.Get<ToolStripMenuItem>(w, "mnuPaste").Enabled);
+
+                Ui.Answer(() => Ui.Run(w, "btnClearNodes_Click"), DialogResult.Yes);
+                Drive<frmEmployeeList>(() => Ui.Run(w, "btnGetEmployee_Click"), f =>
+                {
+                    Ui.Run(f, "timer1_Tick");
+                    Ui.Run(f, "btnSelectAll_Click");
+                    Ui.Run(f, "btnOk_Click");
+                });
+                RightClick(w, tree.Nodes[0]);
+                Ui.Get<TextBox>(w, "txtSearchInfo").Text = "李四";
+                Assert.Empty(Ui.Answer(() => Ui.Run(w, "btnSearch_Click")));
+                Assert.Equal("2-000000A2", tree.SelectedNode.Tag);
             }
         }
 

@@ -453,6 +453,7 @@ namespace IxroTia.Controller
                 mnuCopy.Enabled = false;
                 mnuDelete.Enabled = false;
                 mnuQuery.Enabled = false;
+                mnuPaste.Enabled = false;
                 // Show returns at once, so the Enabled states set below still apply before the
                 // user picks an item.
                 cmMenu.Show((Control)sender, new Point(e.X, e.Y));
@@ -462,15 +463,16 @@ namespace IxroTia.Controller
                     return;
                 }
                 mnuReName.Enabled = true;
-                // Copy, clear and query act on an Account-CardID tag, while department nodes carry
-                // a bare DepartmentID. In department view only tags with a dash qualify; in group
-                // view only tags without one.
+                // Copy, paste, clear and query act on an Account-CardID tag, while department nodes
+                // carry a bare DepartmentID. In department view only tags with a dash qualify; in
+                // group view, where group tags are "0-GroupID", only employee nodes (image 1).
                 if ((tn.Tag.ToString().Split('-').Length > 1 && mnuPerDepartment.ForeColor == SystemColors.GradientActiveCaption) ||
-                    (tn.Tag.ToString().Split('-').Length == 1 && mnuPerGroup.ForeColor == SystemColors.GradientActiveCaption))
+                    (tn.ImageIndex == 1 && mnuPerGroup.ForeColor == SystemColors.GradientActiveCaption))
                 {
                     mnuCopy.Enabled = true;
                     mnuDelete.Enabled = true;
                     mnuQuery.Enabled = true;
+                    mnuPaste.Enabled = _CopyTag.Length > 0;
                 }
 
             }
@@ -1222,9 +1224,11 @@ namespace IxroTia.Controller
         private void tvData_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
         {
 			// Setting Checked from code arrives with Unknown, so the children are not unchecked.
-			// The node's Tag serves as the department ID when its children are reloaded.
+			// The node's Tag serves as the department ID when its children are loaded, which
+			// happens only while it has none, so a loaded subtree is not added twice.
 			e.Node.Checked = false;
-			FindChildNode(e.Node, e.Node.Tag.ToString());
+			if (e.Node.Nodes.Count == 0)
+				FindChildNode(e.Node, e.Node.Tag.ToString());
 			e.Node.Expand();
         }
 
@@ -1241,6 +1245,9 @@ namespace IxroTia.Controller
                 if (tvData.Nodes.Count == 0)
                 {
                     tvData.Nodes.Add("共选取了 [" + xAccount.Length + "] 名人员信息");
+                    // An empty tag: the root is no department, group or person, and the tree
+                    // handlers read every node's tag.
+                    tvData.Nodes[0].Tag = "";
                     tvData.Nodes[0].ImageIndex = 0;
                     tvData.Nodes[0].SelectedImageIndex = 0;
                     tvData.Nodes[0].Checked = true;
