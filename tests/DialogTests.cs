@@ -264,6 +264,33 @@ namespace IxroTia.Tests
         }
 
         [Fact]
+        public void WarrantSetDeletesTheChosenDoorGroupAndShowsTheDoorsOfANewOne()
+        {
+            Data();
+            Exec("Create table sGroupDoor(DoorGroupID counter (1, 1),DoorGroupName text(50),DoorGroupMember Memo,ParentGroupID int,primary  key(DoorGroupID))",
+                "Insert into sGroupDoor (DoorGroupName, DoorGroupMember, ParentGroupID) Values ('前门组', '21001-1', 0)");
+            using (frmWarrantSet w = new frmWarrantSet())
+            {
+                w.Show();
+                Ui.Run(w, "timer1_Tick");
+                TreeView groups = Ui.Get<TreeView>(w, "tvGroupDoor");
+                groups.SelectedNode = groups.Nodes[0];
+                Ui.Answer(() => Ui.Run(w, "tsDeleteGroup_Click"), DialogResult.Yes);
+                Assert.Equal("", Table("Select DoorGroupName from sGroupDoor"));
+                Drive<frmGroupDoor>(() => Ui.Run(w, "tsNewGroup_Click"), f =>
+                {
+                    Ui.Get<TextBox>(f, "txtGroupName").Text = "后门组";
+                    Ui.Get<ListView>(f, "lvDoor").Items[1].Checked = true;
+                    Ui.Answer(() => Ui.Run(f, "btnSave_Click"));
+                    Ui.Run(f, "btnClose_Click");
+                });
+                Rectangle b = groups.Nodes[0].Bounds;
+                OnTree(w, "tvGroupDoor", "tvGroupDoor_MouseDown", new MouseEventArgs(MouseButtons.Left, 1, b.X + 2, b.Y + 2, 0));
+                Assert.Equal(new object[] { "21001-2" }, Ui.Get<ListView>(w, "lvDoor").Items.Cast<ListViewItem>().Select(i => i.Tag).ToArray());
+            }
+        }
+
+        [Fact]
         public void DataBaseManagerInitialisesTheDataOnlyWhenConfirmed()
         {
             Data();

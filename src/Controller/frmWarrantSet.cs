@@ -501,6 +501,8 @@ namespace IxroTia.Controller
             {
                 TreeNode tn = new TreeNode(ds.Tables[0].Rows[i]["DoorGroupName"].ToString());
                 tn.Tag = ds.Tables[0].Rows[i]["DoorGroupID"].ToString();
+                // The ID is the node's Name too, as in GetRootGroup, where the handlers read it.
+                tn.Name = tn.Tag.ToString();
                 tn.ImageIndex = 0;
                 tn.SelectedImageIndex = 0;
                 tvGroupDoor.Nodes.Add(tn);
@@ -1172,7 +1174,7 @@ namespace IxroTia.Controller
             {
                 return;
             }
-            if (dal.ExecSQL("Delete from sGroupDoor where DoorGroupID = " + tvGroupDoor.SelectedNode.Tag) > 0)
+            if (dal.ExecSQL("Delete from sGroupDoor where DoorGroupID = " + tvGroupDoor.SelectedNode.Name) > 0)
             {
                 MessageBox.Show("组删除成功！");
                 lvDoor.Items.Clear();
