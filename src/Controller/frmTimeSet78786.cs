@@ -763,9 +763,9 @@ namespace IxroTia.Controller
                     {
                         String sTime = Convert.ToDateTime(dr["sTime" + k]).ToString("HH:mm");
                         String eTime = Convert.ToDateTime(dr["eTime" + k]).ToString("HH:mm");
-                        // On load, a period is shown as set only when neither the start nor the
-                        // end is 00:00. A saved 00:00–17:30 period therefore comes back unchecked.
-                        if (sTime != "00:00" && eTime != "00:00")
+                        // On load, a period is shown as set unless both its start and its end are
+                        // 00:00, the same rule as saving.
+                        if (sTime != "00:00" || eTime != "00:00")
                         {
                             ((CheckBox)this.gbArea.Controls["chkArea" + k]).Checked = true;
                             ((DateTimePicker)this.gbArea.Controls["dtpArea" + k + "1"]).Text = sTime;
@@ -909,7 +909,7 @@ namespace IxroTia.Controller
             if (MessageBox.Show("确定删除当前信息吗？", "删除", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
                 return;
 
-            string sql = "Delete from sTimeArea Where TimeNum = " + this.cmbTimeNum.SelectedItem + " and TerminalNum = " + this.txtTerminalNum.Text.Trim();
+            string sql = "Delete from sTimeArea Where TerminalNum = " + this.txtTerminalNum.Text.Trim();
 
             if (dal.UpdateRecordset(sql) > 0)
             {
@@ -926,10 +926,11 @@ namespace IxroTia.Controller
             // on the names ending in a single digit 1–7.
             int index = Convert.ToInt32(cb.Name.Substring(cb.Name.Length - 1)) - 1;
             // Checking period k enables the row for period k+1, so periods are opened in order.
-            // Period 7 has no successor. Only Enabled changes here; the next row's Checked state
-            // is left as it was.
+            // Period 7 has no successor. Unchecking a period also unchecks the next, so no
+            // disabled period stays set.
             if (index < (MyTime.Length - 1))
             {
+                if (!cb.Checked) MyTime[index + 1].Checked = false;
                 MyTime[index + 1].Enabled = cb.Checked;
                 MyTimeValue[index + 1, 0].Enabled = cb.Checked;
                 MyTimeValue[index + 1, 1].Enabled = cb.Checked;
