@@ -240,9 +240,10 @@ namespace IxroTia.Terminal
                 tsInfo.Text = "";
 
                 dgData.Rows.Clear();
-                // Searches again until at least one controller answers. If none answers, this loop
-                // does not return.
-                while (dgData.Rows.Count == 0)
+                // Searches again until at least one controller answers, for at most as long again
+                // as the restart wait above. If none answers by then, the grid stays empty.
+                DateTime Until = DateTime.Now.AddMilliseconds(5000);
+                while (dgData.Rows.Count == 0 && DateTime.Now < Until)
                 {
                     SearchNode();
                 }
@@ -305,7 +306,10 @@ namespace IxroTia.Terminal
                 tsInfo.Text = "正在查找设备，请稍候……";
                 this.Refresh();
                 dgData.Rows.Clear();
-                while (dgData.Rows.Count == 0)
+                // As after an address change: the module restarts, so it is searched for up to
+                // the same 5 s before the grid is left empty.
+                DateTime Until = DateTime.Now.AddMilliseconds(5000);
+                while (dgData.Rows.Count == 0 && DateTime.Now < Until)
                 {
                     SearchNode();
                 }
