@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using ADODAL;
 using gFunction;
@@ -117,6 +119,29 @@ namespace IxroTia.Tests
         }
 
         [Fact]
+        public void DuressDownloadSkipsADoorWithoutReadersAndFailsWhenTheControllerIsUnreachable()
+        {
+            using (frmDuress form = new frmDuress())
+            {
+                AddTerminal(21001, ClosedPort());
+                dal.ExecSQL("Delete from sReader Where ReaderNum Like 'R2-%'");
+                dal.ExecSQL("Insert into mDuressCard (CardID, MemberValue, dFlag) Values ('0012AB34', '', 0)");
+                Ui.Run(form, "timer1_Tick");
+                Ui.Get<ListBox>(form, "lstDuressCard").SelectedIndex = 0;
+                Ui.Run(form, "lstDuressCard_DoubleClick");
+                TreeNode terminal = Ui.Get<TreeView>(form, "tvData").Nodes[0].Nodes[0];
+                terminal.Nodes[0].Nodes[0].Checked = true;
+                terminal.Nodes[1].Checked = true;
+
+                List<string> said = Ui.Answer(() => Ui.Run(form, "btnSave_Click"), DialogResult.Yes, DialogResult.OK);
+
+                Assert.Contains("有下载失败的情况发生", said.Last());
+                Assert.Equal("21001-0", Value("Select MemberValue from mDuressCard"));
+                Assert.Equal(0, Convert.ToInt32(Value("Select dFlag from mDuressCard")));
+            }
+        }
+
+        [Fact]
         public void NetDeviceListFindsTheModuleAndChangesItsAddress()
         {
             using (Device device = new Device(21001))
@@ -224,6 +249,18 @@ namespace IxroTia.Tests
                     dal.ExecSQL("Insert into sReader (TerminalNum, ReaderNum, ReaderName, DoorOpenStyle) Values ("
                         + terminal + ", 'R" + door + "-" + reader + "', '读头" + reader + "', 0)");
             }
+        }
+
+        /// <summary>
+        /// A loopback port that nothing listens on, for a controller that cannot be reached.
+        /// </summary>
+        static int ClosedPort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
         }
 
         object Value(string sql)

@@ -280,9 +280,9 @@ namespace IxroTia.Terminal
 			string strSelect = "";
 			foreach (TreeNode temp in xNode.Nodes)
 			{
-				// Only leaf nodes contribute. A door with no readers adds nothing, and each entry
-				// ends with a comma.
-				if (temp.Nodes.Count == 0 && temp.Checked )
+				// Only reader nodes (string tags) contribute. A door with no readers, or a
+				// controller with no doors, adds nothing, and each entry ends with a comma.
+				if (temp.Nodes.Count == 0 && temp.Checked && temp.Tag is string)
 				{
 					strSelect += temp.Tag + ",";
 				}
@@ -422,6 +422,11 @@ namespace IxroTia.Terminal
 						isAllOK = false;
 					}
 					this.statusStrip1.Refresh();
+				}
+				else
+				{
+					// No reply: the controller was not reached or the port did not open.
+					isAllOK = false;
 				}
 			}
 
