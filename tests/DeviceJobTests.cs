@@ -142,6 +142,29 @@ namespace IxroTia.Tests
         }
 
         [Fact]
+        public void TerminalBatchSendsAShortDuressPasswordAndTheDelayInTenthsOn2009()
+        {
+            using (Device device = new Device(21001))
+            using (frmTerminalBatch form = new frmTerminalBatch())
+            {
+                AddTerminal(21001, device.Port);
+                dal.ExecSQL(new string[] { "ALTER table sSystemPara add DeviceJoinType int null", "Update sSystemPara Set DeviceJoinType = 0",
+                    "Update sVersion Set xEnabled = 0", "Update sVersion Set xEnabled = 1 Where xVer = '2009'" });
+                form.TerminalNum = 21001;
+                Ui.Answer(() => form.Show());
+                Ui.Get<NumericUpDown>(form, "mupDelay").Value = 0.6m;
+                Ui.Get<TextBox>(form, "txtForceWarnPwd").Text = "1234";
+
+                Ui.Answer(() => Ui.Run(form, "btnSave_Click"), DialogResult.Yes, DialogResult.OK);
+
+                Assert.DoesNotContain("失败", Ui.Get<TextBox>(form, "txtReport").Text);
+                string state = device.State();
+                Assert.Contains("code 0x25 slot 3: 0x03001234", state);
+                Assert.Contains("code 0x22 slot 1: 0x00000106", state);
+            }
+        }
+
+        [Fact]
         public void NetDeviceListFindsTheModuleAndChangesItsAddress()
         {
             using (Device device = new Device(21001))

@@ -152,6 +152,10 @@ namespace IxroTia.Terminal
                 }
                 ds.Dispose();
                 int lWorkMode = 0;
+                // A shorter password is padded with leading zeros to six digits, as the full sync
+                // does, so an empty one is sent as 000000.
+                string strForcePwd = txtForceWarnPwd.Text.Trim().PadLeft(6, '0');
+                string strVersion = new NormalFunction().GetVersion();
                 // The first digit of the terminal number is the door count, e.g. terminal 41234
                 // has 4 doors, so j runs 0 to 3.
                 for (int j = 0; j < Convert.ToInt32(_TerminalNum.ToString().Substring(0, 1)); j++)
@@ -168,11 +172,10 @@ namespace IxroTia.Terminal
                         }
                         #region 胁迫码
                         // The reader ID goes in the top byte and the six password digits follow as
-                        // three BCD bytes, e.g. reader 1 with "123456" gives 0x01123456. The
-                        // password must be six characters or Substring throws.
-                        lWorkMode = (nDoorID << 8) + Convert2BCD(txtForceWarnPwd.Text.Substring(0, 2));
-                        lWorkMode = (lWorkMode << 8) + Convert2BCD(txtForceWarnPwd.Text.Substring(2, 2));
-                        lWorkMode = (lWorkMode << 8) + Convert2BCD(txtForceWarnPwd.Text.Substring(4, 2));
+                        // three BCD bytes, e.g. reader 1 with "123456" gives 0x01123456.
+                        lWorkMode = (nDoorID << 8) + Convert2BCD(strForcePwd.Substring(0, 2));
+                        lWorkMode = (lWorkMode << 8) + Convert2BCD(strForcePwd.Substring(2, 2));
+                        lWorkMode = (lWorkMode << 8) + Convert2BCD(strForcePwd.Substring(4, 2));
                         InstepInfo(bIP, _TerminalNum, xIP, (byte)0x25, xSetting, lWorkMode, null, xPortNum, 3, "读头" + (nDoorID + 1) + "胁迫码");//25号命令
                         #endregion
                         #region 胁迫码工作模式
@@ -201,7 +204,9 @@ namespace IxroTia.Terminal
                         }
                     }
                     #region 门状态延时设置
-                    lWorkMode = (j << 8) + Convert.ToInt32(mupDelay.Value * 1);
+                    // Sent in whole seconds, but in tenths on 0801 and 2009, whose default 0.6 s
+                    // is initialised as 6.
+                    lWorkMode = (j << 8) + Convert.ToInt32(mupDelay.Value * (strVersion.StartsWith("0801") || strVersion.StartsWith("2009") ? 10 : 1));
                     InstepInfo(bIP, _TerminalNum, xIP, (byte)0x22, xSetting, lWorkMode, null, xPortNum, 3, (j + 1) + "号门出门延时");//22号命令
                     #endregion
                     #region 门开启时间过长时间；报警时间设置
