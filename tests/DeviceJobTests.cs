@@ -165,6 +165,25 @@ namespace IxroTia.Tests
         }
 
         [Fact]
+        public void TerminalExpandRefusesALoneThreeFourInterlockAndReportsAnUnreachableController()
+        {
+            using (frmTerminalExpand form = new frmTerminalExpand())
+            {
+                AddTerminal(41001, ClosedPort());
+                form.TerminalNum = 41001;
+                Ui.Run(form, "frmTerminalExpand_Load");
+                Ui.Get<CheckBox>(form, "chkLock34").Checked = true;
+                Assert.Equal(new[] { "保存: 3/4门互锁需与1/2门互锁同时选择！" }, Ui.Answer(() => Ui.Run(form, "btnSave_Click"), DialogResult.Yes, DialogResult.OK));
+                Assert.Equal(0, Convert.ToInt32(Value("Select InterLock from sTerminal")));
+
+                Ui.Get<CheckBox>(form, "chkLock12").Checked = true;
+                Ui.Answer(() => Ui.Run(form, "btnSave_Click"), DialogResult.Yes, DialogResult.OK);
+                Assert.Contains("通讯失败", Ui.Get<TextBox>(form, "txtReport").Text);
+                Assert.Equal(2, Convert.ToInt32(Value("Select InterLock from sTerminal")));
+            }
+        }
+
+        [Fact]
         public void NetDeviceListFindsTheModuleAndChangesItsAddress()
         {
             using (Device device = new Device(21001))

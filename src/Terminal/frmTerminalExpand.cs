@@ -512,7 +512,12 @@ namespace IxroTia.Terminal
 				valueLock = valueLock + 1;
 			}
 			// The 3-door and 4-door modes override the pair flags. The encoding is 1 for 1/2, 2
-			// for 1/2 plus 3/4, 3 for 1/2/3 and 4 for 1/2/3/4.
+			// for 1/2 plus 3/4, 3 for 1/2/3 and 4 for 1/2/3/4, so 3/4 alone has no value.
+			if(chkLock34.Checked && !chkLock12.Checked && !chkLock123.Checked && !chkLock1234.Checked)
+			{
+				MessageBox.Show("3/4门互锁需与1/2门互锁同时选择！","保存",MessageBoxButtons.OK,MessageBoxIcon.Error);
+				return;
+			}
 			if(chkLock123.Checked)
 			{
 				valueLock = 3;
@@ -657,6 +662,10 @@ namespace IxroTia.Terminal
 					}
 					TransSocket.csjDisConnectSocket();
 				}		
+				else
+				{
+					this.txtReport.SelectedText = "连接控制器：通讯失败！\r\n";
+				}
 			}
 			else //串口通讯方式
 			{
@@ -691,6 +700,10 @@ namespace IxroTia.Terminal
 									this.txtReport.SelectedText = TxcodeName[i] + "：失败！\r\n";
 								}
 							}
+						}
+						else
+						{
+							this.txtReport.SelectedText = TxcodeName[i] + "：通讯失败！\r\n";
 						}
 						// This pause runs after every command, including when the port failed to
 						// open.
