@@ -180,8 +180,8 @@ namespace IxroTia.Terminal
                 mupOpenDoorTooLong.Value = Convert.ToDecimal(ret.Rows[0]["DoorOpenTooLong"]);
                 chkDoorOpenTooLong.Checked = Convert.ToBoolean(ret.Rows[0]["DoorOpenTooLongFlag"]);
                 chkDoorInvalidOpen.Checked = Convert.ToBoolean(ret.Rows[0]["DoorInvalidOpen"]);
-                // Maps 1 to checked and 2 to unchecked; a stored 0 gives 2, which is also checked.
-                chkForceWarnType.Checked = Convert.ToBoolean(2 - Convert.ToInt32(ret.Rows[0]["ForceWarnType"]));
+                // As on Load: stored value 1 means checked; any other value leaves it unchecked.
+                chkForceWarnType.Checked = (Convert.ToInt32(ret.Rows[0]["ForceWarnType"]) == 1);
             }
             ret.Clear();
             ret = dal.GetDataSet("Select * from sTerminal Where TerminalNum = " + iTerNum).Tables[0];
