@@ -209,6 +209,7 @@ namespace IxroTia.Terminal
             frmHoliday frm = new frmHoliday();
             frm.CurrRow = dgData.CurrentRow;
             frm.ShowDialog();
+            frm.Dispose();
             GetData();
         }
 
@@ -216,6 +217,7 @@ namespace IxroTia.Terminal
         {
             frmHoliday frm = new frmHoliday();
             frm.ShowDialog();
+            frm.Dispose();
             GetData();
         }
 
@@ -224,6 +226,7 @@ namespace IxroTia.Terminal
             frmHoliday frm = new frmHoliday();
             frm.CurrRow = dgData.CurrentRow;
             frm.ShowDialog();
+            frm.Dispose();
             GetData();
         }
 
