@@ -100,7 +100,7 @@ namespace IxroTia.Tests
                 AddTerminal(21001, device.Port);
                 form.TerminalNum = 21001;
                 Ui.Run(form, "frmTerminalExpand_Load");
-                Ui.Get<NumericUpDown>(form, "mupWarnTimeMinu").Value = 1;
+                Ui.Get<NumericUpDown>(form, "mupWarnTimeMinu").Value = 5;
                 Ui.Get<NumericUpDown>(form, "mupWarnTimeSec").Value = 30;
                 Ui.Get<CheckBox>(form, "chkLock12").Checked = true;
                 Ui.Get<ComboBox>(form, "cmbDssMode").SelectedIndex = 1;
@@ -111,9 +111,9 @@ namespace IxroTia.Tests
                 Assert.Equal(2, said.Count);
                 Assert.DoesNotContain("失败", Ui.Get<TextBox>(form, "txtReport").Text);
                 string state = device.State();
-                foreach (string held in new[] { "0x23 slot 0: 0x0000005A", "0x29 slot 0: 0x00000001", "0x71 slot 0: 0x00000001", "0x73 slot 0: 0x00000001" })
+                foreach (string held in new[] { "0x23 slot 0: 0x0000014A", "0x29 slot 0: 0x00000001", "0x71 slot 0: 0x00000001", "0x73 slot 0: 0x00000001" })
                     Assert.Contains("code " + held, state);
-                Assert.Equal(90, Convert.ToInt32(Value("Select WarnTime from sTerminal Where TerminalNum = 21001")));
+                Assert.Equal(330, Convert.ToInt32(Value("Select WarnTime from sTerminal Where TerminalNum = 21001")));
                 Assert.Equal(1, Convert.ToInt32(Value("Select InterLock from sTerminal Where TerminalNum = 21001")));
             }
         }

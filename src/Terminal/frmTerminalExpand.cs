@@ -581,14 +581,15 @@ namespace IxroTia.Terminal
 					string[] TxcodeName = new string[5];
 					// One row per possible command as {code, value}. Rows that are not filled stay
 					// zero and are skipped when sending, because code 0 is never sent.
-					byte[,] SomeTxcode = new byte[5,2];
+					int[,] SomeTxcode = new int[5,2];
 					SomeTxcode.Initialize();
 					int TxcodeCnt = 0;
 
 					TxcodeName[TxcodeCnt] = "设置报警延时";
 					SomeTxcode[TxcodeCnt,0] = 35;
-					// The payload is the total seconds mod 256. For example, 1 min 30 s gives 90.
-					SomeTxcode[TxcodeCnt++,1] = Convert.ToByte(Convert.ToInt32(mupWarnTimeMinu.Value*60 + mupWarnTimeSec.Value) % 256);
+					// The payload is the total seconds, as the full sync sends it. For example, 5 min
+					// 30 s gives 330.
+					SomeTxcode[TxcodeCnt++,1] = Convert.ToInt32(mupWarnTimeMinu.Value*60 + mupWarnTimeSec.Value);
 
 					// Interlock is sent only when at least one interlock box is enabled.
 					if(chkLock12.Enabled ||chkLock123.Enabled ||chkLock1234.Enabled ||chkLock34.Enabled)
@@ -628,7 +629,7 @@ namespace IxroTia.Terminal
 		}
 
 		//发送交易2.0
-		private void SendTrans2013(bool isTcp,int xTerminalNum,string xIP,string xSetting,int xPortNum,byte[,] SomeTxcodeNeedToDo,string[] TxcodeName)
+		private void SendTrans2013(bool isTcp,int xTerminalNum,string xIP,string xSetting,int xPortNum,int[,] SomeTxcodeNeedToDo,string[] TxcodeName)
 		{
 
 			if(isTcp) //TCP通讯方式
@@ -642,7 +643,7 @@ namespace IxroTia.Terminal
 					{
 						if(SomeTxcodeNeedToDo[i,0] != 0)
 						{
-							byte[] tmpbyte = TransSocket.csjSendTrans(xTerminalNum,tra.Encoder(xTerminalNum,SomeTxcodeNeedToDo[i,0],SomeTxcodeNeedToDo[i,1],null),3);
+							byte[] tmpbyte = TransSocket.csjSendTrans(xTerminalNum,tra.Encoder(xTerminalNum,(byte)SomeTxcodeNeedToDo[i,0],SomeTxcodeNeedToDo[i,1],null),3);
 							if(tmpbyte == null)
 							{
 								this.txtReport.SelectedText = TxcodeName[i] + "：通讯失败！\r\n";
@@ -683,7 +684,7 @@ namespace IxroTia.Terminal
 						flag = Com.ComOpen(Convert.ToInt32(xIP),Convert.ToInt32(xSetting.Split(new char[] { ','})[0]),1000);
 						if(flag == true)
 						{	
-							byte[] tmpbyte = Com.SendMsg(tra.Encoder(xTerminalNum,SomeTxcodeNeedToDo[i,0],SomeTxcodeNeedToDo[i,1],null),3);
+							byte[] tmpbyte = Com.SendMsg(tra.Encoder(xTerminalNum,(byte)SomeTxcodeNeedToDo[i,0],SomeTxcodeNeedToDo[i,1],null),3);
 							if(tmpbyte == null)
 							{
 								this.txtReport.SelectedText = TxcodeName[i] + "：通讯失败！\r\n";
