@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using ADODAL;
 using gFunction;
@@ -98,7 +100,7 @@ namespace IxroTia.Tests
                 AddTerminal(21001, device.Port);
                 form.TerminalNum = 21001;
                 Ui.Run(form, "frmTerminalExpand_Load");
-                Ui.Get<NumericUpDown>(form, "mupWarnTimeMinu").Value = 1;
+                Ui.Get<NumericUpDown>(form, "mupWarnTimeMinu").Value = 5;
                 Ui.Get<NumericUpDown>(form, "mupWarnTimeSec").Value = 30;
                 Ui.Get<CheckBox>(form, "chkLock12").Checked = true;
                 Ui.Get<ComboBox>(form, "cmbDssMode").SelectedIndex = 1;
@@ -109,10 +111,75 @@ namespace IxroTia.Tests
                 Assert.Equal(2, said.Count);
                 Assert.DoesNotContain("失败", Ui.Get<TextBox>(form, "txtReport").Text);
                 string state = device.State();
-                foreach (string held in new[] { "0x23 slot 0: 0x0000005A", "0x29 slot 0: 0x00000001", "0x71 slot 0: 0x00000001", "0x73 slot 0: 0x00000001" })
+                foreach (string held in new[] { "0x23 slot 0: 0x0000014A", "0x29 slot 0: 0x00000001", "0x71 slot 0: 0x00000001", "0x73 slot 0: 0x00000001" })
                     Assert.Contains("code " + held, state);
-                Assert.Equal(90, Convert.ToInt32(Value("Select WarnTime from sTerminal Where TerminalNum = 21001")));
+                Assert.Equal(330, Convert.ToInt32(Value("Select WarnTime from sTerminal Where TerminalNum = 21001")));
                 Assert.Equal(1, Convert.ToInt32(Value("Select InterLock from sTerminal Where TerminalNum = 21001")));
+            }
+        }
+
+        [Fact]
+        public void DuressDownloadSkipsADoorWithoutReadersAndFailsWhenTheControllerIsUnreachable()
+        {
+            using (frmDuress form = new frmDuress())
+            {
+                AddTerminal(21001, ClosedPort());
+                dal.ExecSQL("Delete from sReader Where ReaderNum Like 'R2-%'");
+                dal.ExecSQL("Insert into mDuressCard (CardID, MemberValue, dFlag) Values ('0012AB34', '', 0)");
+                Ui.Run(form, "timer1_Tick");
+                Ui.Get<ListBox>(form, "lstDuressCard").SelectedIndex = 0;
+                Ui.Run(form, "lstDuressCard_DoubleClick");
+                TreeNode terminal = Ui.Get<TreeView>(form, "tvData").Nodes[0].Nodes[0];
+                terminal.Nodes[0].Nodes[0].Checked = true;
+                terminal.Nodes[1].Checked = true;
+
+                List<string> said = Ui.Answer(() => Ui.Run(form, "btnSave_Click"), DialogResult.Yes, DialogResult.OK);
+
+                Assert.Contains("有下载失败的情况发生", said.Last());
+                Assert.Equal("21001-0", Value("Select MemberValue from mDuressCard"));
+                Assert.Equal(0, Convert.ToInt32(Value("Select dFlag from mDuressCard")));
+            }
+        }
+
+        [Fact]
+        public void TerminalBatchSendsAShortDuressPasswordAndTheDelayInTenthsOn2009()
+        {
+            using (Device device = new Device(21001))
+            using (frmTerminalBatch form = new frmTerminalBatch())
+            {
+                AddTerminal(21001, device.Port);
+                dal.ExecSQL(new string[] { "ALTER table sSystemPara add DeviceJoinType int null", "Update sSystemPara Set DeviceJoinType = 0",
+                    "Update sVersion Set xEnabled = 0", "Update sVersion Set xEnabled = 1 Where xVer = '2009'" });
+                form.TerminalNum = 21001;
+                Ui.Answer(() => form.Show());
+                Ui.Get<NumericUpDown>(form, "mupDelay").Value = 0.6m;
+                Ui.Get<TextBox>(form, "txtForceWarnPwd").Text = "1234";
+
+                Ui.Answer(() => Ui.Run(form, "btnSave_Click"), DialogResult.Yes, DialogResult.OK);
+
+                Assert.DoesNotContain("失败", Ui.Get<TextBox>(form, "txtReport").Text);
+                string state = device.State();
+                Assert.Contains("code 0x25 slot 3: 0x03001234", state);
+                Assert.Contains("code 0x22 slot 1: 0x00000106", state);
+            }
+        }
+
+        [Fact]
+        public void TerminalExpandRefusesALoneThreeFourInterlockAndReportsAnUnreachableController()
+        {
+            using (frmTerminalExpand form = new frmTerminalExpand())
+            {
+                AddTerminal(41001, ClosedPort());
+                form.TerminalNum = 41001;
+                Ui.Run(form, "frmTerminalExpand_Load");
+                Ui.Get<CheckBox>(form, "chkLock34").Checked = true;
+                Assert.Equal(new[] { "保存: 3/4门互锁需与1/2门互锁同时选择！" }, Ui.Answer(() => Ui.Run(form, "btnSave_Click"), DialogResult.Yes, DialogResult.OK));
+                Assert.Equal(0, Convert.ToInt32(Value("Select InterLock from sTerminal")));
+
+                Ui.Get<CheckBox>(form, "chkLock12").Checked = true;
+                Ui.Answer(() => Ui.Run(form, "btnSave_Click"), DialogResult.Yes, DialogResult.OK);
+                Assert.Contains("通讯失败", Ui.Get<TextBox>(form, "txtReport").Text);
+                Assert.Equal(2, Convert.ToInt32(Value("Select InterLock from sTerminal")));
             }
         }
 
@@ -242,6 +309,18 @@ namespace IxroTia.Tests
                     dal.ExecSQL("Insert into sReader (TerminalNum, ReaderNum, ReaderName, DoorOpenStyle) Values ("
                         + terminal + ", 'R" + door + "-" + reader + "', '读头" + reader + "', 0)");
             }
+        }
+
+        /// <summary>
+        /// A loopback port that nothing listens on, for a controller that cannot be reached.
+        /// </summary>
+        static int ClosedPort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
         }
 
         object Value(string sql)
