@@ -266,6 +266,26 @@ namespace IxroTia.Tests
             }
         }
 
+        [Fact]
+        public void ANewPersonIsSavedWithThePhotoChosenFirst()
+        {
+            frmMain.UserCardAB = 99;
+            Exec("ALTER table mCardType add CardTypeName varchar(50) null");
+            string pic = System.IO.Path.Combine(Application.StartupPath, "Photo.bmp");
+            using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(12, 16))
+                b.Save(pic, System.Drawing.Imaging.ImageFormat.Bmp);
+            using (frmEmployee e = new frmEmployee())
+            {
+                e.Show();
+                Ui.Drive(() => Ui.Run(e, "picPhoto_DoubleClick"), ImportTests.Reply(pic));
+                Ui.Get<TextBox>(e, "txtEmployeeName").Text = "王五";
+                Ui.Get<TextBox>(e, "txtCardID").Text = "1234ABCD";
+                Ui.Answer(() => Ui.Run(e, "btnSave_Click"));
+            }
+            Assert.Equal("1", Table("Select Count(*) from sEmployee Where EmployeeName = '王五' and Photo is not null"));
+            System.IO.File.Delete(pic);
+        }
+
         /// <summary>
         /// Imports one sheet row with the card number given, choosing the bases in frmCardType
         /// (null: cancel); returns the card number stored last.

@@ -37,7 +37,7 @@ namespace IxroTia.Tests
         /// Gives a file dialog the file (through its Open button), an input box the next of the
         /// texts (through its OK button), and answers any other window with OK.
         /// </summary>
-        static Action<Form> Reply(string file, params string[] inputs)
+        internal static Action<Form> Reply(string file, params string[] inputs)
         {
             Queue<string> texts = new Queue<string>(inputs);
             return f =>

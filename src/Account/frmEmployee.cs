@@ -976,6 +976,7 @@ namespace IxroTia.Account
                 {
                     strCardType = cmbCardType.SelectedValue.ToString();
                 }
+                int NewAccount = 0;
                 if (_Account > 0)
                 {
                     strSql[0] = "Update sEmployee Set EmployeeID = '" + SqlText(EmployeeID) + "',EmployeeName = '" + SqlText(EmployeeName) + "',DepartmentID = '" + DepartmentID + "'";
@@ -989,7 +990,7 @@ namespace IxroTia.Account
                 }
                 else
                 {
-                    int MaxAccount = GetNewAccount();
+                    int MaxAccount = NewAccount = GetNewAccount();
                     strSql[0] = "Insert into sEmployee(Account,EmployeeID,EmployeeName,DepartmentID,Sex,CardID,ActiveDate,OpenPwd,Remark,OpenDate,CardType) Values(";
                     strSql[0] += MaxAccount + ",'"+SqlText(EmployeeID)+"','"+SqlText(EmployeeName)+"','"+DepartmentID+"','"+Sex+"','"+SqlText(CardID)+"','"+ActiveDate.ToString("yyyy-MM-dd")+"','"+OpenPwd+"','"+SqlText(Remark)+"','"+System.DateTime.Now.ToString("yyyy-MM-dd")+"','"+strCardType+"')";
                     // Links any mData rows already recorded for this card to the new account.
@@ -1000,6 +1001,8 @@ namespace IxroTia.Account
                 {
                     PosID = 474;
                     //开户成功
+                    // A new person now has its account, for the photo and for a second save.
+                    if (NewAccount > 0) _Account = NewAccount;
                     if (picPhoto.Tag != null)
                     {
                         SavePhoto();		//保存照片
@@ -1010,7 +1013,7 @@ namespace IxroTia.Account
                         // For a new person the card is written without asking. For an existing
                         // one, Cancel skips writing and falls through to the plain success
                         // message.
-                        if (_Account <= 0 || MessageBox.Show("请将卡片置于读卡器上进行写卡操作！\r\n\r\n可以点击“取消”跳过写卡操作！", "操作提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.Cancel)
+                        if (NewAccount > 0 || MessageBox.Show("请将卡片置于读卡器上进行写卡操作！\r\n\r\n可以点击“取消”跳过写卡操作！", "操作提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.Cancel)
                         {
                             if (InfoToCard())
                             {
