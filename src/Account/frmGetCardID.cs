@@ -259,9 +259,9 @@ namespace IxroTia.Account
                     MyTrans2013.ToCom myTrans5 = new MyTrans2013.ToCom();
                     if (myTrans5.ComOpen(Convert.ToInt32(TcpIp), Convert.ToInt32(ComConfig.Split(',')[0]), 5000))
                     {
-                        myTrans5.SendMsg(myTrade.Encoder(xTerminalNum, 147, 0, null), 5);
+                        RetBuff = myTrans5.SendMsg(myTrade.Encoder(xTerminalNum, 147, 0, null), 5);
                         System.Threading.Thread.Sleep(1000);
-                        myTrans5.SendMsg(myTrade.Encoder(xTerminalNum, 49, 0, null), 5);
+                        RetBuff = myTrans5.SendMsg(myTrade.Encoder(xTerminalNum, 49, 0, null), 5);
                     }
                     this.timer1.Enabled = false;
                 }
