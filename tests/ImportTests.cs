@@ -131,6 +131,30 @@ namespace IxroTia.Tests
         }
 
         [Fact]
+        public void ARootOnlyPathGetsTheRootAndAClickOnImportMidRunIsNotTaken()
+        {
+            using (frmImportAccount2013 form = new frmImportAccount2013())
+            {
+                form.Show();
+                DataTable dt = new DataTable();
+                foreach (string c in new[] { "编号", "卡号", "姓名", "部门号", "部门", "性别", "开门密码", "备注" })
+                    dt.Columns.Add(c);
+                dt.Rows.Add("E1", "11", "张三", "", "总公司\\销售部", "男", "", "");
+                dt.Rows.Add("E2", "12", "李四", "", "总公司", "女", "", "");
+                Ui.Get<DataGridView>(form, "dgData").DataSource = dt;
+                Ui.Get<ToolStripProgressBar>(form, "sPb").Maximum = 2;
+                Ui.Drive(() => Ui.Run(form, "btnParseDepartment_Click"), Reply(null, "123456"));
+                // 导入 is clicked again while the first import is on its second row.
+                Button import = Ui.Get<Button>(form, "btnImport");
+                form.TextChanged += delegate { if (form.Text.EndsWith(" 1\\2")) form.BeginInvoke((MethodInvoker)import.PerformClick); };
+                Ui.Drive(() => Ui.Run(form, "btnImport_Click"), Reply(null));
+            }
+            DataTable p = Table("Select EmployeeName, DepartmentID from sEmployee Order by EmployeeID");
+            Assert.Equal(2, p.Rows.Count);
+            Assert.Equal(new object[] { "李四", "00001" }, p.Rows[1].ItemArray);
+        }
+
+        [Fact]
         public void RestoreCopiesTheChosenFileOverTheDatabaseButNotTheDatabaseOntoItself()
         {
             string copy = Path.Combine(Application.StartupPath, "Copy.mdb");

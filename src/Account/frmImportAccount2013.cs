@@ -89,6 +89,8 @@ namespace IxroTia.Account
             if (ft.ShowDialog() == DialogResult.Cancel) return;
 
             btnOpenFile.Enabled = false;
+            btnImport.Enabled = false;
+            btnParseDepartment.Enabled = false;
             int Counter = 0;
             Cursor.Current = Cursors.WaitCursor;
 
@@ -111,8 +113,8 @@ namespace IxroTia.Account
             for (int i = 0; i < dgData.Rows.Count; i++)
             {
                 DataGridViewRow dr = dgData.Rows[i];
-                // DoEvents keeps the window painting during a long import. The browse button is
-                // disabled above to stop a second load mid-loop.
+                // DoEvents keeps the window painting during a long import. The browse, import and
+                // parse buttons are disabled above to stop a second load or run mid-loop.
                 Application.DoEvents();
 
                 // sPb.Value rises once per row, so it is the 1-based row number used in every
@@ -262,6 +264,8 @@ namespace IxroTia.Account
                 this.Text = tText;
                 sPb.Value = 0;
                 btnOpenFile.Enabled = true;
+                btnImport.Enabled = true;
+                btnParseDepartment.Enabled = true;
                 Cursor.Current = Cursors.Default;
             }
             catch { }
@@ -376,6 +380,10 @@ namespace IxroTia.Account
                 dal.ExecSQL(new string[] { "Delete from sEmployee", "Delete from sDepartment" });
             DataSet ds0 = dal.GetDataSet("Select * from sDepartment Order by DepartmentID");
             Cursor.Current = Cursors.WaitCursor;
+            // DoEvents below lets clicks through: no second parse, import or load mid-loop.
+            btnOpenFile.Enabled = false;
+            btnImport.Enabled = false;
+            btnParseDepartment.Enabled = false;
             for (int i = 0; i < dgData.Rows.Count; i++)
             {
                 this.Text = tText + " " + (i + 1) + "/" + dgData.Rows.Count;
@@ -392,6 +400,7 @@ namespace IxroTia.Account
                 }
                 if (i.Equals(0))
                 {
+                    DepartmentID = ParentID;
                     dal.ExecSQL("Insert into sDepartment(DepartmentID,DepartmentName,ParentID,tNote) Values('00001','" + SqlText(DepartmentA[0]) + "','000','')");
                     for (int j = 1; j < DepartmentA.Length; j++)
                     {
@@ -408,6 +417,8 @@ namespace IxroTia.Account
                 }
                 else if (!DepartmentName.Equals(OldDepartmentName))
                 {
+                    // A path of the root alone belongs to the root.
+                    DepartmentID = ParentID;
                     for (int j = 1; j < DepartmentA.Length; j++)
                     {
                         string tNote = DepartmentA[0];
@@ -450,6 +461,9 @@ namespace IxroTia.Account
 
             MessageBox.Show("部门结构解析完毕！");
             Cursor.Current = Cursors.Default;
+            btnOpenFile.Enabled = true;
+            btnImport.Enabled = true;
+            btnParseDepartment.Enabled = true;
             btnImport.Visible = true;
         }
 
