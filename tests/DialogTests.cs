@@ -286,6 +286,30 @@ namespace IxroTia.Tests
             System.IO.File.Delete(pic);
         }
 
+        [Fact]
+        public void ACardReadAfterChangingTheReaderComesBackToThePerson()
+        {
+            frmMain.UserCardAB = 99;
+            Exec("ALTER table mCardType add CardTypeName varchar(50) null", "Insert into sSignCardDevice(SignType,SignPara) Values(1,'')");
+            using (frmEmployee e = new frmEmployee())
+            {
+                e.Show();
+                int readers = 0;
+                Ui.Work(() => Ui.Run(e, "btnGetCardID_Click"), f =>
+                {
+                    if (f is frmSetDevice) Ui.Run(f, "btnSave_Click");
+                    else if (readers++ == 0) Ui.Run(f, "btnSetDevice_Click");
+                    else
+                    {
+                        Ui.Get<RadioButton>(f, "rb16").Checked = true;
+                        Ui.Get<TextBox>(f, "txtCardID").Text = "1234";
+                        Ui.Run(f, "btnOk_Click");
+                    }
+                });
+                Assert.Equal("00001234", Ui.Get<TextBox>(e, "txtCardID").Text);
+            }
+        }
+
         /// <summary>
         /// Imports one sheet row with the card number given, choosing the bases in frmCardType
         /// (null: cancel); returns the card number stored last.

@@ -110,7 +110,8 @@ namespace IxroTia.Account
             frmSetDevice f = new frmSetDevice();
             f.ShowDialog();
             // This form is hidden first, which ends its dialog. SignType 10 reopens a new instance
-            // of this form, and any other type opens frmReadCardID with that type.
+            // of this form, and any other type opens frmReadCardID with that type. The card chosen
+            // there is this form's CardID.
             this.Hide();
             
             DataSet dsTemp = this.dal.GetDataSet("Select * from sSignCardDevice");
@@ -121,12 +122,14 @@ namespace IxroTia.Account
                 {
                     frmGetCardID f1 = new frmGetCardID();
                     f1.ShowDialog();
+                    this._CardID = f1.CardID;
                 }
                 else
                 {
                     frmReadCardID f1 = new frmReadCardID();
                     f1.DeviceType = iSignType;
                     f1.ShowDialog();
+                    this._CardID = f1.CardID;
                 }
             }
 

@@ -471,7 +471,8 @@ namespace IxroTia.Account
             frmSetDevice frmSD = new frmSetDevice();
             frmSD.ShowDialog();
             // This dialog is hidden, which ends it, and a new reader dialog is opened for the saved
-            // SignType. Type 10 uses frmGetCardID and every other type uses this form.
+            // SignType. Type 10 uses frmGetCardID and every other type uses this form. The card
+            // read there is this dialog's result.
             this.Hide();
             System.Data.DataSet ds = dal.GetDataSet("Select * from sSignCardDevice");
             if (ds.Tables[0].Rows.Count > 0)
@@ -481,13 +482,18 @@ namespace IxroTia.Account
                 {
                     frmGetCardID frmGCI = new frmGetCardID();
                     frmGCI.ShowDialog();
+                    this._CardID = frmGCI.CardID ?? "";
                 }
                 else
                 {
                     frmReadCardID frmRC = new frmReadCardID();
                     frmRC.DeviceType = DeviceType;
+                    frmRC.IsCreateNew = this._IsCreateNew;
                     frmRC.ShowDialog();
+                    this._CardID = frmRC.CardID;
                 }
+                if (this._CardID.Length > 0)
+                    this.DialogResult = DialogResult.OK;
                 
             }
             ds.Dispose();
