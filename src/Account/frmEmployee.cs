@@ -538,7 +538,10 @@ namespace IxroTia.Account
                 {
                     picPhoto.SizeMode = PictureBoxSizeMode.CenterImage;
                 }
-				picPhoto.Image =new Bitmap(openFileDialog1.FileName);
+				// A copy, so the file is not held open; the image shown before is released.
+				Image OldImage = picPhoto.Image;
+				picPhoto.Image =new Bitmap(img);
+				if (OldImage != null) OldImage.Dispose();
                 img.Dispose();
 			}
 		}
@@ -721,6 +724,7 @@ namespace IxroTia.Account
                 if (rst.StartsWith("Err"))
                 {
                     MessageBox.Show(rst.Replace("Err:", ""), "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    txtCardID.Text = OldCardID;
                     return;
                 }
                 //获取读出的卡片信息
@@ -790,6 +794,8 @@ namespace IxroTia.Account
 				}
 			}
 			ds.Dispose();
+			// A read that brought no card keeps the card the person had.
+			if(txtCardID.Text.Length==0) txtCardID.Text=OldCardID;
 			// The name defaults to the card ID so the field is never empty. It is left selected
 			// for overwriting.
 			if(txtEmployeeName.Text.Trim().Length==0)
@@ -1047,7 +1053,7 @@ namespace IxroTia.Account
                         sql += strSql[i]+"；\r\n";
                     }
                 }
-                MessageBox.Show(ex.Message + "\\r\\n" + sql, "出错了：" + PosID, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message + "\r\n" + sql, "出错了：" + PosID, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
         #region 向卡片写入信息

@@ -501,7 +501,8 @@ namespace IxroTia.Account
 
         private void timer2_Tick(object sender, System.EventArgs e)
         {
-            // The timer is stopped during the tick so a slow poll cannot overlap the next tick.
+            // The timer is stopped during the tick so a slow poll cannot overlap the next tick, and
+            // started again only while the dialog has no result.
             timer2.Enabled = false;
             // tsCount starts at "30" and drops by one on each 1000 ms tick. At 0 the dialog
             // cancels.
@@ -515,7 +516,8 @@ namespace IxroTia.Account
                 Sleep(150);
                 SendTrans();
             }
-            timer2.Enabled = true;
+            if (this.DialogResult == DialogResult.None)
+                timer2.Enabled = true;
         }
 
         private void SendTrans()
