@@ -110,7 +110,8 @@ namespace IxroTia.Account
             frmSetDevice f = new frmSetDevice();
             f.ShowDialog();
             // This form is hidden first, which ends its dialog. SignType 10 reopens a new instance
-            // of this form, and any other type opens frmReadCardID with that type.
+            // of this form, and any other type opens frmReadCardID with that type. The card chosen
+            // there is this form's CardID.
             this.Hide();
             
             DataSet dsTemp = this.dal.GetDataSet("Select * from sSignCardDevice");
@@ -121,12 +122,14 @@ namespace IxroTia.Account
                 {
                     frmGetCardID f1 = new frmGetCardID();
                     f1.ShowDialog();
+                    this._CardID = f1.CardID;
                 }
                 else
                 {
                     frmReadCardID f1 = new frmReadCardID();
                     f1.DeviceType = iSignType;
                     f1.ShowDialog();
+                    this._CardID = f1.CardID;
                 }
             }
 
@@ -259,9 +262,9 @@ namespace IxroTia.Account
                     MyTrans2013.ToCom myTrans5 = new MyTrans2013.ToCom();
                     if (myTrans5.ComOpen(Convert.ToInt32(TcpIp), Convert.ToInt32(ComConfig.Split(',')[0]), 5000))
                     {
-                        myTrans5.SendMsg(myTrade.Encoder(xTerminalNum, 147, 0, null), 5);
+                        RetBuff = myTrans5.SendMsg(myTrade.Encoder(xTerminalNum, 147, 0, null), 5);
                         System.Threading.Thread.Sleep(1000);
-                        myTrans5.SendMsg(myTrade.Encoder(xTerminalNum, 49, 0, null), 5);
+                        RetBuff = myTrans5.SendMsg(myTrade.Encoder(xTerminalNum, 49, 0, null), 5);
                     }
                     this.timer1.Enabled = false;
                 }
