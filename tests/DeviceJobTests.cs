@@ -190,6 +190,7 @@ namespace IxroTia.Tests
             using (frmNetDeviceList form = new frmNetDeviceList())
             {
                 AddTerminal(21001, device.Port);
+                new RWini.ClassIniFile(Application.StartupPath + @"\Setup.ini").WriteString("NetDevice", "SearchIP", "127.0.0.1");
                 Ui.Run(form, "frmNetDeviceList_Load");
                 DataGridView grid = Ui.Get<DataGridView>(form, "dgData");
                 DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["xPort"].Value.ToString() == device.Port.ToString());

@@ -28,7 +28,8 @@ namespace IxroTia.Terminal
             try
             {
                 Socket recSocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
-                IPAddress bipa = IPAddress.Parse("255.255.255.255");
+                // Broadcast to Setup.ini [NetDevice] SearchIP, 255.255.255.255 unless set.
+                IPAddress bipa = IPAddress.Parse(new RWini.ClassIniFile(Application.StartupPath + "\\Setup.ini").GetString("NetDevice", "SearchIP", "255.255.255.255"));
                 recSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
                 // If no reply comes within 250 ms, ReceiveFrom throws, and that is how a search
                 // normally ends. The empty catch below absorbs it, and the rows already added

@@ -10,7 +10,7 @@ using System.Threading;
 namespace Controller
 {
     /// <summary>
-    /// Usage: Controller.exe port [terminal] [monitor port]. Listens on 127.0.0.1:port (TCP and UDP), and for the module search on UDP 65535 of the broadcast address, and keeps in
+    /// Usage: Controller.exe port [terminal] [monitor port]. Listens on 127.0.0.1:port (TCP and UDP), and for the module search on UDP 127.0.0.1:65535, and keeps in
     /// memory what the PC writes. While active upload (0x93) is on, each new record is also sent as a 0x32 frame
     /// over UDP to 127.0.0.1:monitor port (default 20001, the program's sSystemPara.PortNum). Console commands: "swipe cardhex door" adds a record, "state" prints the state, "quit".
     /// Frame: 7E, address(4), frame id(2), code, data word(4), length n(2), n bytes, sum of bytes 1..13+n, B7.
@@ -64,10 +64,11 @@ namespace Controller
             new Thread(() => ServeUdp(udp, udp)) { IsBackground = true }.Start();
             try
             {
-                // The module search ('Z') is broadcast to port 65535; it is answered from the module port.
+                // The module search ('Z') goes to port 65535 of the program's Setup.ini [NetDevice]
+                // SearchIP, 127.0.0.1 here; it is answered from the module port.
                 UdpClient search = new UdpClient();
                 search.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
-                search.Client.Bind(new IPEndPoint(IPAddress.Broadcast, 65535));
+                search.Client.Bind(new IPEndPoint(IPAddress.Loopback, 65535));
                 new Thread(() => ServeUdp(search, udp)) { IsBackground = true }.Start();
             }
             catch (SocketException)
