@@ -67,6 +67,7 @@ namespace IxroTia
                     sPbNum.Value = n;
 
 					bool TransSuccess = true ;
+					int nConnected = n ;	// 本次连接前已下载的数量
 					string OldText = this.Text ;
 
 					gFunction.Trade objTrade = new gFunction.Trade();
@@ -107,10 +108,10 @@ namespace IxroTia
 									{
 										TransSuccess = false ;
 										// Setting j to 0 restarts the retry count once the loop's
-										// j++ runs, so every transfer broken after a good connect
-										// gets three fresh connection attempts. Only three connect
-										// failures in a row end the loop.
-										j = 0 ;
+										// j++ runs, so a transfer broken after this connection
+										// sent rows gets three fresh connection attempts. Three
+										// attempts in a row that send nothing end the loop.
+										if (n > nConnected) j = 0 ;
 										break;
 									}
 
@@ -173,7 +174,7 @@ namespace IxroTia
 								if (!csjSendTrans(csjTerminalNum, gWarrantBuff))
 								{
 									TransSuccess = false ;
-									j = 0 ;
+									if (n > nConnected) j = 0 ;
 									break;
 								}
 								this.sPbNum.Value += ThisNum ;
@@ -273,8 +274,8 @@ namespace IxroTia
 
 				#region 通讯出错
 
-				// j reaches RetryTimes here only after the third straight connection failure. A j
-				// reset after a failed send never gets here.
+				// j reaches RetryTimes here only after the third straight attempt that failed to
+				// connect or sent nothing.
 				if (j == RetryTimes) 
 				{
 					txtResult.SelectedText = "交易失败！";
