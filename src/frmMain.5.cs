@@ -629,6 +629,7 @@ namespace IxroTia
 					sPbNum.Value = successCount;
 
 					bool isContinue = true;
+					int connectedCount = successCount;
 					gFunction.Trade trade = new gFunction.Trade();
 
 					txtResult.SelectedText = "\r\n" + "> 有 " + (arraySize-successCount) + " 条权限信息需要下载！正在下载，请稍候……";
@@ -653,9 +654,9 @@ namespace IxroTia
 								{
 									isContinue = false;
 									// Setting i to 0 makes the outer loop start again at 1, so a
-									// send that breaks after a good connect gets three fresh
-									// connection attempts.
-									i = 0;
+									// send that breaks after this connection sent records gets
+									// three fresh connection attempts.
+									if (successCount > connectedCount) i = 0;
 									break;
 								}
 								// This keeps the progress value within Maximum, because setting it
@@ -711,7 +712,7 @@ namespace IxroTia
 								if (!csjSendTrans(csjTerminalNum,bufdata))
 								{
 									isContinue = false;
-									i = 0;
+									if (successCount > connectedCount) i = 0;
 									break;
 								}
 								sPbNum.Value += rowNum;
