@@ -810,8 +810,8 @@ namespace IxroTia
                         continue;
                     }
                     // The second decimal digit of the terminal number decides the pause before
-                    // reading. Terminal 4723 reads at once, while 4123 waits 125 ms.
-                    if (xTerminalNum.ToString().Substring(1, 1) != "7")
+                    // reading. Terminal 4723 reads at once, while 4123 and 4 wait 125 ms.
+                    if (xTerminalNum.ToString().Length < 2 || xTerminalNum.ToString().Substring(1, 1) != "7")
                     {
                         Sleep(125);
                     }

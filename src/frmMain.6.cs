@@ -342,9 +342,8 @@ namespace IxroTia
 				{
 					xSocket.SendTo(xDataBuff, 0, xDataBuff.Length, SocketFlags.None, tempRemoteEP);
 					// Controllers whose number has 7 as its second digit get no 125 ms pause
-					// before reading. A single-digit number makes Substring throw, and the catch
-					// then ends the attempt as a failed send.
-					if (!csjTerminalNum.ToString().Substring(1, 1).Equals("7"))
+					// before reading; a single-digit number has no second digit and pauses.
+					if (csjTerminalNum.ToString().Length < 2 || !csjTerminalNum.ToString().Substring(1, 1).Equals("7"))
 					{
 						System.Threading.Thread.Sleep(125);
 					}
