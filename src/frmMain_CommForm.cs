@@ -134,7 +134,7 @@ namespace IxroTia
                 if (nCountTemp > 0)
                 {
                     txtResult.SelectedText = "> 清除控制器内所有权限：";
-                    SendTrans(IsTcp, xTerminalNum, 18, 0, null, xPortNum);
+                    if (!SendTrans(IsTcp, xTerminalNum, 18, 0, null, xPortNum)) { return false; }
                 }
                 //更新与删除一起完成
                 dal.UpdateRecordset("Update mWarrant Set dFlag = 0 Where TerminalNum = " + xTerminalNum);
@@ -271,7 +271,7 @@ namespace IxroTia
                 {
                     if (Fun.GetVersion().StartsWith("7373"))
                     {
-                        csjNetTrans(xTerminalNum, IP, xPortNum, Command, RealBytes);
+                        if (!csjNetTrans(xTerminalNum, IP, xPortNum, Command, RealBytes)) { return false; }
                     }
                     else
                     {
@@ -279,11 +279,11 @@ namespace IxroTia
                         // while incremental batches keep 17. "7373" versions always use Command.
                         if (chkBatch.Checked && Command == 16)
                         {
-                            csjNetTrans(xTerminalNum, IP, xPortNum, 209, RealBytes);   //批量发16
+                            if (!csjNetTrans(xTerminalNum, IP, xPortNum, 209, RealBytes)) { return false; }   //批量发16
                         }
                         else
                         {
-                            csjNetTrans(xTerminalNum, IP, xPortNum, Command, RealBytes);
+                            if (!csjNetTrans(xTerminalNum, IP, xPortNum, Command, RealBytes)) { return false; }
                         }
                     }
                 }
