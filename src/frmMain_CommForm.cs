@@ -184,11 +184,13 @@ namespace IxroTia
                 string strCardID = dtWarrant.Rows[i]["CardID"].ToString().PadLeft(8, '0');
                 strCardID = drsWarrant[i]["CardID"].ToString().PadLeft(8, '0');
                 // Layout for "7373" versions: bytes 0–10 hold the card ID digits padded with F.
-                // Bytes 11–15 are written only when the card has an sEmployee row: byte 11 is the
-                // staff type (0 for department "002"), bytes 12–14 the active date, and byte 15 is
-                // TimeNum << 2 plus Warrant of the lowest door. TimeNum 3 and Warrant 1 give 13.
+                // Bytes 11–15 start at zero for each card and are written only when it has an
+                // sEmployee row: byte 11 is the staff type (0 for department "002"), bytes 12–14
+                // the active date, and byte 15 is TimeNum << 2 plus Warrant of the lowest door, if
+                // any. TimeNum 3 and Warrant 1 give 13.
                 if (Fun.GetVersion().StartsWith("7373"))
                 {
+                    Array.Clear(DataBuff, 0, DataBuff.Length);
                     DataRow[] drsEmployee = dtEID.Select("CardID = '" + strCardID + "'");
                     if (drsEmployee.Length > 0)
                     {
