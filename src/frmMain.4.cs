@@ -562,7 +562,7 @@ namespace IxroTia
 			}	
 			// Here the trailing comma is stripped first, so the loop below runs over the full
 			// Split length rather than Length - 1.
-			strCtlList = strCtlList.Substring(0,strCtlList.Length-1);
+			strCtlList = strCtlList.TrimEnd(',');
 			StopMonitor = true;
 			ResultType = 2;	
 			TradeArray = new byte[]{ 136 };	
