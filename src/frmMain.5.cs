@@ -167,24 +167,43 @@ namespace IxroTia
 		private void mnuAttendEntrance_Click(object sender, System.EventArgs e)
 		{
 			// The console stays hidden while the external module runs, because WaitForExit blocks
-			// the UI thread until that process ends.
+			// the UI thread until that process ends. A module that cannot start or wait is
+			// reported, and the console is shown again in either case.
 			this.Hide();
-			System.Diagnostics.ProcessStartInfo procStartInfo = new System.Diagnostics.ProcessStartInfo();
-			procStartInfo.FileName ="智能考勤管理软件.exe";
-			System.Diagnostics.Process proc = System.Diagnostics.Process.Start(procStartInfo);
-			proc.WaitForInputIdle();
-			proc.WaitForExit();
+			try
+			{
+				System.Diagnostics.ProcessStartInfo procStartInfo = new System.Diagnostics.ProcessStartInfo();
+				procStartInfo.FileName ="智能考勤管理软件.exe";
+				System.Diagnostics.Process proc = System.Diagnostics.Process.Start(procStartInfo);
+				proc.WaitForInputIdle();
+				proc.WaitForExit();
+			}
+			catch
+			{
+				MessageBox.Show("考勤模块无法启用！","操作提示",
+					MessageBoxButtons.OK,
+					MessageBoxIcon.Hand);
+			}
 			this.Show();
 		}
 
 		private void mnuPatrolEntrance_Click(object sender, System.EventArgs e)
 		{
 			this.Hide();
-			System.Diagnostics.ProcessStartInfo procStartInfo = new System.Diagnostics.ProcessStartInfo();
-			procStartInfo.FileName ="智能巡更管理软件.exe";
-			System.Diagnostics.Process proc = System.Diagnostics.Process.Start(procStartInfo);
-			proc.WaitForInputIdle();
-			proc.WaitForExit();
+			try
+			{
+				System.Diagnostics.ProcessStartInfo procStartInfo = new System.Diagnostics.ProcessStartInfo();
+				procStartInfo.FileName ="智能巡更管理软件.exe";
+				System.Diagnostics.Process proc = System.Diagnostics.Process.Start(procStartInfo);
+				proc.WaitForInputIdle();
+				proc.WaitForExit();
+			}
+			catch
+			{
+				MessageBox.Show("巡更模块无法启用！","操作提示",
+					MessageBoxButtons.OK,
+					MessageBoxIcon.Hand);
+			}
 			this.Show();
 		}
 
@@ -234,11 +253,20 @@ namespace IxroTia
 			else
 			{
 				this.Hide();
-				System.Diagnostics.ProcessStartInfo procStartInfo = new System.Diagnostics.ProcessStartInfo();
-				procStartInfo.FileName = csStartPath;
-				System.Diagnostics.Process proc = System.Diagnostics.Process.Start(procStartInfo);
-				proc.WaitForInputIdle();
-				proc.WaitForExit(); 
+				try
+				{
+					System.Diagnostics.ProcessStartInfo procStartInfo = new System.Diagnostics.ProcessStartInfo();
+					procStartInfo.FileName = csStartPath;
+					System.Diagnostics.Process proc = System.Diagnostics.Process.Start(procStartInfo);
+					proc.WaitForInputIdle();
+					proc.WaitForExit(); 
+				}
+				catch
+				{
+					MessageBox.Show("消费模块无法启用！","操作提示",
+						MessageBoxButtons.OK,
+						MessageBoxIcon.Hand);
+				}
 				this.Show();
 			}
 		}
@@ -265,11 +293,20 @@ namespace IxroTia
 			else
 			{
 				this.Hide();
-				System.Diagnostics.ProcessStartInfo procStartInfo = new System.Diagnostics.ProcessStartInfo();
-				procStartInfo.FileName = csStartPath;
-				System.Diagnostics.Process proc = System.Diagnostics.Process.Start(procStartInfo);
-				proc.WaitForInputIdle();
-				proc.WaitForExit(); 
+				try
+				{
+					System.Diagnostics.ProcessStartInfo procStartInfo = new System.Diagnostics.ProcessStartInfo();
+					procStartInfo.FileName = csStartPath;
+					System.Diagnostics.Process proc = System.Diagnostics.Process.Start(procStartInfo);
+					proc.WaitForInputIdle();
+					proc.WaitForExit(); 
+				}
+				catch
+				{
+					MessageBox.Show("停车场模块无法启用！","操作提示",
+						MessageBoxButtons.OK,
+						MessageBoxIcon.Hand);
+				}
 				this.Show();
 			}
 		}
