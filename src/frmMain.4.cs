@@ -738,7 +738,7 @@ namespace IxroTia
 					//剔除重复设定
 					for (int a = 0 ; a < i ; a ++ ) 
 					{
-						if ( Terminals[a].StartsWith(TerminalNum.ToString()) ) 
+						if ( Convert.ToInt32(Terminals[a].Split('-')[0].Replace("_","")) == TerminalNum ) 
 						{
 							FinedTerminalNum = true;
 							break;

@@ -291,7 +291,7 @@ namespace IxroTia
             {
                 StopMonitor = true;
                 int TerminalNum = Convert.ToInt32(Terminals[i].Split('-')[0].Replace("_", ""));
-                if (Array.FindIndex(Terminals, 0, i, t => t.StartsWith(TerminalNum.ToString())) < 0) TransTxcode(TerminalNum);
+                if (Array.FindIndex(Terminals, 0, i, t => Convert.ToInt32(t.Split('-')[0].Replace("_", "")) == TerminalNum) < 0) TransTxcode(TerminalNum);
             }
         }
 
