@@ -273,7 +273,7 @@ namespace IxroTia
                 {
                     if (Fun.GetVersion().StartsWith("7373"))
                     {
-                        if (!csjNetTrans(xTerminalNum, IP, xPortNum, Command, RealBytes)) { return false; }
+                        csjNetTrans(xTerminalNum, IP, xPortNum, Command, RealBytes);
                     }
                     else
                     {
@@ -281,11 +281,11 @@ namespace IxroTia
                         // while incremental batches keep 17. "7373" versions always use Command.
                         if (chkBatch.Checked && Command == 16)
                         {
-                            if (!csjNetTrans(xTerminalNum, IP, xPortNum, 209, RealBytes)) { return false; }   //批量发16
+                            csjNetTrans(xTerminalNum, IP, xPortNum, 209, RealBytes);   //批量发16
                         }
                         else
                         {
-                            if (!csjNetTrans(xTerminalNum, IP, xPortNum, Command, RealBytes)) { return false; }
+                            csjNetTrans(xTerminalNum, IP, xPortNum, Command, RealBytes);
                         }
                     }
                 }
