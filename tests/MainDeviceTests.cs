@@ -43,7 +43,7 @@ namespace IxroTia.Tests
             devices.Add(device);
             List<string> sql = new List<string>();
             sql.Add("Insert into sTerminal (TerminalNum, TerminalName, tComID, PortNum, WarnTime, InterLock, WarnRecord, DssMode, RelayMode) Values (" + terminal + ", 'T', '127.0.0.1', " + device.Port + ", 5, 0, 0, 0, 0)");
-            for (int d = 1; d <= terminal / 10000; d++)
+            for (int d = 1; d <= Math.Max(1, terminal / 10000); d++)
             {
                 sql.Add("Insert into sDoor (TerminalNum, DoorNum, DoorName, DoorDelay, ForcePwd, ForceWarnType, DoorOpenTooLong, DataToDatabase) Values (" + terminal + ", " + d + ", 'D', 30, '', 0, 10, 1)");
                 sql.Add("Insert into sReader (TerminalNum, ReaderNum, ReaderName, DoorOpenStyle) Values (" + terminal + ", 'R" + d + "-A', 'A', 1)");
@@ -231,6 +231,8 @@ namespace IxroTia.Tests
                 socket.csjSendTrans(0, new Trade().Encoder(0, 0x1C, 0, new byte[] { 0x01, 0x01, 0x01, 0, 0, 0, 1 }), 3);
                 socket.csjDisConnectSocket();
             }
+            Tree.Nodes[0].Checked = true;
+            Assert.Empty(Run("mnuInstepWarrantBatch_Click"));
             Tree.Nodes[0].Checked = Tree.Nodes[0].Nodes[0].Checked = Tree.Nodes[0].Nodes[2].Checked = true;
             WriteLedText("Hi");
             foreach (string handler in new[] { "mnuInstepTimeBatch_Click", "mnuEnabledAutoGiveBatch_Click", "tmPinCodeBatch_Click", "mnuInstepWarrantBatch_Click", "mnuLedBatch_Click" })
@@ -324,6 +326,98 @@ namespace IxroTia.Tests
             Tree.Nodes[0].Checked = Tree.Nodes[0].Nodes[0].Checked = true;
             Run("tmInstepWarrantBatchOften_Click");
             AssertHolds(device, "warrants 2,", "warrant 0x10 " + card1, "warrant 0x10 " + card2);
+        }
+
+        [Fact]
+        public void ControllersNumberedBelowTenTakeTheirWarrantsAnd7373RecordsCarryNoOtherCardsBytes()
+        {
+            Device one = AddController(1), twelve = AddController(12), device = AddController(21001);
+            AddEmployees();
+            AddWarrant(1, "00123456", 1, 1, 1, 1);
+            AddWarrant(1, "00123456", 12, 1, 1, 1);
+            AddWarrant(1, "00123456", 21001, 1, 3, 1);
+            AddWarrant(5, "00777777", 21001, 1, 1, 1);
+            Open();
+            Ui.Get<CheckBox>(main, "chkOften").Checked = true;
+            Ui.Answer(() => Ui.Run(main, "mnuWarrantInstep_Click"), f =>
+            {
+                if (f is Controller.frmWarrantList) ((Controller.frmWarrantList)f).TerminalNumList = "12-1,1-1";
+                f.DialogResult = DialogResult.OK;
+            });
+            AssertHolds(twelve, "warrants 1,");
+            AssertHolds(one, "warrants 1,");
+
+            Ui.Get<CheckBox>(main, "chkOften").Checked = false;
+            dal.ExecSQL(new string[] { "Update sVersion Set xEnabled = 0", "Update sVersion Set xEnabled = 1 Where xVer = '7373'" });
+            Tree.SelectedNode = Tree.Nodes[0].Nodes[2];
+            Run("mnuInstepWarrant_Click");
+            AssertHolds(device, "warrant 0x10 00123456FFFFFFFFFFFFFF013012310D", "warrant 0x10 00777777FFFFFFFFFFFFFF0000000000");
+        }
+
+        /// <summary>
+        /// A controller that answers every request with the data 00 05 00 00 (five warrants held;
+        /// no acknowledgement), except the codes given, which it leaves unanswered.
+        /// </summary>
+        static int Refusing(int terminal, params byte[] silent)
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            new System.Threading.Thread(() =>
+            {
+                while (true)
+                {
+                    TcpClient client = listener.AcceptTcpClient();
+                    new System.Threading.Thread(() =>
+                    {
+                        NetworkStream stream = client.GetStream();
+                        byte[] frame = new byte[2048];
+                        try
+                        {
+                            while (stream.Read(frame, 0, frame.Length) > 0)
+                            {
+                                if (Array.IndexOf(silent, frame[7]) >= 0) continue;
+                                byte[] reply = new Trade().Encoder(terminal, frame[7], 0, new byte[] { 0, 5, 0, 0 });
+                                stream.Write(reply, 0, reply.Length);
+                            }
+                        }
+                        catch (IOException) { }
+                        client.Close();
+                    }) { IsBackground = true }.Start();
+                }
+            }) { IsBackground = true }.Start();
+            return ((IPEndPoint)listener.LocalEndpoint).Port;
+        }
+
+        /// <summary>
+        /// Runs a handler, stopping its communication after 40 s as the stop button would.
+        /// </summary>
+        List<string> RunStopped(string handler)
+        {
+            Timer stop = new Timer { Interval = 40000 };
+            stop.Tick += delegate { main.GetType().GetField("StopComm", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(main, true); };
+            stop.Start();
+            try { return Run(handler); }
+            finally { stop.Dispose(); }
+        }
+
+        [Fact]
+        public void WarrantDownloadGivesUpOnAControllerThatRefusesTheRecordsOrLeavesTheClearUnanswered()
+        {
+            AddEmployees();
+            dal.ExecSQL(new string[] {
+                "Insert into sTerminal (TerminalNum, TerminalName, tComID, PortNum) Values (21001, 'T', '127.0.0.1', " + Refusing(21001) + ")",
+                "Insert into sDoor (TerminalNum, DoorNum, DoorName) Values (21001, 1, 'D')" });
+            AddWarrant(1, "00123456", 21001, 1, 1, 1);
+            Open();
+            Predicate<string> failed = s => s.Contains("TCP通讯故障，暂时无法与设备[21001]通讯");
+            Assert.Contains(RunStopped("tmInstepWarrantOften_Click"), failed);
+            Ui.Get<CheckBox>(main, "chkOften").Checked = true;
+            Assert.Contains(RunStopped("mnuInstepWarrant_Click"), failed);
+
+            Ui.Get<CheckBox>(main, "chkOften").Checked = false;
+            dal.ExecSQL("Update sTerminal Set PortNum = " + Refusing(21001, 0x12));
+            Run("mnuInstepWarrant_Click");
+            Assert.Equal(new List<string> { "0" }, Rows("Select dFlag from mWarrant"));
         }
 
         [Fact]

@@ -146,6 +146,8 @@ namespace IxroTia.Tests
             Assert.Equal("", shown);
             ClassIniFile ini = new ClassIniFile(Ini);
             Assert.Equal(new[] { "/opt/consume.exe", "/opt/car.exe" }, new[] { ini.GetString("ConsumePath", "exePath", ""), ini.GetString("CarPath", "exePath", "") });
+            Assert.Equal("操作提示: 考勤模块无法启用！", Ui.Answer(() => Ui.Run(main, "mnuAttendEntrance_Click"))[0]);
+            main.Dispose();
         }
 
         [Fact]
