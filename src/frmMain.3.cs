@@ -473,11 +473,11 @@ namespace IxroTia
             Application.DoEvents();
             if (!StopComm)
             {
-                WaitComm(5);
+                if (!WaitComm(5)) { ReceiveBufLen = 0; }
             }
             sPb.Value = 0;
-            // Nothing received, whether from timeout or a stop, counts as failure and skips
-            // ProcessData.
+            // A timeout, even with part of a frame received, or nothing received after a stop
+            // counts as failure and skips ProcessData.
             if (ReceiveBufLen == 0)
             {
                 return false;
