@@ -590,12 +590,14 @@ namespace IxroTia
                     }
                     else if (ReceiveDataFlagAuto)
                     {
+                        xSocket.Close();
                         rtErrorReport.SelectedText = xTerminalNum + "：" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss ") + " 自动采集数据时，TCP通讯失败！\r\n";
                         rtErrorReport.Visible = true;
                         return false;
                     }
                     else
                     {
+                        xSocket.Close();
                         Sleep(3000);
                     }
                 }
@@ -688,6 +690,7 @@ namespace IxroTia
             catch
             {
             }
+            xSocket.Close();
             return true;
         }
 

@@ -439,6 +439,7 @@ namespace IxroTia
 		/// <returns>是否连接成功</returns>
 		private bool csjConnectSocket()
 		{
+			if (xSocket != null) xSocket.Close();	// 关闭上一次的连接
 			xSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 			xSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReceiveTimeout, 3000);	
 			// Connecting non-blocking lets Poll below cap the wait, instead of the system connect
@@ -464,11 +465,13 @@ namespace IxroTia
 					}
 					else
 					{
+						xSocket.Close();
 						return false ;
 					}
 				}
 				else
 				{
+					xSocket.Close();
 					return false ;
 				}
 			}
@@ -478,7 +481,8 @@ namespace IxroTia
 
 		private void csjDisConnectSocket(int csjTerminalNum)
 		{	
-			// Shutdown errors are ignored because this runs only after a successful transaction.
+			// Shutdown errors are ignored because this runs only after a successful transaction;
+			// the socket is closed either way.
 			try
 			{
 				txtResult.SelectedText = "> 断开与 [" + csjTerminalNum + "] 的常连接！" ;
@@ -486,6 +490,7 @@ namespace IxroTia
 				xSocket.Close();
 			}
 			catch {}
+			xSocket.Close();
 		}
 		#endregion
 
