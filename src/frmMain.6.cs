@@ -34,10 +34,11 @@ namespace IxroTia
 			StopComm = false;
 
 			int RetryTimes = 3 ;	// 门禁的TCP通讯 无论是服务器还是GPRS modem 都有定时脉冲维护连接 通讯错误重连意义不大
-			// n survives reconnects, so each new connection resumes the download at row n instead
-			// of row 0. It counts only rows actually sent, so skipped all-zero rows keep it below
-			// MaxNum.
+			// next survives reconnects, so each new connection resumes the download after the last
+			// row sent instead of at row 0. n counts only rows actually sent, so skipped all-zero
+			// rows keep it below MaxNum.
 			int n = 0 ;				// 数据传输的数量计数
+			int next = 0 ;			// 下一条待传输的行号
 			int MaxNum = xWarrantBuff.GetLength(0);
 			DateTime dtStartTime = DateTime.Now ;
 
@@ -79,7 +80,7 @@ namespace IxroTia
 							#region 权限
 							txtResult.SelectedText = "\r\n· 有 " + (MaxNum - n) + " 条权限信息需要下载！正在下载，请稍候……";
 
-							for (int i = n; i < MaxNum; i++)
+							for (int i = next; i < MaxNum; i++)
 							{
 								byte[] gWarrantBuff = new byte[xWarrantBuff.GetLength(1)];
 								for (int s = 0; s < xWarrantBuff.GetLength(1); s++)
@@ -120,6 +121,7 @@ namespace IxroTia
 										this.sPbNum.Value += 1 ;
 									}
 									n++;
+									next = i + 1 ;
 									this.Text = OldText + " [" + this.sPbNum.Value + "/" + this.sPbNum.Maximum + "]" ;
 								}
 							}
