@@ -274,6 +274,7 @@ namespace IxroTia
             {
                 // Marks are cleared after a successful paste, so another paste needs a new copy.
                 dal.ExecSQL("Update mOpenDoorTeam2014 Set isCopy = 0");
+                tmTeamPaste.Visible = false;
 
                 if (MessageBox.Show("粘贴完成，需要现在查看结果吗？", "操作提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
                 IxroTia.Terminal7202.frmTeamSet x = new Terminal7202.frmTeamSet();
