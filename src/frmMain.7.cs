@@ -132,8 +132,8 @@ namespace IxroTia
             //生成指令
             gFunction.Trade aTrade = new gFunction.Trade();
             // Only the first five decimal digits form the trade terminal number; for example,
-            // 1000123 becomes 10001. A number with fewer than five digits makes Substring throw.
-            Int32 TradeTerminalNum = Convert.ToInt32(xTerminalNum.ToString().Substring(0, 5));
+            // 1000123 becomes 10001. A number with fewer than five digits is used whole.
+            Int32 TradeTerminalNum = Convert.ToInt32(xTerminalNum.ToString().Substring(0, Math.Min(5, xTerminalNum.ToString().Length)));
             byte[] byteMsg = aTrade.Encoder(TradeTerminalNum, Txcode, TxData, null);
 
             if (isTcp)
