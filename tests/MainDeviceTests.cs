@@ -346,6 +346,10 @@ namespace IxroTia.Tests
             });
             AssertHolds(twelve, "warrants 1,");
             AssertHolds(one, "warrants 1,");
+            RunWithPassword("tmClearWarrantInHard_Click");
+            dal.ExecSQL("Update mWarrant Set dFlag = 0");
+            Run("tmInstepWarrantOften_Click");
+            AssertHolds(one, "warrants 1,");
 
             Ui.Get<CheckBox>(main, "chkOften").Checked = false;
             dal.ExecSQL(new string[] { "Update sVersion Set xEnabled = 0", "Update sVersion Set xEnabled = 1 Where xVer = '7373'" });
