@@ -473,11 +473,11 @@ namespace IxroTia
             Application.DoEvents();
             if (!StopComm)
             {
-                WaitComm(5);
+                if (!WaitComm(5)) { ReceiveBufLen = 0; }
             }
             sPb.Value = 0;
-            // Nothing received, whether from timeout or a stop, counts as failure and skips
-            // ProcessData.
+            // A timeout, even with part of a frame received, or nothing received after a stop
+            // counts as failure and skips ProcessData.
             if (ReceiveBufLen == 0)
             {
                 return false;
@@ -590,12 +590,14 @@ namespace IxroTia
                     }
                     else if (ReceiveDataFlagAuto)
                     {
+                        xSocket.Close();
                         rtErrorReport.SelectedText = xTerminalNum + "：" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss ") + " 自动采集数据时，TCP通讯失败！\r\n";
                         rtErrorReport.Visible = true;
                         return false;
                     }
                     else
                     {
+                        xSocket.Close();
                         Sleep(3000);
                     }
                 }
@@ -688,6 +690,7 @@ namespace IxroTia
             catch
             {
             }
+            xSocket.Close();
             return true;
         }
 
@@ -810,8 +813,8 @@ namespace IxroTia
                         continue;
                     }
                     // The second decimal digit of the terminal number decides the pause before
-                    // reading. Terminal 4723 reads at once, while 4123 waits 125 ms.
-                    if (xTerminalNum.ToString().Substring(1, 1) != "7")
+                    // reading. Terminal 4723 reads at once, while 4123 and 4 wait 125 ms.
+                    if (xTerminalNum.ToString().Length < 2 || xTerminalNum.ToString().Substring(1, 1) != "7")
                     {
                         Sleep(125);
                     }

@@ -562,7 +562,7 @@ namespace IxroTia
 			}	
 			// Here the trailing comma is stripped first, so the loop below runs over the full
 			// Split length rather than Length - 1.
-			strCtlList = strCtlList.Substring(0,strCtlList.Length-1);
+			strCtlList = strCtlList.TrimEnd(',');
 			StopMonitor = true;
 			ResultType = 2;	
 			TradeArray = new byte[]{ 136 };	
@@ -738,7 +738,7 @@ namespace IxroTia
 					//剔除重复设定
 					for (int a = 0 ; a < i ; a ++ ) 
 					{
-						if ( Terminals[a].StartsWith(TerminalNum.ToString()) ) 
+						if ( Convert.ToInt32(Terminals[a].Split('-')[0].Replace("_","")) == TerminalNum ) 
 						{
 							FinedTerminalNum = true;
 							break;

@@ -167,24 +167,43 @@ namespace IxroTia
 		private void mnuAttendEntrance_Click(object sender, System.EventArgs e)
 		{
 			// The console stays hidden while the external module runs, because WaitForExit blocks
-			// the UI thread until that process ends.
+			// the UI thread until that process ends. A module that cannot start or wait is
+			// reported, and the console is shown again in either case.
 			this.Hide();
-			System.Diagnostics.ProcessStartInfo procStartInfo = new System.Diagnostics.ProcessStartInfo();
-			procStartInfo.FileName ="智能考勤管理软件.exe";
-			System.Diagnostics.Process proc = System.Diagnostics.Process.Start(procStartInfo);
-			proc.WaitForInputIdle();
-			proc.WaitForExit();
+			try
+			{
+				System.Diagnostics.ProcessStartInfo procStartInfo = new System.Diagnostics.ProcessStartInfo();
+				procStartInfo.FileName ="智能考勤管理软件.exe";
+				System.Diagnostics.Process proc = System.Diagnostics.Process.Start(procStartInfo);
+				proc.WaitForInputIdle();
+				proc.WaitForExit();
+			}
+			catch
+			{
+				MessageBox.Show("考勤模块无法启用！","操作提示",
+					MessageBoxButtons.OK,
+					MessageBoxIcon.Hand);
+			}
 			this.Show();
 		}
 
 		private void mnuPatrolEntrance_Click(object sender, System.EventArgs e)
 		{
 			this.Hide();
-			System.Diagnostics.ProcessStartInfo procStartInfo = new System.Diagnostics.ProcessStartInfo();
-			procStartInfo.FileName ="智能巡更管理软件.exe";
-			System.Diagnostics.Process proc = System.Diagnostics.Process.Start(procStartInfo);
-			proc.WaitForInputIdle();
-			proc.WaitForExit();
+			try
+			{
+				System.Diagnostics.ProcessStartInfo procStartInfo = new System.Diagnostics.ProcessStartInfo();
+				procStartInfo.FileName ="智能巡更管理软件.exe";
+				System.Diagnostics.Process proc = System.Diagnostics.Process.Start(procStartInfo);
+				proc.WaitForInputIdle();
+				proc.WaitForExit();
+			}
+			catch
+			{
+				MessageBox.Show("巡更模块无法启用！","操作提示",
+					MessageBoxButtons.OK,
+					MessageBoxIcon.Hand);
+			}
 			this.Show();
 		}
 
@@ -234,11 +253,20 @@ namespace IxroTia
 			else
 			{
 				this.Hide();
-				System.Diagnostics.ProcessStartInfo procStartInfo = new System.Diagnostics.ProcessStartInfo();
-				procStartInfo.FileName = csStartPath;
-				System.Diagnostics.Process proc = System.Diagnostics.Process.Start(procStartInfo);
-				proc.WaitForInputIdle();
-				proc.WaitForExit(); 
+				try
+				{
+					System.Diagnostics.ProcessStartInfo procStartInfo = new System.Diagnostics.ProcessStartInfo();
+					procStartInfo.FileName = csStartPath;
+					System.Diagnostics.Process proc = System.Diagnostics.Process.Start(procStartInfo);
+					proc.WaitForInputIdle();
+					proc.WaitForExit(); 
+				}
+				catch
+				{
+					MessageBox.Show("消费模块无法启用！","操作提示",
+						MessageBoxButtons.OK,
+						MessageBoxIcon.Hand);
+				}
 				this.Show();
 			}
 		}
@@ -265,11 +293,20 @@ namespace IxroTia
 			else
 			{
 				this.Hide();
-				System.Diagnostics.ProcessStartInfo procStartInfo = new System.Diagnostics.ProcessStartInfo();
-				procStartInfo.FileName = csStartPath;
-				System.Diagnostics.Process proc = System.Diagnostics.Process.Start(procStartInfo);
-				proc.WaitForInputIdle();
-				proc.WaitForExit(); 
+				try
+				{
+					System.Diagnostics.ProcessStartInfo procStartInfo = new System.Diagnostics.ProcessStartInfo();
+					procStartInfo.FileName = csStartPath;
+					System.Diagnostics.Process proc = System.Diagnostics.Process.Start(procStartInfo);
+					proc.WaitForInputIdle();
+					proc.WaitForExit(); 
+				}
+				catch
+				{
+					MessageBox.Show("停车场模块无法启用！","操作提示",
+						MessageBoxButtons.OK,
+						MessageBoxIcon.Hand);
+				}
 				this.Show();
 			}
 		}
@@ -629,6 +666,7 @@ namespace IxroTia
 					sPbNum.Value = successCount;
 
 					bool isContinue = true;
+					int connectedCount = successCount;
 					gFunction.Trade trade = new gFunction.Trade();
 
 					txtResult.SelectedText = "\r\n" + "> 有 " + (arraySize-successCount) + " 条权限信息需要下载！正在下载，请稍候……";
@@ -653,9 +691,9 @@ namespace IxroTia
 								{
 									isContinue = false;
 									// Setting i to 0 makes the outer loop start again at 1, so a
-									// send that breaks after a good connect gets three fresh
-									// connection attempts.
-									i = 0;
+									// send that breaks after this connection sent records gets
+									// three fresh connection attempts.
+									if (successCount > connectedCount) i = 0;
 									break;
 								}
 								// This keeps the progress value within Maximum, because setting it
@@ -711,7 +749,7 @@ namespace IxroTia
 								if (!csjSendTrans(csjTerminalNum,bufdata))
 								{
 									isContinue = false;
-									i = 0;
+									if (successCount > connectedCount) i = 0;
 									break;
 								}
 								sPbNum.Value += rowNum;

@@ -34,10 +34,11 @@ namespace IxroTia
 			StopComm = false;
 
 			int RetryTimes = 3 ;	// 门禁的TCP通讯 无论是服务器还是GPRS modem 都有定时脉冲维护连接 通讯错误重连意义不大
-			// n survives reconnects, so each new connection resumes the download at row n instead
-			// of row 0. It counts only rows actually sent, so skipped all-zero rows keep it below
-			// MaxNum.
+			// next survives reconnects, so each new connection resumes the download after the last
+			// row sent instead of at row 0. n counts only rows actually sent, so skipped all-zero
+			// rows keep it below MaxNum.
 			int n = 0 ;				// 数据传输的数量计数
+			int next = 0 ;			// 下一条待传输的行号
 			int MaxNum = xWarrantBuff.GetLength(0);
 			DateTime dtStartTime = DateTime.Now ;
 
@@ -67,6 +68,7 @@ namespace IxroTia
                     sPbNum.Value = n;
 
 					bool TransSuccess = true ;
+					int nConnected = n ;	// 本次连接前已下载的数量
 					string OldText = this.Text ;
 
 					gFunction.Trade objTrade = new gFunction.Trade();
@@ -78,7 +80,7 @@ namespace IxroTia
 							#region 权限
 							txtResult.SelectedText = "\r\n· 有 " + (MaxNum - n) + " 条权限信息需要下载！正在下载，请稍候……";
 
-							for (int i = n; i < MaxNum; i++)
+							for (int i = next; i < MaxNum; i++)
 							{
 								byte[] gWarrantBuff = new byte[xWarrantBuff.GetLength(1)];
 								for (int s = 0; s < xWarrantBuff.GetLength(1); s++)
@@ -107,10 +109,10 @@ namespace IxroTia
 									{
 										TransSuccess = false ;
 										// Setting j to 0 restarts the retry count once the loop's
-										// j++ runs, so every transfer broken after a good connect
-										// gets three fresh connection attempts. Only three connect
-										// failures in a row end the loop.
-										j = 0 ;
+										// j++ runs, so a transfer broken after this connection
+										// sent rows gets three fresh connection attempts. Three
+										// attempts in a row that send nothing end the loop.
+										if (n > nConnected) j = 0 ;
 										break;
 									}
 
@@ -119,6 +121,7 @@ namespace IxroTia
 										this.sPbNum.Value += 1 ;
 									}
 									n++;
+									next = i + 1 ;
 									this.Text = OldText + " [" + this.sPbNum.Value + "/" + this.sPbNum.Maximum + "]" ;
 								}
 							}
@@ -173,7 +176,7 @@ namespace IxroTia
 								if (!csjSendTrans(csjTerminalNum, gWarrantBuff))
 								{
 									TransSuccess = false ;
-									j = 0 ;
+									if (n > nConnected) j = 0 ;
 									break;
 								}
 								this.sPbNum.Value += ThisNum ;
@@ -273,8 +276,8 @@ namespace IxroTia
 
 				#region 通讯出错
 
-				// j reaches RetryTimes here only after the third straight connection failure. A j
-				// reset after a failed send never gets here.
+				// j reaches RetryTimes here only after the third straight attempt that failed to
+				// connect or sent nothing.
 				if (j == RetryTimes) 
 				{
 					txtResult.SelectedText = "交易失败！";
@@ -341,9 +344,8 @@ namespace IxroTia
 				{
 					xSocket.SendTo(xDataBuff, 0, xDataBuff.Length, SocketFlags.None, tempRemoteEP);
 					// Controllers whose number has 7 as its second digit get no 125 ms pause
-					// before reading. A single-digit number makes Substring throw, and the catch
-					// then ends the attempt as a failed send.
-					if (!csjTerminalNum.ToString().Substring(1, 1).Equals("7"))
+					// before reading; a single-digit number has no second digit and pauses.
+					if (csjTerminalNum.ToString().Length < 2 || !csjTerminalNum.ToString().Substring(1, 1).Equals("7"))
 					{
 						System.Threading.Thread.Sleep(125);
 					}
@@ -439,6 +441,7 @@ namespace IxroTia
 		/// <returns>是否连接成功</returns>
 		private bool csjConnectSocket()
 		{
+			if (xSocket != null) xSocket.Close();	// 关闭上一次的连接
 			xSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 			xSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReceiveTimeout, 3000);	
 			// Connecting non-blocking lets Poll below cap the wait, instead of the system connect
@@ -464,11 +467,13 @@ namespace IxroTia
 					}
 					else
 					{
+						xSocket.Close();
 						return false ;
 					}
 				}
 				else
 				{
+					xSocket.Close();
 					return false ;
 				}
 			}
@@ -478,7 +483,8 @@ namespace IxroTia
 
 		private void csjDisConnectSocket(int csjTerminalNum)
 		{	
-			// Shutdown errors are ignored because this runs only after a successful transaction.
+			// Shutdown errors are ignored because this runs only after a successful transaction;
+			// the socket is closed either way.
 			try
 			{
 				txtResult.SelectedText = "> 断开与 [" + csjTerminalNum + "] 的常连接！" ;
@@ -486,6 +492,7 @@ namespace IxroTia
 				xSocket.Close();
 			}
 			catch {}
+			xSocket.Close();
 		}
 		#endregion
 

@@ -132,8 +132,8 @@ namespace IxroTia
             //生成指令
             gFunction.Trade aTrade = new gFunction.Trade();
             // Only the first five decimal digits form the trade terminal number; for example,
-            // 1000123 becomes 10001. A number with fewer than five digits makes Substring throw.
-            Int32 TradeTerminalNum = Convert.ToInt32(xTerminalNum.ToString().Substring(0, 5));
+            // 1000123 becomes 10001. A number with fewer than five digits is used whole.
+            Int32 TradeTerminalNum = Convert.ToInt32(xTerminalNum.ToString().Substring(0, Math.Min(5, xTerminalNum.ToString().Length)));
             byte[] byteMsg = aTrade.Encoder(TradeTerminalNum, Txcode, TxData, null);
 
             if (isTcp)
@@ -274,6 +274,7 @@ namespace IxroTia
             {
                 // Marks are cleared after a successful paste, so another paste needs a new copy.
                 dal.ExecSQL("Update mOpenDoorTeam2014 Set isCopy = 0");
+                tmTeamPaste.Visible = false;
 
                 if (MessageBox.Show("粘贴完成，需要现在查看结果吗？", "操作提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
                 IxroTia.Terminal7202.frmTeamSet x = new Terminal7202.frmTeamSet();
