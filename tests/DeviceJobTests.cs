@@ -335,6 +335,27 @@ namespace IxroTia.Tests
         /// presses the dialog's own button), any other modal window is closed with OK. Returns the
         /// titles of the other windows.
         /// </summary>
+        [Fact]
+        public void NetDeviceListGivesUpTheSearchWhenTheConfiguredModuleNoLongerAnswers()
+        {
+            Device device = new Device(21001);
+            using (frmNetDeviceList form = new frmNetDeviceList())
+            {
+                AddTerminal(21001, device.Port);
+                new RWini.ClassIniFile(Application.StartupPath + @"\Setup.ini").WriteString("NetDevice", "SearchIP", "127.0.0.1");
+                Ui.Run(form, "frmNetDeviceList_Load");
+                DataGridView grid = Ui.Get<DataGridView>(form, "dgData");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["xPort"].Value.ToString() == device.Port.ToString()).Cells["xIP"];
+
+                Fill<frmNetDeviceConfig>(() => Ui.Run(form, "btnConfig_Click"), f =>
+                {
+                    Ui.Run(f, "btnSave_Click");
+                    device.Dispose();
+                });
+                Assert.Empty(grid.Rows);
+            }
+        }
+
         static List<string> Fill<T>(Action action, Action<T> fill) where T : Form
         {
             List<string> others = new List<string>();
