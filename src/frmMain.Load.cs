@@ -37,7 +37,7 @@ namespace IxroTia
                     string[] strIn = new string[8];
                     // These three statements must run in this order: CardTypeName has to exist
                     // before the old names are copied into it, and the copy must happen before
-                    // CardType is overwritten with ID. Swapping 38 and 39 would replace every old
+                    // CardType is overwritten with ID. Swapping the two updates would replace every old
                     // name with its ID.
                     strIn[0] = "ALTER table mCardType add CardTypeName varchar(50) null";
                     strIn[1] = "Update mCardType Set CardTypeName = CardType";
