@@ -1022,7 +1022,7 @@ namespace IxroTia
 
 					mcastAddress = IPAddress.Parse(IPStr);	            //must use remote ip address
 					IPsender = new IPEndPoint(mcastAddress,PortNum);    
-					tempRemoteEP = (EndPoint)IPsender;
+					tempRemoteEP = IPsender;
 					this.picInfo.Visible = true ;
 					this.picInfo.Refresh();
 					#endregion
@@ -1085,7 +1085,7 @@ namespace IxroTia
 
 				mcastAddress = IPAddress.Parse(IPStr);	            //must use remote ip address
 				IPsender = new IPEndPoint(mcastAddress,PortNum);    
-				tempRemoteEP = (EndPoint)IPsender;
+				tempRemoteEP = IPsender;
 				this.picInfo.Visible = true ;
 				this.picInfo.Refresh();
 				#endregion

@@ -196,11 +196,11 @@ namespace IxroTia
                     {
                         if (drsEmployee[0]["DepartmentID"].ToString().Equals("002"))
                         {
-                            DataBuff[11] = (byte)0; //职员类型
+                            DataBuff[11] = 0; //职员类型
                         }
                         else
                         {
-                            DataBuff[11] = (byte)1; //职员类型
+                            DataBuff[11] = 1; //职员类型
                         }
                         DateTime ActiveBeginDate = Convert.ToDateTime(drsEmployee[0]["ActiveDate"]);
                         DataBuff[12] = enCT.String2Byte(ActiveBeginDate.Year % 1000);
@@ -220,7 +220,7 @@ namespace IxroTia
                     }
                     for (int k = strCardID.Length / 2; k < 11; k++)
                     {
-                        DataBuff[k] = (byte)0xFF;
+                        DataBuff[k] = 0xFF;
                     }
                 }
                 else  //普通
@@ -380,8 +380,8 @@ namespace IxroTia
                                     {
                                         bytTemp[k - 2] = bytTemp[k];
                                     }
-                                    bytTemp[bytTemp.Length - 1] = (byte)0xFF;
-                                    bytTemp[bytTemp.Length - 2] = (byte)0xFF;
+                                    bytTemp[bytTemp.Length - 1] = 0xFF;
+                                    bytTemp[bytTemp.Length - 2] = 0xFF;
                                     pos -= 2;
                                 }
                             }
@@ -402,7 +402,7 @@ namespace IxroTia
                     // Runs zero times when the name fills 13 bytes or more.
                     for (int k = 0; k < 13 - bytTemp.Length; k++)
                     {
-                        xDataBuff[m++] = (byte)0xFF;
+                        xDataBuff[m++] = 0xFF;
                     }
                 }
                 else

@@ -300,7 +300,7 @@ namespace Controller
                 }
                 return o.ToArray();
             }
-            int slot = code == 0x25 ? (data >> 24) & 0xFF : Array.IndexOf(SlotCodes, (int)code) >= 0 ? (data >> 8) & 0xFF : 0;
+            int slot = code == 0x25 ? (data >> 24) & 0xFF : Array.IndexOf(SlotCodes, code) >= 0 ? (data >> 8) & 0xFF : 0;
             Words[(code << 8) | slot] = data;
             if (p.Length > 0) Payloads[code] = p;
             return Ack;
