@@ -85,8 +85,7 @@ namespace IxroTia
 			dsTemp.Dispose();
 			TransTxcode( Convert.ToInt32(((DataRow)(this.tvData.SelectedNode.Tag))["TerminalNum"]) );
 			WriteDB = false;	
-			string strMsg = "其他信息已上传完毕，需要立刻进行数据采集吗？";
-			if ( MessageBox.Show(strMsg,"上传控制器信息",MessageBoxButtons.YesNo,MessageBoxIcon.Question) == DialogResult.Yes) 
+			if ( MessageBox.Show("其他信息已上传完毕，需要立刻进行数据采集吗？","上传控制器信息",MessageBoxButtons.YesNo,MessageBoxIcon.Question) == DialogResult.Yes) 
 			{
 				ReceiveDataFlag = true;
 				StopMonitor = true;

@@ -669,11 +669,10 @@ namespace IxroTia
                 }
                 else
                 {
-                    int TxData = GetTxData(xTxcode, xTerminalNum, 0, 0);
                     // Every other code takes its data from GetTxData, which also writes that
                     // code's label into the log before the reply arrives. The "no reply" line is
                     // logged only when ResultType is 2 or more.
-                    if (!CommitTcpTrade(xTxcode, TxData, xTerminalNum, null, PortNum) && ResultType >= 2)
+                    if (!CommitTcpTrade(xTxcode, GetTxData(xTxcode, xTerminalNum, 0, 0), xTerminalNum, null, PortNum) && ResultType >= 2)
                     {
                         txtResult.SelectedText = "∶0x" + Convert.ToString(xTxcode, 16) + "交易 无返回！\r\n";
                     }
