@@ -426,7 +426,7 @@ namespace IxroTia
             txtResult.SelectedText = TerminalNum + "> 控制器内共有 " + Count + " 条权限\r\n";
             DataTable dtTerminal = dal.GetDataSet("Select * from sTerminal Where TerminalNum = " + TerminalNum).Tables[0];
             int Width = dtTerminal.Rows.Count > 0 && NormalFunction.inTheHW32List(dtTerminal.Rows[0]["InnerVersion"].ToString()) ? 32 : 16;
-            bool Saved = WriteToInnerWarrantTable, Text = WriteTxt;
+            bool ToTable = WriteToInnerWarrantTable, ToText = WriteTxt;
             WriteToInnerWarrantTable = WriteTxt = ShowQueryInfo = false;
             try
             {
@@ -440,13 +440,13 @@ namespace IxroTia
                     new Trade().Decoder(Reply, TerminalNum, ref Data);
                     if (Data == null || Data.Length < Width + 1) break;
                     for (int i = 0; i + Width + 1 <= Data.Length; i += Width + 1, Done++)
-                        SaveInnerWarrant(TerminalNum, Data[i], Data, i + 1, Width, Saved, Text);
+                        SaveInnerWarrant(TerminalNum, Data[i], Data, i + 1, Width, ToTable, ToText);
                 }
             }
             finally
             {
-                WriteToInnerWarrantTable = Saved;
-                WriteTxt = Text;
+                WriteToInnerWarrantTable = ToTable;
+                WriteTxt = ToText;
                 ShowQueryInfo = true;
             }
         }
