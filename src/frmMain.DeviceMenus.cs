@@ -55,9 +55,9 @@ namespace IxroTia
 
             if (gFunction.Match.IsValidIP(xSetting))
             {
-                mcastAddress = IPAddress.Parse(xSetting);
-                IPsender = new IPEndPoint(mcastAddress, xPortNum);
-                tempRemoteEP = IPsender;
+                RemoteAddress = IPAddress.Parse(xSetting);
+                RemoteIPEndPoint = new IPEndPoint(RemoteAddress, xPortNum);
+                tempRemoteEP = RemoteIPEndPoint;
 
                 this.picInfo.Visible = true;
                 this.picInfo.Refresh();
@@ -75,7 +75,7 @@ namespace IxroTia
                 }
                 #endregion
 
-                csjNetTrans(xTerminalNum, IPsender.Address.ToString(), IPsender.Port, (byte)Length, b);
+                csjNetTrans(xTerminalNum, RemoteIPEndPoint.Address.ToString(), RemoteIPEndPoint.Port, (byte)Length, b);
                 this.btnStopComm.Enabled = false; //无模态
 
                 this.picInfo.Visible = false;

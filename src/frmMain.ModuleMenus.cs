@@ -457,9 +457,9 @@ namespace IxroTia
                 // are sent command 0x88 through TransTxcode.
                 if (gFunction.Match.IsValidIP(communicNo))
                 {
-                    this.mcastAddress = System.Net.IPAddress.Parse(communicNo);
-                    this.IPsender = new IPEndPoint(this.mcastAddress, communicSub);
-                    this.tempRemoteEP = this.IPsender;
+                    this.RemoteAddress = System.Net.IPAddress.Parse(communicNo);
+                    this.RemoteIPEndPoint = new IPEndPoint(this.RemoteAddress, communicSub);
+                    this.tempRemoteEP = this.RemoteIPEndPoint;
                     picInfo.Visible = true;
                     picInfo.Refresh();
 
@@ -467,7 +467,7 @@ namespace IxroTia
                     // which sends one record per frame.
                     Byte gTxcode = Convert.ToByte((chkBatch.Checked) ? 0xD1 : 0x11);
 
-                    csjNetTrans(csjTerminalNum, IPsender.Address.ToString(), IPsender.Port, gTxcode, isTestData);
+                    csjNetTrans(csjTerminalNum, RemoteIPEndPoint.Address.ToString(), RemoteIPEndPoint.Port, gTxcode, isTestData);
 
                     btnStopComm.Enabled = false;
                     picInfo.Visible = false;

@@ -1020,9 +1020,9 @@ namespace IxroTia
 				{      
 					#region 初始化发送数据
 
-					mcastAddress = IPAddress.Parse(IPStr);	            //must use remote ip address
-					IPsender = new IPEndPoint(mcastAddress,PortNum);    
-					tempRemoteEP = IPsender;
+					RemoteAddress = IPAddress.Parse(IPStr);	            //must use remote ip address
+					RemoteIPEndPoint = new IPEndPoint(RemoteAddress,PortNum);    
+					tempRemoteEP = RemoteIPEndPoint;
 					this.picInfo.Visible = true ;
 					this.picInfo.Refresh();
 					#endregion
@@ -1032,7 +1032,7 @@ namespace IxroTia
 					byte Txcode = 1;	
 					// The array is sized to the file count only for the progress bar, and its
 					// bytes are never sent.
-					csjNetTrans(TerminalNum, IPsender.Address.ToString(), IPsender.Port, Txcode, new byte[FileAll.Length, 1]);
+					csjNetTrans(TerminalNum, RemoteIPEndPoint.Address.ToString(), RemoteIPEndPoint.Port, Txcode, new byte[FileAll.Length, 1]);
 					#endregion
 
 					this.btnStopComm.Enabled = false ;
@@ -1083,9 +1083,9 @@ namespace IxroTia
 			{      
 				#region 初始化发送数据
 
-				mcastAddress = IPAddress.Parse(IPStr);	            //must use remote ip address
-				IPsender = new IPEndPoint(mcastAddress,PortNum);    
-				tempRemoteEP = IPsender;
+				RemoteAddress = IPAddress.Parse(IPStr);	            //must use remote ip address
+				RemoteIPEndPoint = new IPEndPoint(RemoteAddress,PortNum);    
+				tempRemoteEP = RemoteIPEndPoint;
 				this.picInfo.Visible = true ;
 				this.picInfo.Refresh();
 				#endregion
@@ -1093,7 +1093,7 @@ namespace IxroTia
 				#region 连接远端设备
 
 				byte Txcode = 1;	
-				csjNetTrans(TerminalNum, IPsender.Address.ToString(), IPsender.Port, Txcode, new byte[FileAll.Length, 1]);
+				csjNetTrans(TerminalNum, RemoteIPEndPoint.Address.ToString(), RemoteIPEndPoint.Port, Txcode, new byte[FileAll.Length, 1]);
 				#endregion
 			}
 

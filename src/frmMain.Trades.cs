@@ -569,11 +569,11 @@ namespace IxroTia
                 xSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 xSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReceiveTimeout, 3000);
                 //远程ip地址
-                mcastAddress = IPAddress.Parse(xIP);
+                RemoteAddress = IPAddress.Parse(xIP);
                 //远程端口
-                IPsender = new IPEndPoint(mcastAddress, PortNum);
+                RemoteIPEndPoint = new IPEndPoint(RemoteAddress, PortNum);
 
-                tempRemoteEP = IPsender;
+                tempRemoteEP = RemoteIPEndPoint;
                 xSocket.Blocking = false;
                 try
                 {
@@ -752,11 +752,11 @@ namespace IxroTia
                         xSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                         xSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReceiveTimeout, 3000);
                         //远程ip地址
-                        mcastAddress = IPAddress.Parse(ServerIP);
+                        RemoteAddress = IPAddress.Parse(ServerIP);
                         //远程端口
-                        IPsender = new IPEndPoint(mcastAddress, PortNum);
+                        RemoteIPEndPoint = new IPEndPoint(RemoteAddress, PortNum);
 
-                        tempRemoteEP = IPsender;
+                        tempRemoteEP = RemoteIPEndPoint;
                         xSocket.Blocking = false;
                         try
                         {

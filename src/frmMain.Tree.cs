@@ -51,8 +51,8 @@ namespace IxroTia
         bool enAutoListen = false;
         int ListenPort = 20001;
         int _CopyTerminalNum = 0;
-        IPAddress mcastAddress;
-        IPEndPoint IPsender;
+        IPAddress RemoteAddress;
+        IPEndPoint RemoteIPEndPoint;
         EndPoint tempRemoteEP;
         Socket xSocket;
 
