@@ -33,7 +33,7 @@ namespace IxroTia
 			System.Data.DataSet dsTemp = dal.GetDataSet("Select * from sSystemPara");
 			if (dsTemp.Tables[0].Rows.Count > 0) 
 			{
-				bool ok = (bool)dsTemp.Tables[0].Rows[0]["Extend_WarnFlag"];
+				bool Extend_WarnFlag = (bool)dsTemp.Tables[0].Rows[0]["Extend_WarnFlag"];
 				//获取软件版本说明
 				gFunction.NormalFunction nf = new gFunction.NormalFunction();
 				// The code set depends on the version prefix and the Extend_WarnFlag setting.
@@ -41,7 +41,7 @@ namespace IxroTia
 				// same sequence.
 				if ( nf.GetVersion().StartsWith("7878"))
 				{
-					if ( ok ) 
+					if ( Extend_WarnFlag ) 
 					{
 						TradeArray = new byte[]{ 58,62,67,114,116,66,64,57,65,56,63,60,59,227,228,229,230,117 };
 						if (nf.HaveExpandTimeArea())
@@ -64,7 +64,7 @@ namespace IxroTia
 				}
 				else
 				{
-					if ( ok ) 
+					if ( Extend_WarnFlag ) 
 					{
 						TradeArray = new byte[]{ 62,67,114,116,66,64,57,65,56,63,60,59,242,227,228,229,117 };
 						if (nf.HaveExpandTimeArea())

@@ -177,12 +177,12 @@ namespace IxroTia
             if(xDS.Tables[0].Rows.Count>0)
             {
                 // Cast without a null check; a DBNull in Extend_WarnFlag throws here.
-                bool ckEnExven = (bool)xDS.Tables[0].Rows[0]["Extend_WarnFlag"];
+                bool Extend_WarnFlag = (bool)xDS.Tables[0].Rows[0]["Extend_WarnFlag"];
                 NormalFunction xNF=new NormalFunction();
                 if(xNF.GetVersion().StartsWith("7878"))
                 {
 
-                    if (ckEnExven)
+                    if (Extend_WarnFlag)
                     {
                         TradeArray = new byte[] {0x30, 0x31, 0x3A, 0x3B, 0x3C, 0x3E, 0x43, 0x72, 0x74, 0x38, 0x39, 0x40, 0x41, 0x42, 0x3f, 0x94,
                             0xe6, 0xe3, 0xe4, 0xe5,0x75
@@ -219,7 +219,7 @@ namespace IxroTia
                 } 
                 else
                 {
-                    if (ckEnExven)
+                    if (Extend_WarnFlag)
                     {
                         TradeArray = new byte[] {0x30, 0x31, 0x3B, 0x3C, 0x3E, 0x43, 0x72, 0x74, 0x38, 0x39, 0x40, 0x41, 0x42, 0x3f, 0xF2, 0x94,
                             0xe3, 0xe4, 0xe5,0x75
