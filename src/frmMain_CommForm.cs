@@ -505,18 +505,18 @@ namespace IxroTia
                         {
                             foreach (DataRow drEmployee in ds3.Tables[0].Rows)
                             {
-                                // IsFind stays true when the account has no row yet for this
+                                // IsNew stays true when the account has no row yet for this
                                 // door, so a group row never replaces a row of the same door.
-                                bool IsFind = true;
+                                bool IsNew = true;
                                 foreach (DataRow drData in ds.Tables[0].Rows)
                                 {
                                     if (drData["Account"].Equals(drEmployee["Account"]) && drData["DoorNum"].Equals(drWarrant["DoorNum"]))
                                     {
-                                        IsFind = false;
+                                        IsNew = false;
                                         break;
                                     }
                                 }
-                                if (IsFind)
+                                if (IsNew)
                                 {
                                     DataRow drNew = ds.Tables[0].NewRow();
                                     drNew["Account"] = drEmployee["Account"];
