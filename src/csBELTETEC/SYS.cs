@@ -21,7 +21,7 @@ namespace csBELTETEC
         /// 读取物理卡卡号、设备号和文件
         /// </summary>
         /// <param name="csAppName">应用名称</param>
-        /// <returns>如：读失败返回"Err:错误说明"；返回卡号,EnterpriseCode,DeviceCode,EmployeeName</returns>
+        /// <returns>如：读失败返回"Err:错误说明"；返回卡号,EmployeeName,LoginCardID,ActiveDate</returns>
         public string GetCardInfo(string csAppName)
         {
             // The reader is opened on every call; IcDevCpu > 0 means it opened. Each error path
@@ -87,13 +87,13 @@ namespace csBELTETEC
                     return "Err:读文件失败！";
                 }
 
-                // File layout: bytes 0-14 enterprise code, 15-22 device code, 23-32 employee name;
+                // File layout: bytes 0-14 employee name, 15-22 login card ID, 23-32 active date;
                 // NUL padding is stripped and spaces trimmed.
-                string EnterpriseCode = System.Text.Encoding.Default.GetString(Buff, 0, 15).Replace("\0", "").Trim();
-                string DeviceCode = System.Text.Encoding.Default.GetString(Buff, 15, 8).Replace("\0","").Trim();
-                string EmployeeName = System.Text.Encoding.Default.GetString(Buff, 23, 10).Replace("\0", "").Trim();
+                string EmployeeName = System.Text.Encoding.Default.GetString(Buff, 0, 15).Replace("\0", "").Trim();
+                string LoginCardID = System.Text.Encoding.Default.GetString(Buff, 15, 8).Replace("\0","").Trim();
+                string ActiveDate = System.Text.Encoding.Default.GetString(Buff, 23, 10).Replace("\0", "").Trim();
 
-                return CardPNO + "," + EnterpriseCode + "," + DeviceCode + "," + EmployeeName;
+                return CardPNO + "," + EmployeeName + "," + LoginCardID + "," + ActiveDate;
             }
             else
             {
