@@ -315,12 +315,12 @@ namespace csBELTETEC
             bool ret = false;
             // Convert.ToByte throws OverflowException for a command longer than 255 bytes.
             byte sLen = Convert.ToByte(sBuff.Length);
-            CpuObj.dc_pro_commandlink(sLen, sBuff, ref rLen, ref rBuff, (byte)0x07, (byte)0x28);
+            CpuObj.dc_pro_commandlink(sLen, sBuff, ref rLen, ref rBuff, 0x07, 0x28);
             // Success requires the last two response bytes to be 90 00; a reply shorter than two
             // bytes counts as failure.
             if (rLen >= 2)
             {
-                if ((rBuff[rLen - 2].Equals((byte)0x90)) && (rBuff[rLen - 1].Equals((byte)0x00)))
+                if ((rBuff[rLen - 2].Equals(0x90)) && (rBuff[rLen - 1].Equals(0x00)))
                 {
                     ret = true;
                 }
