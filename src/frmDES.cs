@@ -89,8 +89,7 @@ namespace IxroTia
                 computeCount = 3;
             string[] factors = { this.txtKey.Text.Trim(), this.txtData.Text.Trim() }; //因子
 
-            string rootKey = GetRootKey(computeCount, factors);
-            txtResult.Text = rootKey;
+            txtResult.Text = GetRootKey(computeCount, factors);
             String SQL = "Select E.*,D.DepartmentName from sEmployee E,sDepartment D Where E.DepartmentID = D.DepartmentID ";
             SQL += " and CardID = '" + this.txtLogicCardID.Text.Trim().Replace("'", "''") + "' and E.Status <> 'X'";
             DataSet ds = dal.GetDataSet(SQL);
@@ -194,7 +193,6 @@ namespace IxroTia
                 }
                 else
                 {
-                    string strBuff = Encoding.Default.GetString(rBuff);
                     string EmployeeName = Encoding.Default.GetString(rBuff, 0, 15).Replace("\0", "").Trim();
                     string LogicCardID = Encoding.Default.GetString(rBuff, 15, 8).Replace("\0", "").Trim();
                     string ActiveDate = Encoding.Default.GetString(rBuff, 23, 10).Replace("\0", "").Trim();
