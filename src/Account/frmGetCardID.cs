@@ -197,13 +197,13 @@ namespace IxroTia.Account
         /// <param name="e"></param>
         private void btnReceiveData_Click(object sender, System.EventArgs e)
         {
-            int iSZH = Convert.ToInt32(this.cmbTerminalNum.SelectedValue);
+            int TerminalNum = Convert.ToInt32(this.cmbTerminalNum.SelectedValue);
 
             // These defaults apply when PortNum or BaudRate is empty. When there is no sTerminal
             // row, tComID stays empty and the method returns.
             string TcpIp = ""; int Port = 1001;
             string ComConfig = "9600,n,8,1";
-            DataSet ds = this.dal.GetDataSet("Select * from sTerminal Where TerminalNum = " + iSZH);
+            DataSet ds = this.dal.GetDataSet("Select * from sTerminal Where TerminalNum = " + TerminalNum);
 
             if (ds.Tables[0].Rows.Count > 0)
             {
@@ -220,7 +220,7 @@ namespace IxroTia.Account
             ds.Dispose();
             if (TcpIp.Length == 0)
             {
-                System.Windows.Forms.MessageBox.Show("编号为“" + iSZH + "”的控制器不存在！", "通讯测试", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                System.Windows.Forms.MessageBox.Show("编号为“" + TerminalNum + "”的控制器不存在！", "通讯测试", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 return;
             }
 
@@ -237,7 +237,7 @@ namespace IxroTia.Account
                 gFunction.Trade myTrade = new gFunction.Trade();
                 // The controller address is the first five digits of the terminal number, so
                 // 123456 becomes 12345. A number with fewer than five digits throws here.
-                int xTerminalNum = Convert.ToInt32(iSZH.ToString().Substring(0, 5));
+                int TerminalKey = Convert.ToInt32(TerminalNum.ToString().Substring(0, 5));
                 // tComID holds either an IP address for TCP or a COM port number for the serial
                 // path.
                 if (gFunction.Match.IsValidIP(TcpIp))
@@ -248,8 +248,8 @@ namespace IxroTia.Account
                     {
                         // Code 147 is sent first and its reply is overwritten. Only the reply to
                         // code 49, the record count, is passed to ParseData.
-                        RetBuff = myTrans4.csjSendTrans(xTerminalNum, myTrade.Encoder(xTerminalNum, 147, 0, null), 3);
-                        RetBuff = myTrans4.csjSendTrans(xTerminalNum, myTrade.Encoder(xTerminalNum, 49, 0, null), 3);
+                        RetBuff = myTrans4.csjSendTrans(TerminalKey, myTrade.Encoder(TerminalKey, 147, 0, null), 3);
+                        RetBuff = myTrans4.csjSendTrans(TerminalKey, myTrade.Encoder(TerminalKey, 49, 0, null), 3);
                         myTrans4.csjDisConnectSocket();
                     }
                 }
@@ -262,9 +262,9 @@ namespace IxroTia.Account
                     MyTrans2013.ToCom myTrans5 = new MyTrans2013.ToCom();
                     if (myTrans5.ComOpen(Convert.ToInt32(TcpIp), Convert.ToInt32(ComConfig.Split(',')[0]), 5000))
                     {
-                        RetBuff = myTrans5.SendMsg(myTrade.Encoder(xTerminalNum, 147, 0, null), 5);
+                        RetBuff = myTrans5.SendMsg(myTrade.Encoder(TerminalKey, 147, 0, null), 5);
                         System.Threading.Thread.Sleep(1000);
-                        RetBuff = myTrans5.SendMsg(myTrade.Encoder(xTerminalNum, 49, 0, null), 5);
+                        RetBuff = myTrans5.SendMsg(myTrade.Encoder(TerminalKey, 49, 0, null), 5);
                     }
                     this.timer1.Enabled = false;
                 }
@@ -274,7 +274,7 @@ namespace IxroTia.Account
                 }
                 else
                 {
-                    this.ParseData(49, iSZH, IsTcp, RetBuff, TcpIp, Port, ComConfig);
+                    this.ParseData(49, TerminalNum, IsTcp, RetBuff, TcpIp, Port, ComConfig);
                 }
                 // The screen is restored whether collection succeeded or not.
                 this.tsInfo.Text = "";
@@ -327,8 +327,8 @@ namespace IxroTia.Account
                     }
                     List<string> sqlItems = new List<string>();
                     gFunction.Trade myTrade1 = new gFunction.Trade();
-                    // 服务器软件序列号数值
-                    int iSZH = Convert.ToInt32(xTerminalNum.ToString().Substring(0, 5));
+                    // The controller address: the first five digits of the terminal number.
+                    int TerminalKey = Convert.ToInt32(xTerminalNum.ToString().Substring(0, 5));
                     // Records are fetched one at a time with code 50, each over a fresh connection
                     // or port open.
                     for (int i = 1; i <= nTotNum; i++)
@@ -347,14 +347,14 @@ namespace IxroTia.Account
                         {
                             sendInfo[j] = Convert.ToByte((nTotNum >> (sendInfo.Length - 1 - j) * 8) % 256);
                         }
-                        sendInfo = myTrade1.Encoder(iSZH, 50, i, null);
+                        sendInfo = myTrade1.Encoder(TerminalKey, 50, i, null);
 
                         if (IsTcp)
                         {
                             MyTrans2013.ToSocket myTrans4 = new MyTrans2013.ToSocket();
                             if (myTrans4.csjConnectSocket(tComID, PortNum))
                             {
-                                sendInfo = myTrans4.csjSendTrans(iSZH, sendInfo, 3);
+                                sendInfo = myTrans4.csjSendTrans(TerminalKey, sendInfo, 3);
                                 myTrans4.csjDisConnectSocket();
                             }
                         }
@@ -401,7 +401,7 @@ namespace IxroTia.Account
                                 MyTrans2013.ToSocket myTrans4 = new MyTrans2013.ToSocket();
                                 if (myTrans4.csjConnectSocket(tComID, PortNum))
                                 {
-                                    myTrans4.csjSendTrans(iSZH, myTrade1.Encoder(iSZH, 29, 0, null), 3);
+                                    myTrans4.csjSendTrans(TerminalKey, myTrade1.Encoder(TerminalKey, 29, 0, null), 3);
                                     myTrans4.csjDisConnectSocket();
                                 }
                             }
@@ -410,7 +410,7 @@ namespace IxroTia.Account
                                 MyTrans2013.ToCom myTrans5 = new MyTrans2013.ToCom();
                                 if (myTrans5.ComOpen(Convert.ToInt32(tComID), Convert.ToInt32(xSetting.Split(',')[0]), 1000))
                                 {
-                                    myTrans5.SendMsg(myTrade1.Encoder(iSZH, 29, 0, null), 3);
+                                    myTrans5.SendMsg(myTrade1.Encoder(TerminalKey, 29, 0, null), 3);
                                 }
                             }
                         }
