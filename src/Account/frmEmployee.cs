@@ -1076,9 +1076,9 @@ namespace IxroTia.Account
 				MemoryStream ms=new MemoryStream();
 				// Always re-encoded as JPEG, whatever the source file format.
 				picPhoto.Image.Save(ms,ImageFormat.Jpeg);
-				byte[] FilePath=new byte[ms.Length];
+				byte[] Photo=new byte[ms.Length];
 				ms.Position=0;
-				ms.Read(FilePath,0,Convert.ToInt32(ms.Length));
+				ms.Read(Photo,0,Convert.ToInt32(ms.Length));
 				//保存图片	
 				if (Reg.isNet_DataBase())
 				{
@@ -1086,7 +1086,7 @@ namespace IxroTia.Account
 					{
 						SqlCommand command = new SqlCommand("Update sEmployee set Photo = @Photo Where Account = "+_Account, conn);
 						SqlParameter param=new SqlParameter("@Photo", SqlDbType.Binary);
-						param.Value=FilePath;   
+						param.Value=Photo;   
 						command.Parameters.Add(param);
 						conn.Open();
 						int ret = command.ExecuteNonQuery();
@@ -1099,7 +1099,7 @@ namespace IxroTia.Account
 					{
 						OleDbCommand command = new OleDbCommand("Update sEmployee set Photo = @Photo Where Account = "+_Account, conn);
                         OleDbParameter param = new OleDbParameter("@Photo", OleDbType.Binary);
-						param.Value=FilePath;   
+						param.Value=Photo;   
 						command.Parameters.Add(param);
 						conn.Open();
 						int ret = command.ExecuteNonQuery();
