@@ -44,8 +44,7 @@ namespace IxroTia.Account
             else
             {
                 object[] objArray = new object[] { "Insert into sDepartment(DepartmentID,DepartmentName,ParentID) Values(", "'", SqlText(this.txtDepartmentID.Text), "','", SqlText(this.txtDepartmentName.Text.Trim()), "','", SqlText(this._ParentID), "')" };
-                string sql = string.Concat(objArray);
-                if (this.dal.UpdateRecordset(sql) > 0)
+                if (this.dal.UpdateRecordset(string.Concat(objArray)) > 0)
                 {
                     MessageBox.Show("信息保存成功！", "保存", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     // Closes the modal dialog with OK; on failure it stays open for another try.

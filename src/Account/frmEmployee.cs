@@ -1089,7 +1089,7 @@ namespace IxroTia.Account
 						param.Value=Photo;   
 						command.Parameters.Add(param);
 						conn.Open();
-						int ret = command.ExecuteNonQuery();
+						command.ExecuteNonQuery();
 						command.Dispose();
 					}
 				}
@@ -1102,7 +1102,7 @@ namespace IxroTia.Account
 						param.Value=Photo;   
 						command.Parameters.Add(param);
 						conn.Open();
-						int ret = command.ExecuteNonQuery();
+						command.ExecuteNonQuery();
 						command.Dispose();
 					}
 				}
@@ -1145,8 +1145,7 @@ namespace IxroTia.Account
 			{
 				return;
 			}
-			string xB_UserName=txtEmployeeName.Text.Trim();
-			if(MessageBox.Show("确定删除 "+xB_UserName+" 吗？","删除",MessageBoxButtons.OKCancel,MessageBoxIcon.Question)==DialogResult.Cancel)
+			if(MessageBox.Show("确定删除 "+txtEmployeeName.Text.Trim()+" 吗？","删除",MessageBoxButtons.OKCancel,MessageBoxIcon.Question)==DialogResult.Cancel)
 			{
 				return;
 			}

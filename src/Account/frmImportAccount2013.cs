@@ -172,8 +172,7 @@ namespace IxroTia.Account
                                     CardID = (Convert.ToInt64(CardID)).ToString("x");
                                 else
                                 {
-                                    Int64 i64 = Convert.ToInt64(CardID, 16);
-                                    CardID = i64.ToString();
+                                    CardID = Convert.ToInt64(CardID, 16).ToString();
                                 }
                             }
                             // The value is padded to eight characters and upper-cased: "ff"
