@@ -81,7 +81,7 @@ namespace IxroTia.Account
             {
                 // Adds one and pads to three digits, e.g. "041" becomes "042"; PadLeft never
                 // truncates, so 999 gives "1000".
-                return Convert.ToString((int) (Convert.ToInt32(str) + 1)).PadLeft(3, '0');
+                return Convert.ToString(Convert.ToInt32(str) + 1).PadLeft(3, '0');
             }
             return "001";
         }

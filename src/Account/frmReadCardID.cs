@@ -210,7 +210,7 @@ namespace IxroTia.Account
                         gFunction.Trade funcEncoder = new gFunction.Trade();
                         // The new count is passed as the record to fetch, so the newest record is
                         // the one read.
-                        cData = funcEncoder.Encoder(xT_TerminalKey, (byte)50, ExistDataCount, null);   //读取控制器中的卡信息
+                        cData = funcEncoder.Encoder(xT_TerminalKey, 50, ExistDataCount, null);   //读取控制器中的卡信息
                         if (IsTcp)    //网络通讯
                         {
                             try
@@ -240,7 +240,7 @@ namespace IxroTia.Account
                         {
                             // Parsing the reply as code 50 sets _CardID only when the card passes
                             // every check.
-                            ParseData((byte)50, xTerminalNum, IsTcp, cData, tComID, PortNum, xSetting);
+                            ParseData(50, xTerminalNum, IsTcp, cData, tComID, PortNum, xSetting);
                         }
 
                         // An accepted card closes the dialog with OK. A rejected one moves the
@@ -548,7 +548,7 @@ namespace IxroTia.Account
                 }
             }
             if (MyByte != null)
-                ParseData((byte)49, TerminalNum, IsTcp, MyByte, tComID, PortNum, xSetting);
+                ParseData(49, TerminalNum, IsTcp, MyByte, tComID, PortNum, xSetting);
         }
 
         private void txtCardID_KeyPress(object sender, KeyPressEventArgs e)
@@ -591,7 +591,7 @@ namespace IxroTia.Account
             if (iCount.ToInt32() > 0)
             {
                 //移除“关闭”菜单
-                RemoveMenu(HMenu, (int)iCount.ToInt32() - 1, MF_BYPOSITION | MF_DISABLED);
+                RemoveMenu(HMenu, iCount.ToInt32() - 1, MF_BYPOSITION | MF_DISABLED);
                 //绘制菜单条
                 DrawMenuBar(Wnd.Handle);
             }
