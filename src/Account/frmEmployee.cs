@@ -632,7 +632,7 @@ namespace IxroTia.Account
             }
 
             // For role 1 the form only shows data: save and delete are hidden.
-            if (frmLogin.GetOperaRole() == 1)
+            if (frmLogin.GetOperaRole() == (int)frmLogin.OperaRole.poDepartmentOffer)
             {
                 btnSave.Visible = false;
                 btnDelete.Visible = false;

@@ -71,7 +71,7 @@ namespace IxroTia.Account
             cmbTerminal.DataSource = ds.Tables[0];
             ds.Dispose();
 
-            if (frmLogin.GetOperaRole() == 1)
+            if (frmLogin.GetOperaRole() == (int)frmLogin.OperaRole.poDepartmentOffer)
             {
                 btnCreate.Visible = false;
             }
