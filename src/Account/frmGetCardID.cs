@@ -243,14 +243,14 @@ namespace IxroTia.Account
                 if (gFunction.Match.IsValidIP(TcpIp))
                 {
                     IsTcp = true;
-                    MyTrans2013.ToSocket myTrans4 = new MyTrans2013.ToSocket();
-                    if (myTrans4.csjConnectSocket(TcpIp, Port))
+                    MyTrans2013.ToSocket mySocket = new MyTrans2013.ToSocket();
+                    if (mySocket.csjConnectSocket(TcpIp, Port))
                     {
                         // Code 147 is sent first and its reply is overwritten. Only the reply to
                         // code 49, the record count, is passed to ParseData.
-                        RetBuff = myTrans4.csjSendTrans(TerminalKey, myTrade.Encoder(TerminalKey, 147, 0, null), 3);
-                        RetBuff = myTrans4.csjSendTrans(TerminalKey, myTrade.Encoder(TerminalKey, 49, 0, null), 3);
-                        myTrans4.csjDisConnectSocket();
+                        RetBuff = mySocket.csjSendTrans(TerminalKey, myTrade.Encoder(TerminalKey, 147, 0, null), 3);
+                        RetBuff = mySocket.csjSendTrans(TerminalKey, myTrade.Encoder(TerminalKey, 49, 0, null), 3);
+                        mySocket.csjDisConnectSocket();
                     }
                 }
                 else
@@ -259,12 +259,12 @@ namespace IxroTia.Account
                     // it reaches 0.
                     this.lblCount.Text = "5";
                     this.timer1.Enabled = true;
-                    MyTrans2013.ToCom myTrans5 = new MyTrans2013.ToCom();
-                    if (myTrans5.ComOpen(Convert.ToInt32(TcpIp), Convert.ToInt32(ComConfig.Split(',')[0]), 5000))
+                    MyTrans2013.ToCom myCom = new MyTrans2013.ToCom();
+                    if (myCom.ComOpen(Convert.ToInt32(TcpIp), Convert.ToInt32(ComConfig.Split(',')[0]), 5000))
                     {
-                        RetBuff = myTrans5.SendMsg(myTrade.Encoder(TerminalKey, 147, 0, null), 5);
+                        RetBuff = myCom.SendMsg(myTrade.Encoder(TerminalKey, 147, 0, null), 5);
                         System.Threading.Thread.Sleep(1000);
-                        RetBuff = myTrans5.SendMsg(myTrade.Encoder(TerminalKey, 49, 0, null), 5);
+                        RetBuff = myCom.SendMsg(myTrade.Encoder(TerminalKey, 49, 0, null), 5);
                     }
                     this.timer1.Enabled = false;
                 }
@@ -351,19 +351,19 @@ namespace IxroTia.Account
 
                         if (IsTcp)
                         {
-                            MyTrans2013.ToSocket myTrans4 = new MyTrans2013.ToSocket();
-                            if (myTrans4.csjConnectSocket(tComID, PortNum))
+                            MyTrans2013.ToSocket mySocket = new MyTrans2013.ToSocket();
+                            if (mySocket.csjConnectSocket(tComID, PortNum))
                             {
-                                sendInfo = myTrans4.csjSendTrans(TerminalKey, sendInfo, 3);
-                                myTrans4.csjDisConnectSocket();
+                                sendInfo = mySocket.csjSendTrans(TerminalKey, sendInfo, 3);
+                                mySocket.csjDisConnectSocket();
                             }
                         }
                         else
                         {
-                            MyTrans2013.ToCom myTrans5 = new MyTrans2013.ToCom();
-                            if (myTrans5.ComOpen(Convert.ToInt32(tComID), Convert.ToInt32(xSetting.Split(',')[0]), 1000))
+                            MyTrans2013.ToCom myCom = new MyTrans2013.ToCom();
+                            if (myCom.ComOpen(Convert.ToInt32(tComID), Convert.ToInt32(xSetting.Split(',')[0]), 1000))
                             {
-                                sendInfo = myTrans5.SendMsg(sendInfo, 3);
+                                sendInfo = myCom.SendMsg(sendInfo, 3);
                             }
                         }
                         if (sendInfo != null)
@@ -398,19 +398,19 @@ namespace IxroTia.Account
                         {
                             if (IsTcp)
                             {
-                                MyTrans2013.ToSocket myTrans4 = new MyTrans2013.ToSocket();
-                                if (myTrans4.csjConnectSocket(tComID, PortNum))
+                                MyTrans2013.ToSocket mySocket = new MyTrans2013.ToSocket();
+                                if (mySocket.csjConnectSocket(tComID, PortNum))
                                 {
-                                    myTrans4.csjSendTrans(TerminalKey, myTrade1.Encoder(TerminalKey, 29, 0, null), 3);
-                                    myTrans4.csjDisConnectSocket();
+                                    mySocket.csjSendTrans(TerminalKey, myTrade1.Encoder(TerminalKey, 29, 0, null), 3);
+                                    mySocket.csjDisConnectSocket();
                                 }
                             }
                             else
                             {
-                                MyTrans2013.ToCom myTrans5 = new MyTrans2013.ToCom();
-                                if (myTrans5.ComOpen(Convert.ToInt32(tComID), Convert.ToInt32(xSetting.Split(',')[0]), 1000))
+                                MyTrans2013.ToCom myCom = new MyTrans2013.ToCom();
+                                if (myCom.ComOpen(Convert.ToInt32(tComID), Convert.ToInt32(xSetting.Split(',')[0]), 1000))
                                 {
-                                    myTrans5.SendMsg(myTrade1.Encoder(TerminalKey, 29, 0, null), 3);
+                                    myCom.SendMsg(myTrade1.Encoder(TerminalKey, 29, 0, null), 3);
                                 }
                             }
                         }
