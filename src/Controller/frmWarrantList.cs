@@ -85,11 +85,9 @@ namespace IxroTia.Controller
                 // invalid.
                 if (dr2.Read() && dr2["GroupMember"].ToString().Trim().Length > 0)
                 {
-                    string KeyID = dr2["GroupMember"].ToString();
-
                     // GroupMember is put straight into the IN list, so it must hold a
                     // comma-separated list of accounts.
-                    OleDbDataReader dr3 = dal.GetRecordset(CommandType.Text, "Select * from sEmployee Where Account in (" + KeyID + ")", null);
+                    OleDbDataReader dr3 = dal.GetRecordset(CommandType.Text, "Select * from sEmployee Where Account in (" + dr2["GroupMember"] + ")", null);
                     while (dr3.Read())
                     {
                         // ID is never set on inherited rows. The delete handlers treat a DBNull ID
@@ -267,8 +265,7 @@ namespace IxroTia.Controller
 
             for (int Count = 0; Count < _TerminalNumList.Split(',').Length;Count++ )
             {
-                string SNB = _TerminalNumList.Split(',')[Count];
-                int TerminalNum = Convert.ToInt32(SNB.Split('-')[0].Replace("_",""));
+                int TerminalNum = Convert.ToInt32(_TerminalNumList.Split(',')[Count].Split('-')[0].Replace("_",""));
                 // This clears the sync flag for every door on the terminal, not just the chosen
                 // door. A terminal listed for several doors is cleared once per entry.
                 dal.UpdateRecordset("Update mWarrant Set dFlag = 0 Where TerminalNum in ("+TerminalNum+")");
