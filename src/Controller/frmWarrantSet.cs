@@ -870,12 +870,12 @@ namespace IxroTia.Controller
             ds.Dispose();
             if (ReceiveBuffer != null)
             {
-                string xOC = csjTrade.Decoder(ReceiveBuffer, pTerminalNum, ref ReceiveBuffer);
+                string ReturnCode = csjTrade.Decoder(ReceiveBuffer, pTerminalNum, ref ReceiveBuffer);
                 // On a form shown with ShowDialog, assigning DialogResult closes it. The reply
                 // code checked here ends it with OK and any other decoded reply ends it with
                 // Cancel. When several terminals are cleared, the value set by the last reply is
                 // the one in effect when the click handler returns.
-                if (xOC.Equals("0533"))
+                if (ReturnCode.Equals("0533"))
                 {
                     this.DialogResult = DialogResult.OK;
                 }
