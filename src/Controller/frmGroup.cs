@@ -559,7 +559,6 @@ namespace IxroTia.Controller
             // SelectedValue is null when no group is selected.
             if (cmbGroup.SelectedValue == null) return;
             Cursor.Current = Cursors.WaitCursor;
-            string[] StringArr = cmbGroup.SelectedValue.ToString().Split(',');
 
             tvData.Nodes.Clear();
             // SqlNumberList keeps only numeric accounts. If none are left, the query reads "in
