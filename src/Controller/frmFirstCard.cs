@@ -47,7 +47,7 @@ namespace IxroTia.Controller
             cmbTerminal.DataSource = dt;
 
             // Role 1 (configuration staff) may look but not sync.
-            if (frmLogin.GetOperaRole() == 1)
+            if (frmLogin.GetOperaRole() == (int)frmLogin.OperaRole.poDepartmentOffer)
             {
                 btnOk.Visible = false;
             }

@@ -520,7 +520,7 @@ namespace IxroTia.Controller
             // form has been created.
             timer1.Enabled = false;
             // Role 1 is read-only: it may view groups but cannot save, delete or start a new one.
-            if (frmLogin.GetOperaRole() == 1)
+            if (frmLogin.GetOperaRole() == (int)frmLogin.OperaRole.poDepartmentOffer)
             {
                 btnSave.Visible = false;
                 btnDelete.Visible = false;

@@ -55,7 +55,7 @@ namespace IxroTia.Controller
             GetTimeNumList();
             cmbTimeNum.SelectedIndex = lstTimeNum.Items.Count > 0 ? cmbTimeNum.Items.IndexOf(lstTimeNum.Items[0].ToString()) : 0;
 
-            if (frmLogin.GetOperaRole() == 1)
+            if (frmLogin.GetOperaRole() == (int)frmLogin.OperaRole.poDepartmentOffer)
             {
                 btnSave.Visible = false;
                 btnDelete.Visible = false;

@@ -775,7 +775,7 @@ namespace IxroTia.Controller
                 }
             }
             // Role 1 can view and read from the device but cannot save or delete.
-            if (frmLogin.GetOperaRole() == 1)
+            if (frmLogin.GetOperaRole() == (int)frmLogin.OperaRole.poDepartmentOffer)
             {
                 btnSave.Visible = false;
                 btnDelete.Visible = false;

@@ -31,7 +31,7 @@ namespace IxroTia.Controller
             // The screen starts on the "not yet synced" filter.
             cmbWarrantType.SelectedIndex = 1;
           
-            if (frmLogin.GetOperaRole()==1)//=1,表示配置人员，看不到《立即同步》按钮
+            if (frmLogin.GetOperaRole() == (int)frmLogin.OperaRole.poDepartmentOffer)//=1,表示配置人员，看不到《立即同步》按钮
             {
                 btnInstep.Visible = false;
             }
