@@ -176,24 +176,24 @@ namespace IxroTia.Terminal
                         lWorkMode = (nDoorID << 8) + Convert2BCD(strForcePwd.Substring(0, 2));
                         lWorkMode = (lWorkMode << 8) + Convert2BCD(strForcePwd.Substring(2, 2));
                         lWorkMode = (lWorkMode << 8) + Convert2BCD(strForcePwd.Substring(4, 2));
-                        InstepInfo(bIP, _TerminalNum, xIP, (byte)0x25, xSetting, lWorkMode, null, xPortNum, 3, "读头" + (nDoorID + 1) + "胁迫码");//25号命令
+                        InstepInfo(bIP, _TerminalNum, xIP, 0x25, xSetting, lWorkMode, null, xPortNum, 3, "读头" + (nDoorID + 1) + "胁迫码");//25号命令
                         #endregion
                         #region 胁迫码工作模式
                         // The reader or door index goes in the high byte and the setting in the
                         // low byte; later commands use the same layout.
                         lWorkMode = (nDoorID << 8) + cmbForceWarnType.SelectedIndex;
-                        InstepInfo(bIP, _TerminalNum, xIP, (byte)0x2E, xSetting, lWorkMode, null, xPortNum, 3, "读头" + (nDoorID + 1) + "胁迫码工作模式");//2E号命令
+                        InstepInfo(bIP, _TerminalNum, xIP, 0x2E, xSetting, lWorkMode, null, xPortNum, 3, "读头" + (nDoorID + 1) + "胁迫码工作模式");//2E号命令
                         #endregion
 
                         #region 出入模式
                         lWorkMode = (nDoorID << 8) + cmbOpenStyle.SelectedIndex;
-                        InstepInfo(bIP, _TerminalNum, xIP, (byte)0x26, xSetting, lWorkMode, null, xPortNum, 3, "读头" + (nDoorID + 1) + "工作模式");//26号命令
+                        InstepInfo(bIP, _TerminalNum, xIP, 0x26, xSetting, lWorkMode, null, xPortNum, 3, "读头" + (nDoorID + 1) + "工作模式");//26号命令
                         #endregion
                         #region 首卡工作模式
                         if (chkFirstCard.Visible)
                         {
                             lWorkMode = (nDoorID << 8) + Convert.ToInt32(chkFirstCard.Checked);
-                            InstepInfo(bIP, _TerminalNum, xIP, (byte)0xE8, xSetting, lWorkMode, null, xPortNum, 3, "读头" + (nDoorID + 1) + "首卡开门");//E8号命令
+                            InstepInfo(bIP, _TerminalNum, xIP, 0xE8, xSetting, lWorkMode, null, xPortNum, 3, "读头" + (nDoorID + 1) + "首卡开门");//E8号命令
                         }
                         #endregion
                         // This leaves the reader loop after one pass, matching the one reader per
@@ -207,22 +207,22 @@ namespace IxroTia.Terminal
                     // Sent in whole seconds, but in tenths on 0801 and 2009, whose default 0.6 s
                     // is initialised as 6.
                     lWorkMode = (j << 8) + Convert.ToInt32(mupDelay.Value * (strVersion.StartsWith("0801") || strVersion.StartsWith("2009") ? 10 : 1));
-                    InstepInfo(bIP, _TerminalNum, xIP, (byte)0x22, xSetting, lWorkMode, null, xPortNum, 3, (j + 1) + "号门出门延时");//22号命令
+                    InstepInfo(bIP, _TerminalNum, xIP, 0x22, xSetting, lWorkMode, null, xPortNum, 3, (j + 1) + "号门出门延时");//22号命令
                     #endregion
                     #region 门开启时间过长时间；报警时间设置
                     lWorkMode = (j << 8) + Convert.ToInt32(mnuDoorOpenTooLong.Value);
-                    InstepInfo(bIP, _TerminalNum, xIP, (byte)0xE1, xSetting, lWorkMode, null, xPortNum, 3, (j + 1) + "号门开门超时时间");//E1号命令
+                    InstepInfo(bIP, _TerminalNum, xIP, 0xE1, xSetting, lWorkMode, null, xPortNum, 3, (j + 1) + "号门开门超时时间");//E1号命令
                     #endregion
                     #region 防反潜
                     if (chkAntiBack.Visible)
                     {
                         lWorkMode = (j << 8) + Convert.ToInt32(chkAntiBack.Checked);
-                        InstepInfo(bIP, _TerminalNum, xIP, (byte)0x28, xSetting, lWorkMode, null, xPortNum, 3, (j + 1) + "号门防潜入功能");//28号命令
+                        InstepInfo(bIP, _TerminalNum, xIP, 0x28, xSetting, lWorkMode, null, xPortNum, 3, (j + 1) + "号门防潜入功能");//28号命令
                     }
                     #endregion
                     #region 控制门是否允许记录出的按钮记录
                     lWorkMode = (j << 8) + Convert.ToInt32(chkBtnOutRecord.Checked);
-                    InstepInfo(bIP, _TerminalNum, xIP, (byte)0x2B, xSetting, lWorkMode, null, xPortNum, 3, (j + 1) + "号门出门按钮流水记录开关");//2b号命令
+                    InstepInfo(bIP, _TerminalNum, xIP, 0x2B, xSetting, lWorkMode, null, xPortNum, 3, (j + 1) + "号门出门按钮流水记录开关");//2b号命令
                     #endregion
                 }
                 MessageBox.Show("控制器信息同步完成！", "同步控制器信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
