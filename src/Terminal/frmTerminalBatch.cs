@@ -309,17 +309,16 @@ namespace IxroTia.Terminal
         private byte Convert2BCD(string Str)
         {
             //胁迫密码:6位二转十密码
-            string sDoorID = Str.ToString();
             int m = 0;
-            for (int j = 0; j < sDoorID.Length; j++)
+            for (int j = 0; j < Str.Length; j++)
             {
-                if (Convert.ToChar(sDoorID.Substring(j, 1)) >= Convert.ToChar("A"))
+                if (Convert.ToChar(Str.Substring(j, 1)) >= Convert.ToChar("A"))
                 {
-                    m = (m << 4) + Convert.ToChar(sDoorID.Substring(j, 1)) - Convert.ToChar("A") + 10;
+                    m = (m << 4) + Convert.ToChar(Str.Substring(j, 1)) - Convert.ToChar("A") + 10;
                 }
                 else
                 {
-                    m = (m << 4) + Convert.ToChar(sDoorID.Substring(j, 1)) - Convert.ToChar("0");
+                    m = (m << 4) + Convert.ToChar(Str.Substring(j, 1)) - Convert.ToChar("0");
                 }
             }
             return Convert.ToByte(m);
