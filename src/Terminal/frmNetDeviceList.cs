@@ -35,8 +35,7 @@ namespace IxroTia.Terminal
                 // normally ends. The empty catch below absorbs it, and the rows already added
                 // stay.
                 recSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReceiveTimeout, 250);
-                IPEndPoint bipe = new IPEndPoint(bipa, 65535);
-                EndPoint bip = bipe;
+                EndPoint bip = new IPEndPoint(bipa, 65535);
 
                 byte[] SendBuff = new byte[1];
                 SendBuff[0] = Convert.ToByte('Z');
@@ -155,8 +154,7 @@ namespace IxroTia.Terminal
                 IPAddress RemoteIP = IPAddress.Parse(strIP);
                 UDPclient.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
                 UDPclient.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReceiveTimeout, 250);
-                IPEndPoint IPBroadcast = new IPEndPoint(RemoteIP, PortNum);
-                EndPoint tmp = IPBroadcast;
+                EndPoint tmp = new IPEndPoint(RemoteIP, PortNum);
                 UDPclient.SendTo(SendBuff, 0, SendBuff.Length, SocketFlags.None, tmp);
                 // This pause runs on the UI thread, so the form does not repaint during it.
                 Sleep(SleepTime);
@@ -343,8 +341,7 @@ namespace IxroTia.Terminal
                 IPAddress bipa = IPAddress.Parse(IP);
                 recSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
                 recSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReceiveTimeout, 250);
-                IPEndPoint bipe = new IPEndPoint(bipa, 65535);
-                EndPoint bip = bipe;
+                EndPoint bip = new IPEndPoint(bipa, 65535);
 
                 byte[] SendBuff = new byte[1];
                 SendBuff[0] = Convert.ToByte('Z');
