@@ -67,8 +67,7 @@ namespace SQLDAL
 
         public SqlDataReader GetRecordset(CommandType cmdType , string cmdText, params SqlParameter[] cmdParms)
         {
-            SqlDataReader objReader= SQLHelper.ExecuteReader(SQLHelper.GetConnectionString(), cmdType,cmdText,cmdParms);
-            return objReader ;
+            return SQLHelper.ExecuteReader(SQLHelper.GetConnectionString(), cmdType,cmdText,cmdParms);
         }
 
         /// <summary>
