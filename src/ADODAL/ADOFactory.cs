@@ -9,7 +9,7 @@ namespace ADODAL
     /// </summary>
     public class ADOFactory
     {
-        private SQLDAL.SQLFactory sql = gFunction.Reg.isNet_DataBase() ? new SQLDAL.SQLFactory() : null;
+        private SQLDAL.SQLFactory sqlServer = gFunction.Reg.isNet_DataBase() ? new SQLDAL.SQLFactory() : null;
 
         public ADOFactory()
         {
@@ -17,7 +17,7 @@ namespace ADODAL
 
         public DataSet GetDataSet(string MyText)
         {
-            if (sql != null) return sql.GetDataSet(MyText);
+            if (sqlServer != null) return sqlServer.GetDataSet(MyText);
             DataSet ds = new DataSet();
             using (OleDbConnection tConn = new OleDbConnection(ADOHelper.CONN_ACCESS))
             {
@@ -45,7 +45,7 @@ namespace ADODAL
         /// </summary>
         public int UpdateRecordset(string MyText)
         {
-            if (sql != null) return sql.UpdateRecordset(MyText);
+            if (sqlServer != null) return sqlServer.UpdateRecordset(MyText);
             return ExecSQL(MyText);
         }
 
@@ -54,7 +54,7 @@ namespace ADODAL
         /// </summary>
         public int ExecSQL(string MyText)
         {
-            if (sql != null) return sql.ExecSQL(MyText);
+            if (sqlServer != null) return sqlServer.ExecSQL(MyText);
             using (OleDbConnection tConn = new OleDbConnection(ADOHelper.CONN_ACCESS))
             {
                 tConn.Open();
@@ -78,7 +78,7 @@ namespace ADODAL
         /// </summary>
         public int ExecSQL(string[] tSQLs)
         {
-            if (sql != null) return sql.ExecSQL(tSQLs);
+            if (sqlServer != null) return sqlServer.ExecSQL(tSQLs);
             try
             {
                 using (OleDbConnection tConn = new OleDbConnection(ADOHelper.CONN_ACCESS))
