@@ -11,8 +11,8 @@ using System.Runtime.InteropServices;
 namespace IxroTia.Tools
 {
 	/// <summary>
-	/// Maintenance dialog for the local Access database file. Every task assumes the default
-	/// database file sits beside the executable.
+	/// Maintenance dialog for the local Access database file in use, the one that the connection
+	/// string names.
 	/// </summary>
 	public class frmDataBaseManager : System.Windows.Forms.Form
 	{
@@ -237,8 +237,7 @@ namespace IxroTia.Tools
 			try 
 			{
 				string tempName = Path.Combine(Path.GetDirectoryName(mdwfilename), "TempDB.mdb");
-				// Replace the connection string's Data Source
-				// with the value of Data Source
+				// From the live database to a compacted copy in tempName, with the same password
 				object [] oParams = new object[2]{connectionString, 
 													 "Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER;" + 
 													 "Provider=Microsoft.Jet.OLEDB.4.0;" +
@@ -400,8 +399,7 @@ namespace IxroTia.Tools
 				// absent.
 				File.Delete(NewFileName);
 
-				// Replace the connection string's Data Source
-				// with the value of Data Source
+				// From the live database to a compacted copy in NewFileName, with the same password
 				object [] oParams = new object[2]{connectionString, 
 													 "Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER;" + 
 													 "Provider=Microsoft.Jet.OLEDB.4.0;" +
