@@ -1,5 +1,5 @@
 -- ElbeNix: the empty database that an installation ships, in the Jet DDL the program itself uses.
--- Columns and tables that frmMain_Load (frmMain.2.cs) adds on start are left out here.
+-- Columns and tables that frmMain_Load adds on start are left out here.
 
 CREATE TABLE sOperator (ID counter (1, 1), OperaName text(20), OperaPwd text(50), OperaRole int,
 primary key (ID));
