@@ -203,9 +203,9 @@ namespace IxroTia.Tools
 
         private void txtInputText_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (((short)(e.KeyChar)) < 48 || ((short)(e.KeyChar)) > 57)
+            if (e.KeyChar < 48 || e.KeyChar > 57)
             {
-                if ((short)e.KeyChar != 8)
+                if (e.KeyChar != 8)
                     e.Handled = true;
             }
         }
