@@ -126,17 +126,17 @@ namespace IxroTia
             this.dtpActiveDate.Value = DateTime.Now.AddYears(15);
             this.Refresh();
 
-            MyReader.csRD800 meroS = new MyReader.csRD800(100, 115200);
+            MyReader.csRD800 CpuObj = new MyReader.csRD800(100, 115200);
             
-            if (meroS.IcDevCpu > 0)
+            if (CpuObj.IcDevCpu > 0)
             {
                 byte rLen = 0;
                 byte[] rBuff = new byte[256];
                 byte Ver = 0;
-                meroS.dc_cardAB(ref rLen, ref rBuff, ref Ver);
+                CpuObj.dc_cardAB(ref rLen, ref rBuff, ref Ver);
                 if (rLen != 0x10)
                 {
-                    meroS.ReSet_RD800M();
+                    CpuObj.ReSet_RD800M();
                     MessageBox.Show("寻卡失败 ，请重新放置卡片！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
@@ -150,10 +150,10 @@ namespace IxroTia
                 }
                 //选根目录1PAY.SYS.DDF01
                 byte[] sBuff = { 0x00, 0xA4, 0x04, 0x00, 0x0E, 0x31, 0x50, 0x41, 0x59, 0x2E, 0x53, 0x59, 0x53, 0x2E, 0x44, 0x44, 0x46, 0x30, 0x31 };
-                if (!SendAPDU(meroS, sBuff, ref rLen, ref rBuff))
+                if (!SendAPDU(CpuObj, sBuff, ref rLen, ref rBuff))
                 {
                     MessageBox.Show("选择根目录失败！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    meroS.ReSet_RD800M();
+                    CpuObj.ReSet_RD800M();
                     return;
                 }
                 //选BELTETEC.SYS.0000001应用
@@ -168,27 +168,27 @@ namespace IxroTia
                 {
                     sBuff[5 + iLoop] = DF_Names[iLoop];
                 }
-                if (!SendAPDU(meroS, sBuff, ref rLen, ref rBuff))
+                if (!SendAPDU(CpuObj, sBuff, ref rLen, ref rBuff))
                 {
                     MessageBox.Show("选择应用失败！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    meroS.ReSet_RD800M();
+                    CpuObj.ReSet_RD800M();
                     return;
                 }
 
                 //选基本信息文件
                 sBuff = new byte[7] { 0x00, 0xA4, 0x00, 0x00, 0x02, 0x00, 0x16 };
-                if (!SendAPDU(meroS, sBuff, ref rLen, ref rBuff))
+                if (!SendAPDU(CpuObj, sBuff, ref rLen, ref rBuff))
                 {
                     MessageBox.Show("选择文件失败！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    meroS.ReSet_RD800M();
+                    CpuObj.ReSet_RD800M();
                     return;
                 }
                 //读基本信息文件
                 sBuff = new byte[5] { 0x00, 0xB0, 0x00, 0x00, 0x42 };
-                if (!SendAPDU(meroS, sBuff, ref rLen, ref rBuff))
+                if (!SendAPDU(CpuObj, sBuff, ref rLen, ref rBuff))
                 {
                     MessageBox.Show("读文件失败！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    meroS.ReSet_RD800M();
+                    CpuObj.ReSet_RD800M();
                     return;
                 }
                 else
@@ -203,7 +203,7 @@ namespace IxroTia
                         this.dtpActiveDate.Value = CardDate;
                     btnCompute_Click(this.btnCompute, new EventArgs());
                 }
-                meroS.ReSet_RD800M();
+                CpuObj.ReSet_RD800M();
             }
             else
             {
@@ -244,11 +244,11 @@ namespace IxroTia
             }
             return baseKey;
         }
-        private bool SendAPDU(MyReader.csRD800 D8, byte[] sBuff, ref byte rLen, ref byte[] rBuff)
+        private bool SendAPDU(MyReader.csRD800 CpuObj, byte[] sBuff, ref byte rLen, ref byte[] rBuff)
         {
             bool Result = false;
             byte sLen = System.Convert.ToByte(sBuff.Length);
-            D8.dc_pro_commandlink(sLen, sBuff, ref rLen, ref rBuff, 7, 40);
+            CpuObj.dc_pro_commandlink(sLen, sBuff, ref rLen, ref rBuff, 7, 40);
             if (rLen >= 2)
             {
                 if (rBuff[rLen - 2].Equals(0x90) && rBuff[rLen - 1].Equals(0x00))
@@ -269,16 +269,16 @@ namespace IxroTia
                 return;
             }
             btnNewEmployeeInfo_Click(btnInitCard, e);
-            MyReader.csRD800 meroS = new MyReader.csRD800(100, 115200);
-            if (meroS.IcDevCpu > 0)
+            MyReader.csRD800 CpuObj = new MyReader.csRD800(100, 115200);
+            if (CpuObj.IcDevCpu > 0)
             {
                 byte rLen = 0;
                 byte[] rBuff = new byte[256];
                 byte Ver = 0;
-                meroS.dc_cardAB(ref rLen, ref rBuff, ref Ver);
+                CpuObj.dc_cardAB(ref rLen, ref rBuff, ref Ver);
                 if (rLen != 0x10)
                 {
-                    meroS.ReSet_RD800M();
+                    CpuObj.ReSet_RD800M();
                     MessageBox.Show("寻卡失败 ，请重新放置卡片！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
@@ -292,10 +292,10 @@ namespace IxroTia
                 }
                 //选根目录1PAY.SYS.DDF01
                 byte[] sBuff = { 0x00, 0xA4, 0x04, 0x00, 0x0E, 0x31, 0x50, 0x41, 0x59, 0x2E, 0x53, 0x59, 0x53, 0x2E, 0x44, 0x44, 0x46, 0x30, 0x31 };
-                if (!SendAPDU(meroS, sBuff, ref rLen, ref rBuff))
+                if (!SendAPDU(CpuObj, sBuff, ref rLen, ref rBuff))
                 {
                     MessageBox.Show("选择根目录失败！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    meroS.ReSet_RD800M();
+                    CpuObj.ReSet_RD800M();
                     return;
                 }
                 //选BELTETEC.SYS.0000001应用
@@ -310,28 +310,28 @@ namespace IxroTia
                 {
                     sBuff[5 + iLoop] = DF_Names[iLoop];
                 }
-                if (!SendAPDU(meroS, sBuff, ref rLen, ref rBuff))
+                if (!SendAPDU(CpuObj, sBuff, ref rLen, ref rBuff))
                 {
                     MessageBox.Show("选择应用失败！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    meroS.ReSet_RD800M();
+                    CpuObj.ReSet_RD800M();
                     return;
                 }
 
                 //选基本信息文件
                 sBuff = new byte[7] { 0x00, 0xA4, 0x00, 0x00, 0x02, 0x00, 0x16 };
-                if (!SendAPDU(meroS, sBuff, ref rLen, ref rBuff))
+                if (!SendAPDU(CpuObj, sBuff, ref rLen, ref rBuff))
                 {
                     MessageBox.Show("选择文件失败！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    meroS.ReSet_RD800M();
+                    CpuObj.ReSet_RD800M();
                     return;
                 }
                 //读基本信息文件
                 sBuff = new byte[5] { 0x00, 0xB0, 0x00, 0x00, 0x42 };
                 byte[] OriBuff;
-                if (!SendAPDU(meroS, sBuff, ref rLen, ref rBuff))
+                if (!SendAPDU(CpuObj, sBuff, ref rLen, ref rBuff))
                 {
                     MessageBox.Show("读文件失败！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    meroS.ReSet_RD800M();
+                    CpuObj.ReSet_RD800M();
                     return;
                 }
                 else
@@ -344,10 +344,10 @@ namespace IxroTia
                 }
                 //取随机数
                 sBuff = new byte[5] { 0x00, 0x84, 0x00, 0x00, 0x04 };
-                if (!SendAPDU(meroS, sBuff, ref rLen, ref rBuff))
+                if (!SendAPDU(CpuObj, sBuff, ref rLen, ref rBuff))
                 {
                     MessageBox.Show("取随机数失败！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    meroS.ReSet_RD800M();
+                    CpuObj.ReSet_RD800M();
                     return;
                 }
                 else
@@ -372,10 +372,10 @@ namespace IxroTia
                     {
                         sBuff[5 + iLoop / 2] = System.Convert.ToByte(SessionKey.Substring(iLoop, 2), 16);
                     }
-                    if (!SendAPDU(meroS, sBuff, ref rLen, ref rBuff))
+                    if (!SendAPDU(CpuObj, sBuff, ref rLen, ref rBuff))
                     {
                         MessageBox.Show("内部认证失败！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        meroS.ReSet_RD800M();
+                        CpuObj.ReSet_RD800M();
                         return;
                     }
                     
@@ -414,16 +414,16 @@ namespace IxroTia
                         sBuff[5 + j] = OriBuff[j];
                     }
 
-                    if (!SendAPDU(meroS, sBuff, ref rLen, ref rBuff))
+                    if (!SendAPDU(CpuObj, sBuff, ref rLen, ref rBuff))
                     {
                         MessageBox.Show(rLen < 2 ? "写文件失败！" : "写文件失败！错误码：" + rBuff[rLen - 2].ToString("X2") + " " + rBuff[rLen - 1].ToString("X2"), "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        meroS.ReSet_RD800M();
+                        CpuObj.ReSet_RD800M();
                         return;
                     }
                 }
                 
 
-                meroS.ReSet_RD800M();
+                CpuObj.ReSet_RD800M();
                 MessageBox.Show("卡片信息初始化成功！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.btnUpdateBinary.Visible = false;
             }
